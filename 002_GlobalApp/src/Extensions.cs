@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Android.Content;
 using Newtonsoft.Json.Linq;
 using SQLite;
-using Global.Droid;
 
 namespace Global.App
 {

@@ -1664,7 +1664,7 @@ namespace Global.App
 			public const int create_account = 2131689545;
 
 			// aapt resource value: 0x7f0f004a
-			public const int day_before_yesterday = 2131689546;
+			public const int date_day_before_yesterday = 2131689546;
 
 			// aapt resource value: 0x7f0f004b
 			public const int default_web_client_id = 2131689547;
@@ -1817,7 +1817,7 @@ namespace Global.App
 			public const int stories = 2131689596;
 
 			// aapt resource value: 0x7f0f007d
-			public const int today = 2131689597;
+			public const int date_today = 2131689597;
 
 			// aapt resource value: 0x7f0f007e
 			public const int twitter_account = 2131689598;
@@ -1832,7 +1832,7 @@ namespace Global.App
 			public const int welcome = 2131689601;
 
 			// aapt resource value: 0x7f0f0082
-			public const int yesterday = 2131689602;
+			public const int date_yesterday = 2131689602;
 		}
 	}
 }

@@ -1,4 +1,3 @@
-using Global.App.Benefactus;
 using SQLite;
 using SQLiteNetExtensionsAsync.Extensions;
 using Newtonsoft.Json;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Android.Database;
 
 namespace Global.App.Data
 {
@@ -155,13 +153,14 @@ namespace Global.App.Data
 		{
 			CheckDatabase();
 
-			// Indexed access is used because subs[i] is read inside the query expression; a
-			// failure on one category is swallowed so the rest still save.
+			// The id is read into a local because sqlite-net cannot translate subs[i] inside the
+			// query expression; a failure on one category is swallowed so the rest still save.
 			for (var i = 0; i < subs.Count; i++)
 			{
 				try
 				{
-					var item = await database.Table<Category>().Where(x => x.ID == subs[i].ID).FirstOrDefaultAsync();
+					var id = subs[i].ID;
+					var item = await database.Table<Category>().Where(x => x.ID == id).FirstOrDefaultAsync();
 					if (item == null)
 						await database.InsertAsync(subs[i]);
 					else

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using Android.Runtime;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GlobalApp.Tests
+{
+    /// <summary>
+    /// Points the platform stand-in at the app and at a fresh data folder, once for the whole run,
+    /// before the app's static database connection is opened.
+    /// </summary>
+    public static class TestDevice
+    {
+        static TestDevice()
+        {
+            AppHost.AppAssembly = typeof(Global.App.Resource).Assembly;
+            AppHost.DataDirectory = Path.Combine(Path.GetTempPath(), "globalapp-tests-" + Guid.NewGuid().ToString("N"));
+        }
+
+        public static void Use()
+        {
+        }
+
+        static readonly Lazy<Stubs.Server.Store> server = new Lazy<Stubs.Server.Store>(() =>
+        {
+            Stubs.Server.ServerApp.Start();
+            return Stubs.Server.ServerApp.Store;
+        });
+
+        /// <summary>
+        /// The servers, started in this process once for the run; their store lets a test do what
+        /// only the payment provider could, such as marking an invoice paid.
+        /// </summary>
+        public static Stubs.Server.Store Server => server.Value;
+    }
+}
