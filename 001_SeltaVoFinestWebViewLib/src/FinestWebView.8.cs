@@ -5,11 +5,9 @@ using Java.Interop;
 namespace SeltaVo.FinestWebViewLib {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']"
-	[global::Android.Runtime.Register ("com/seltavo/finestwebview/FinestWebView", DoNotGenerateAcw=true)]
 	public partial class FinestWebView : global::Java.Lang.Object {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']"
-		[global::Android.Runtime.Register ("com/seltavo/finestwebview/FinestWebView$Builder", DoNotGenerateAcw=true)]
 		public partial class Builder : global::Java.Lang.Object, global::Java.IO.ISerializable {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewMinimumLogicalFontSize' and count(parameter)=1 and parameter[1][@type='int']]"
