@@ -9,6 +9,7 @@ namespace SeltaVo.FinestWebViewLib
     {
         public partial class Builder : global::Java.Lang.Object, global::Java.IO.ISerializable
         {
+            static Delegate cb_disableIconMenu_Z;
             /// <summary>
             /// This returns the delegate named by the Register attribute below. When a managed type
             /// derived from Builder overrides DisableIconMenu, Java calls to disableIconMenu on
@@ -64,6 +65,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_dividerColor_I;
             static Delegate GetDividerColor_IHandler ()
             {
                 if (cb_dividerColor_I == null)
@@ -97,6 +99,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_dividerColorRes_I;
             static Delegate GetDividerColorRes_IHandler ()
             {
                 if (cb_dividerColorRes_I == null)
@@ -131,6 +134,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_dividerHeight_F;
             /// <summary>
             /// This handler serves the float overload of dividerHeight, descriptor F. The _F and _I
             /// suffixes keep it apart from the int overload below.
@@ -168,6 +172,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_dividerHeight_I;
             /// <summary>
             /// This handler serves the int overload of dividerHeight. C# picks the overload by
             /// argument type: DividerHeight(2) reaches "(I)..." and DividerHeight(2f) reaches
@@ -206,6 +211,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_dividerHeightRes_I;
             static Delegate GetDividerHeightRes_IHandler ()
             {
                 if (cb_dividerHeightRes_I == null)
@@ -239,6 +245,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_gradientDivider_Z;
             static Delegate GetGradientDivider_ZHandler ()
             {
                 if (cb_gradientDivider_Z == null)
@@ -270,6 +277,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconDefaultColor_I;
             static Delegate GetIconDefaultColor_IHandler ()
             {
                 if (cb_iconDefaultColor_I == null)
@@ -302,6 +310,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconDefaultColorRes_I;
             static Delegate GetIconDefaultColorRes_IHandler ()
             {
                 if (cb_iconDefaultColorRes_I == null)
@@ -335,6 +344,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconDisabledColor_I;
             static Delegate GetIconDisabledColor_IHandler ()
             {
                 if (cb_iconDisabledColor_I == null)
@@ -366,6 +376,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconDisabledColorRes_I;
             static Delegate GetIconDisabledColorRes_IHandler ()
             {
                 if (cb_iconDisabledColorRes_I == null)
@@ -398,6 +409,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconPressedColor_I;
             static Delegate GetIconPressedColor_IHandler ()
             {
                 if (cb_iconPressedColor_I == null)
@@ -429,6 +441,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconPressedColorRes_I;
             static Delegate GetIconPressedColorRes_IHandler ()
             {
                 if (cb_iconPressedColorRes_I == null)
@@ -460,6 +473,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_iconSelector_I;
             static Delegate GetIconSelector_IHandler ()
             {
                 if (cb_iconSelector_I == null)
@@ -492,6 +506,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_injectJavaScript_Ljava_lang_String_;
             static Delegate GetInjectJavaScript_Ljava_lang_String_Handler ()
             {
                 if (cb_injectJavaScript_Ljava_lang_String_ == null)
@@ -535,6 +550,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_load_I;
             static Delegate GetLoad_IHandler ()
             {
                 if (cb_load_I == null)
@@ -567,6 +583,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_load_Ljava_lang_String_;
             static Delegate GetLoad_Ljava_lang_String_Handler ()
             {
                 if (cb_load_Ljava_lang_String_ == null)
@@ -603,6 +620,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_load_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
             static Delegate GetLoad_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Handler ()
             {
                 if (cb_load_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == null)
@@ -651,6 +669,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_menuColor_I;
             static Delegate GetMenuColor_IHandler ()
             {
                 if (cb_menuColor_I == null)
@@ -683,6 +702,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
             }
 
+            static Delegate cb_menuColorRes_I;
             static Delegate GetMenuColorRes_IHandler ()
             {
                 if (cb_menuColorRes_I == null)

@@ -30,6 +30,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuDropShadowColor_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is reached only through the connector name in the Register attribute of
@@ -72,6 +73,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuDropShadowColorRes_I;
 #pragma warning disable 0169
 			static Delegate GetMenuDropShadowColorRes_IHandler ()
 			{
@@ -100,6 +102,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuDropShadowSize_F;
 #pragma warning disable 0169
 			static Delegate GetMenuDropShadowSize_FHandler ()
 			{
@@ -129,6 +132,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuDropShadowSize_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This has a separate cache field from the float handler because the two Java
@@ -161,6 +165,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuDropShadowSizeRes_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// The parameter keeps the name menuDropShadowSize, but the Java method is
@@ -193,6 +198,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuSelector_I;
 #pragma warning disable 0169
 			static Delegate GetMenuSelector_IHandler ()
 			{
@@ -220,6 +226,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextColor_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextColor_IHandler ()
 			{
@@ -247,6 +254,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextColorRes_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextColorRes_IHandler ()
 			{
@@ -270,6 +278,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextFont_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// The delegate type has an IntPtr where the other handlers have int or float, because
@@ -321,6 +330,7 @@ namespace SeltaVo.FinestWebViewLib
 					JNIEnv.DeleteLocalRef (native_menuTextFont);
 				}
 			}
+			static Delegate cb_menuTextGravity_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextGravity_IHandler ()
 			{
@@ -348,6 +358,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextPaddingLeft_F;
 #pragma warning disable 0169
 			static Delegate GetMenuTextPaddingLeft_FHandler ()
 			{
@@ -376,6 +387,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextPaddingLeft_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextPaddingLeft_IHandler ()
 			{
@@ -399,6 +411,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextPaddingLeftRes_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextPaddingLeftRes_IHandler ()
 			{
@@ -426,6 +439,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextPaddingRight_F;
 #pragma warning disable 0169
 			static Delegate GetMenuTextPaddingRight_FHandler ()
 			{
@@ -453,6 +467,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextPaddingRight_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextPaddingRight_IHandler ()
 			{
@@ -476,6 +491,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextPaddingRightRes_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextPaddingRightRes_IHandler ()
 			{
@@ -503,6 +519,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextSize_F;
 #pragma warning disable 0169
 			static Delegate GetMenuTextSize_FHandler ()
 			{
@@ -530,6 +547,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextSize_I;
 #pragma warning disable 0169
 			static Delegate GetMenuTextSize_IHandler ()
 			{
@@ -553,6 +571,7 @@ namespace SeltaVo.FinestWebViewLib
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				return __ret;
 			}
+			static Delegate cb_menuTextSizeRes_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler serves menuTextSizeRes and keeps its own cache field, separate from

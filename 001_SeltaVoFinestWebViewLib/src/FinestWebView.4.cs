@@ -26,6 +26,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_progressBarColor_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Builds the Java-to-managed callback on first request and keeps it in a static field
@@ -68,6 +69,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_progressBarColorRes_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached callback for progressBarColorRes, made once and reused like the other
@@ -96,6 +98,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_progressBarHeight_F;
 #pragma warning disable 0169
 			/// <summary>
 			/// Handler for the float overload of progressBarHeight. Its name and cached field carry
@@ -131,6 +134,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_progressBarHeight_I;
 #pragma warning disable 0169
 			static Delegate GetProgressBarHeight_IHandler ()
 			{
@@ -159,6 +163,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_progressBarHeightRes_I;
 #pragma warning disable 0169
 			static Delegate GetProgressBarHeightRes_IHandler ()
 			{
@@ -187,6 +192,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_progressBarPosition_Lcom_seltavo_finestwebview_enums_Position_;
 #pragma warning disable 0169
 			static Delegate GetProgressBarPosition_Lcom_seltavo_finestwebview_enums_Position_Handler ()
 			{
@@ -223,6 +229,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return __rm;
 			}
 
+			static Delegate cb_removeWebViewListener_Lcom_seltavo_finestwebview_listeners_WebViewListener_;
 #pragma warning disable 0169
 			static Delegate GetRemoveWebViewListener_Lcom_seltavo_finestwebview_listeners_WebViewListener_Handler ()
 			{
@@ -259,6 +266,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return __rm;
 			}
 
+			static Delegate cb_rtl_Z;
 #pragma warning disable 0169
 			static Delegate GetRtl_ZHandler ()
 			{
@@ -290,6 +298,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_setCloseAnimations_II;
 #pragma warning disable 0169
 			static Delegate GetSetCloseAnimations_IIHandler ()
 			{
@@ -322,6 +331,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_setCustomAnimations_IIII;
 #pragma warning disable 0169
 			static Delegate GetSetCustomAnimations_IIIIHandler ()
 			{
@@ -354,6 +364,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_setWebViewListener_Lcom_seltavo_finestwebview_listeners_WebViewListener_;
 #pragma warning disable 0169
 			static Delegate GetSetWebViewListener_Lcom_seltavo_finestwebview_listeners_WebViewListener_Handler ()
 			{
@@ -388,6 +399,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return __rm;
 			}
 
+			static Delegate cb_show_I;
 #pragma warning disable 0169
 			static Delegate GetShow_IHandler ()
 			{
@@ -418,6 +430,7 @@ namespace SeltaVo.FinestWebViewLib {
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			}
 
+			static Delegate cb_show_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetShow_Ljava_lang_String_Handler ()
 			{
@@ -454,6 +467,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_show_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetShow_Ljava_lang_String_Ljava_lang_String_Handler ()
 			{
@@ -495,6 +509,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_showDivider_Z;
 #pragma warning disable 0169
 			static Delegate GetShowDivider_ZHandler ()
 			{
@@ -524,6 +539,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_showIconBack_Z;
 #pragma warning disable 0169
 			static Delegate GetShowIconBack_ZHandler ()
 			{
@@ -552,6 +568,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_showIconClose_Z;
 #pragma warning disable 0169
 			static Delegate GetShowIconClose_ZHandler ()
 			{
@@ -580,6 +597,7 @@ namespace SeltaVo.FinestWebViewLib {
 				return Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
+			static Delegate cb_showIconForward_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached callback for showIconForward, which takes a boolean. It is created once and

@@ -9,6 +9,7 @@ namespace SeltaVo.FinestWebViewLib
 	{
 		public partial class Builder : Java.Lang.Object, Java.IO.ISerializable
 		{
+			static Delegate cb_showIconMenu_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Built once and cached in a static field, so the delegate handed to the Java side
@@ -37,6 +38,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showMenuCopyLink_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Same caching pattern as GetShowIconMenu_ZHandler. The name must equal the third
@@ -58,6 +60,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showMenuFind_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showMenuFind, named by its Register attribute.
@@ -78,6 +81,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showMenuOpenWith_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showMenuOpenWith, named by its Register attribute.
@@ -98,6 +102,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showMenuRefresh_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showMenuRefresh, named by its Register attribute.
@@ -118,6 +123,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showMenuShareVia_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showMenuShareVia, named by its Register attribute.
@@ -138,6 +144,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showProgressBar_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showProgressBar, named by its Register attribute.
@@ -158,6 +165,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showSwipeRefreshLayout_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showSwipeRefreshLayout, named by its Register attribute.
@@ -178,6 +186,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_showUrl_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for showUrl, named by its Register attribute.
@@ -198,6 +207,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_statusBarColor_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Int-taking handlers use Func&lt;IntPtr, IntPtr, int, IntPtr&gt; to match the (I) JNI
@@ -220,6 +230,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_statusBarColorRes_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for statusBarColorRes, named by its Register attribute.
@@ -241,6 +252,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_stringResCopiedToClipboard_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for stringResCopiedToClipboard, named by its Register attribute.
@@ -261,6 +273,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_stringResCopyLink_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for stringResCopyLink, named by its Register attribute.
@@ -281,6 +294,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_stringResFind_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for stringResFind, named by its Register attribute.
@@ -301,6 +315,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_stringResOpenWith_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for stringResOpenWith, named by its Register attribute.
@@ -321,6 +336,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_stringResRefresh_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for stringResRefresh, named by its Register attribute.
@@ -341,6 +357,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_stringResShareVia_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for stringResShareVia, named by its Register attribute.
@@ -361,6 +378,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_swipeRefreshColor_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for swipeRefreshColor, named by its Register attribute.
@@ -381,6 +399,7 @@ namespace SeltaVo.FinestWebViewLib
 			}
 #pragma warning restore 0169
 
+			static Delegate cb_swipeRefreshColorRes_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Cached delegate for swipeRefreshColorRes. It wraps n_SwipeRefreshColorRes_I below.

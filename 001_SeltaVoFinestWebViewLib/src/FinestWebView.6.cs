@@ -31,6 +31,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_urlSize_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// The delegate is created on first request and cached in a static field, so repeated
@@ -80,6 +81,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_urlSizeRes_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This lazily caches the delegate for urlSizeRes. The Register attribute on UrlSizeRes
@@ -122,6 +124,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewAllowContentAccess_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is looked up by name from the Register attribute on
@@ -163,6 +166,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewAllowFileAccess_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This caches the delegate for webViewAllowFileAccess. Static storage means it lives
@@ -202,6 +206,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewAllowFileAccessFromFileURLs_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is a lazily created, cached delegate for webViewAllowFileAccessFromFileURLs.
@@ -241,6 +246,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewAllowUniversalAccessFromFileURLs_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewAllowUniversalAccessFromFileURLs and is
@@ -279,6 +285,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewAppCacheEnabled_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is a lazily built delegate for webViewAppCacheEnabled that is reused on every
@@ -317,6 +324,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewAppCachePath_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// The handler name encodes the String parameter as "Ljava_lang_String_". The Register
@@ -368,6 +376,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewBlockNetworkImage_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewBlockNetworkImage and is created once on
@@ -406,6 +415,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewBlockNetworkLoads_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewBlockNetworkLoads.
@@ -444,6 +454,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewBuiltInZoomControls_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is a lazily cached delegate for webViewBuiltInZoomControls.
@@ -480,6 +491,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewCacheMode_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewCacheMode, which takes an int.
@@ -517,6 +529,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewCursiveFontFamily_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewCursiveFontFamily, which takes a String.
@@ -559,6 +572,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewDatabaseEnabled_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewDatabaseEnabled.
@@ -595,6 +609,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewDefaultFixedFontSize_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewDefaultFixedFontSize.
@@ -631,6 +646,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewDefaultFontSize_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewDefaultFontSize.
@@ -667,6 +683,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewDefaultTextEncodingName_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is the cached delegate for webViewDefaultTextEncodingName, which takes a

@@ -5,6 +5,7 @@ using Java.Interop;
 namespace SeltaVo.FinestWebViewLib {
 	public partial class FinestWebView {
 		public partial class Builder : global::Java.Lang.Object, global::Java.IO.ISerializable {
+			static Delegate cb_webViewDesktopMode_Z;
 			/// <summary>
 			/// Creates the marshaling delegate the first time it is looked up and caches it in a
 			/// static field. Every later lookup gets the same delegate, and it stays referenced for
@@ -62,6 +63,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewDisplayZoomControls_Z;
 			/// <summary>
 			/// Same cached-delegate pattern. Each static field is shared by all Builder instances.
 			/// </summary>
@@ -91,6 +93,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewDomStorageEnabled_Z;
 			static Delegate GetWebViewDomStorageEnabled_ZHandler ()
 			{
 				if (cb_webViewDomStorageEnabled_Z is null)
@@ -116,6 +119,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewFantasyFontFamily_Ljava_lang_String_;
 			/// <summary>
 			/// In the string-taking variants the third delegate parameter is an IntPtr, because a
 			/// Java string arrives as a reference rather than a value.
@@ -155,6 +159,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewFixedFontFamily_Ljava_lang_String_;
 			static Delegate GetWebViewFixedFontFamily_Ljava_lang_String_Handler ()
 			{
 				if (cb_webViewFixedFontFamily_Ljava_lang_String_ is null)
@@ -187,6 +192,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewGeolocationDatabasePath_Ljava_lang_String_;
 			static Delegate GetWebViewGeolocationDatabasePath_Ljava_lang_String_Handler ()
 			{
 				if (cb_webViewGeolocationDatabasePath_Ljava_lang_String_ is null)
@@ -218,6 +224,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewGeolocationEnabled_Z;
 			static Delegate GetWebViewGeolocationEnabled_ZHandler ()
 			{
 				if (cb_webViewGeolocationEnabled_Z is null)
@@ -243,6 +250,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewJavaScriptCanOpenWindowsAutomatically_Z;
 			static Delegate GetWebViewJavaScriptCanOpenWindowsAutomatically_ZHandler ()
 			{
 				if (cb_webViewJavaScriptCanOpenWindowsAutomatically_Z is null)
@@ -269,6 +277,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewJavaScriptEnabled_Z;
 			static Delegate GetWebViewJavaScriptEnabled_ZHandler ()
 			{
 				if (cb_webViewJavaScriptEnabled_Z is null)
@@ -294,6 +303,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewLayoutAlgorithm_Landroid_webkit_WebSettings_LayoutAlgorithm_;
 			/// <summary>
 			/// Handler getter for the one setter whose argument is a Java enum. The delegate takes
 			/// an IntPtr here, not a bool or int.
@@ -338,6 +348,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewLoadWithOverviewMode_Z;
 			static Delegate GetWebViewLoadWithOverviewMode_ZHandler ()
 			{
 				if (cb_webViewLoadWithOverviewMode_Z is null)
@@ -363,6 +374,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewLoadsImagesAutomatically_Z;
 			static Delegate GetWebViewLoadsImagesAutomatically_ZHandler ()
 			{
 				if (cb_webViewLoadsImagesAutomatically_Z is null)
@@ -388,6 +400,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewMediaPlaybackRequiresUserGesture_Z;
 			static Delegate GetWebViewMediaPlaybackRequiresUserGesture_ZHandler ()
 			{
 				if (cb_webViewMediaPlaybackRequiresUserGesture_Z is null)
@@ -413,6 +426,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewMinimumFontSize_I;
 			/// <summary>
 			/// The int variants marshal the value directly, with no reference to create or release.
 			/// </summary>
@@ -446,6 +460,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewMinimumLogicalFontSize_I;
 			static Delegate GetWebViewMinimumLogicalFontSize_IHandler ()
 			{
 				if (cb_webViewMinimumLogicalFontSize_I is null)

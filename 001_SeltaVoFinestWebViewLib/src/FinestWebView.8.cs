@@ -31,6 +31,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewMixedContentMode_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// Builds the JNI callback delegate once and caches it in a static field, so Java calls
@@ -72,6 +73,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewNeedInitialFocus_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Caches the delegate the first time Java asks for it; later registrations return the
@@ -105,6 +107,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewOffscreenPreRaster_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// The same lazy, unlocked caching as the other handlers; building the delegate twice
@@ -138,6 +141,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewSansSerifFontFamily_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// The string handler's delegate takes the Java string as a raw IntPtr and changes it
@@ -183,6 +187,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewSaveFormData_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Built once on demand and kept in a static field so the native side never calls into
@@ -216,6 +221,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewSerifFontFamily_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetWebViewSerifFontFamily_Ljava_lang_String_Handler ()
 			{
@@ -252,6 +258,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewStandardFontFamily_Ljava_lang_String_;
 #pragma warning disable 0169
 			static Delegate GetWebViewStandardFontFamily_Ljava_lang_String_Handler ()
 			{
@@ -287,6 +294,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewSupportMultipleWindows_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// Returns the cached callback for webViewSupportMultipleWindows and builds it only on
@@ -320,6 +328,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewSupportZoom_Z;
 #pragma warning disable 0169
 			static Delegate GetWebViewSupportZoom_ZHandler ()
 			{
@@ -349,6 +358,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewTextZoom_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// The text zoom callback takes its int unchanged from Java.
@@ -383,6 +393,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewUseWideViewPort_Z;
 #pragma warning disable 0169
 			static Delegate GetWebViewUseWideViewPort_ZHandler ()
 			{
@@ -412,6 +423,7 @@ namespace SeltaVo.FinestWebViewLib {
 				}
 			}
 
+			static Delegate cb_webViewUserAgentString_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// The user agent handler converts the incoming Java string before it calls the managed

@@ -1175,7 +1175,7 @@ namespace SeltaVo.FinestWebViewLib
 		/// getMaxWidth()I. A subclass override of this property is what Java reaches through
 		/// n_GetMaxWidth.
 		/// </summary>
-		virtual protected int MaxWidth
+		virtual protected unsafe int MaxWidth
 		{
 			[Register("getMaxWidth", "()I", "GetGetMaxWidthHandler")]
 			get { return _members.InstanceMethods.InvokeVirtualInt32Method("getMaxWidth.()I", this, null); }
@@ -1199,7 +1199,7 @@ namespace SeltaVo.FinestWebViewLib
 		/// given at ThresholdClass. The same holds for every virtual method below.
 		/// </summary>
 		[Register("bindViews", "()V", "GetBindViewsHandler")]
-		virtual protected void BindViews()
+		virtual protected unsafe void BindViews()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("bindViews.()V", this, null);
 		}
@@ -1217,7 +1217,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("close", "()V", "GetCloseHandler")]
-		virtual protected void Close()
+		virtual protected unsafe void Close()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("close.()V", this, null);
 		}
@@ -1235,7 +1235,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("hideMenu", "()V", "GetHideMenuHandler")]
-		virtual protected void HideMenu()
+		virtual protected unsafe void HideMenu()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("hideMenu.()V", this, null);
 		}
@@ -1253,7 +1253,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("showMenu", "()V", "GetShowMenuHandler")]
-		virtual protected void ShowMenu()
+		virtual protected unsafe void ShowMenu()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("showMenu.()V", this, null);
 		}
@@ -1271,7 +1271,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("initializeOptions", "()V", "GetInitializeOptionsHandler")]
-		virtual protected void InitializeOptions()
+		virtual protected unsafe void InitializeOptions()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("initializeOptions.()V", this, null);
 		}
@@ -1289,7 +1289,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("initializeViews", "()V", "GetInitializeViewsHandler")]
-		virtual protected void InitializeViews()
+		virtual protected unsafe void InitializeViews()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("initializeViews.()V", this, null);
 		}
@@ -1307,7 +1307,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("layoutViews", "()V", "GetLayoutViewsHandler")]
-		virtual protected void LayoutViews()
+		virtual protected unsafe void LayoutViews()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("layoutViews.()V", this, null);
 		}
@@ -1385,7 +1385,7 @@ namespace SeltaVo.FinestWebViewLib
 		}
 
 		[Register("requestCenterLayout", "()V", "GetRequestCenterLayoutHandler")]
-		virtual protected void RequestCenterLayout()
+		virtual protected unsafe void RequestCenterLayout()
 		{
 			_members.InstanceMethods.InvokeVirtualVoidMethod("requestCenterLayout.()V", this, null);
 		}

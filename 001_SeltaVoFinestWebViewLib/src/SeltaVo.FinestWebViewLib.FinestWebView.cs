@@ -90,6 +90,7 @@ namespace SeltaVo.FinestWebViewLib
 				// Returned only after the copy-back, so the array is consistent when Java resumes.
 				return __ret;
 			}
+			static Delegate cb_swipeRefreshColors_arrayI;
 			/// <summary>
 			/// The runtime finds this handler by the name given in the Register attribute's third
 			/// argument when a managed subclass overrides the method. Renaming it breaks the
@@ -131,6 +132,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SwipeRefreshColorsRes (colorsRes));
 			}
+			static Delegate cb_swipeRefreshColorsRes_I;
 			static Delegate GetSwipeRefreshColorsRes_IHandler ()
 			{
 				if (cb_swipeRefreshColorsRes_I == null)
@@ -158,6 +160,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.Theme (theme));
 			}
+			static Delegate cb_theme_I;
 			static Delegate GetTheme_IHandler ()
 			{
 				if (cb_theme_I == null)
@@ -186,6 +189,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleColor (color));
 			}
+			static Delegate cb_titleColor_I;
 			static Delegate GetTitleColor_IHandler ()
 			{
 				if (cb_titleColor_I == null)
@@ -214,6 +218,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleColorRes (colorRes));
 			}
+			static Delegate cb_titleColorRes_I;
 			static Delegate GetTitleColorRes_IHandler ()
 			{
 				if (cb_titleColorRes_I == null)
@@ -249,6 +254,7 @@ namespace SeltaVo.FinestWebViewLib
 				var title = JNIEnv.GetString (native_title, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleDefault (title));
 			}
+			static Delegate cb_titleDefault_Ljava_lang_String_;
 			static Delegate GetTitleDefault_Ljava_lang_String_Handler ()
 			{
 				if (cb_titleDefault_Ljava_lang_String_ == null)
@@ -277,6 +283,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleDefaultRes (stringRes));
 			}
+			static Delegate cb_titleDefaultRes_I;
 			static Delegate GetTitleDefaultRes_IHandler ()
 			{
 				if (cb_titleDefaultRes_I == null)
@@ -309,6 +316,7 @@ namespace SeltaVo.FinestWebViewLib
 				var titleFont = JNIEnv.GetString (native_titleFont, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleFont (titleFont));
 			}
+			static Delegate cb_titleFont_Ljava_lang_String_;
 			static Delegate GetTitleFont_Ljava_lang_String_Handler ()
 			{
 				if (cb_titleFont_Ljava_lang_String_ == null)
@@ -343,6 +351,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleSize (titleSize));
 			}
+			static Delegate cb_titleSize_F;
 			static Delegate GetTitleSize_FHandler ()
 			{
 				if (cb_titleSize_F == null)
@@ -376,6 +385,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleSize (titleSize));
 			}
+			static Delegate cb_titleSize_I;
 			static Delegate GetTitleSize_IHandler ()
 			{
 				if (cb_titleSize_I == null)
@@ -404,6 +414,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.TitleSizeRes (titleSize));
 			}
+			static Delegate cb_titleSizeRes_I;
 			static Delegate GetTitleSizeRes_IHandler ()
 			{
 				if (cb_titleSizeRes_I == null)
@@ -431,6 +442,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.ToolbarColor (color));
 			}
+			static Delegate cb_toolbarColor_I;
 			static Delegate GetToolbarColor_IHandler ()
 			{
 				if (cb_toolbarColor_I == null)
@@ -458,6 +470,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.ToolbarColorRes (colorRes));
 			}
+			static Delegate cb_toolbarColorRes_I;
 			static Delegate GetToolbarColorRes_IHandler ()
 			{
 				if (cb_toolbarColorRes_I == null)
@@ -489,6 +502,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.ToolbarScrollFlags (flags));
 			}
+			static Delegate cb_toolbarScrollFlags_I;
 			static Delegate GetToolbarScrollFlags_IHandler ()
 			{
 				if (cb_toolbarScrollFlags_I == null)
@@ -520,6 +534,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.UpdateTitleFromHtml (updateTitleFromHtml));
 			}
+			static Delegate cb_updateTitleFromHtml_Z;
 			static Delegate GetUpdateTitleFromHtml_ZHandler ()
 			{
 				if (cb_updateTitleFromHtml_Z == null)
@@ -547,6 +562,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.UrlColor (color));
 			}
+			static Delegate cb_urlColor_I;
 			static Delegate GetUrlColor_IHandler ()
 			{
 				if (cb_urlColor_I == null)
@@ -574,6 +590,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.UrlColorRes (colorRes));
 			}
+			static Delegate cb_urlColorRes_I;
 			static Delegate GetUrlColorRes_IHandler ()
 			{
 				if (cb_urlColorRes_I == null)
@@ -606,6 +623,7 @@ namespace SeltaVo.FinestWebViewLib
 				var urlFont = JNIEnv.GetString (native_urlFont, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.UrlFont (urlFont));
 			}
+			static Delegate cb_urlFont_Ljava_lang_String_;
 			static Delegate GetUrlFont_Ljava_lang_String_Handler ()
 			{
 				if (cb_urlFont_Ljava_lang_String_ == null)
@@ -622,6 +640,7 @@ namespace SeltaVo.FinestWebViewLib
 				var __this = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.UrlSize (urlSize));
 			}
+			static Delegate cb_urlSize_F;
 			/// <summary>
 			/// The cached delegate's Func type must keep float in its third position to match the
 			/// (F) callback signature.

@@ -133,6 +133,8 @@ namespace Stubs.Server
 
         static void MapNewsSite(RouteGroupBuilder site, Store store)
         {
+            site.MapGet("/example/", () => Page("Example page", "<p>A page for the browser's example.</p><p><a href=\"next/\">Next page</a></p>"));
+            site.MapGet("/example/next/", () => Page("Next page", "<p>The second page.</p><p><a href=\"../\">Back to the example</a></p>"));
             site.MapGet("/wp-json/wp/v2/categories", (int? per_page) =>
                 store.Categories.Take(per_page ?? 10).Select(x => new
                 {
@@ -155,6 +157,12 @@ namespace Stubs.Server
                 return Results.Ok();
             });
         }
+
+        /// <summary>
+        /// The small pages the in-app browser's example opens.
+        /// </summary>
+        static IResult Page(string title, string body) =>
+            Results.Content($"<!DOCTYPE html><html><head><title>{title}</title></head><body><h1>{title}</h1>{body}</body></html>", "text/html");
 
         /// <summary>
         /// The two video API lists the app reads, in the API's own JSON shape.

@@ -58,7 +58,7 @@ namespace SeltaVo.FinestWebViewLib.Listeners {
 		/// constructor.
 		/// </summary>
 		[Register(".ctor", "()V", "")]
-		public WebViewListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe WebViewListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			// A non-zero handle means the Java side already created this object and is activating
 			// the managed peer. Creating another Java instance here would leave two objects for
 			// one wrapper.
@@ -326,7 +326,7 @@ namespace SeltaVo.FinestWebViewLib.Helpers {
 		}
 
 		[Register(".ctor", "()V", "")]
-		public BitmapHelper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe BitmapHelper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			if (Handle != IntPtr.Zero)
 				return;
 			JniObjectReference created = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
@@ -400,7 +400,7 @@ namespace SeltaVo.FinestWebViewLib.Helpers {
 		}
 
 		[Register(".ctor", "()V", "")]
-		public ColorHelper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe ColorHelper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			if (Handle != IntPtr.Zero)
 				return;
 			JniObjectReference created = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
@@ -440,7 +440,7 @@ namespace SeltaVo.FinestWebViewLib.Helpers {
 		}
 
 		[Register(".ctor", "()V", "")]
-		public TypefaceHelper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe TypefaceHelper () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			if (Handle != IntPtr.Zero)
 				return;
 			JniObjectReference created = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
@@ -494,7 +494,7 @@ namespace SeltaVo.FinestWebViewLib.Helpers {
 		}
 
 		[Register(".ctor", "()V", "")]
-		public UrlParser () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
+		public unsafe UrlParser () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) {
 			if (Handle != IntPtr.Zero)
 				return;
 			JniObjectReference created = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);

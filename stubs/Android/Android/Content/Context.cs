@@ -1,5 +1,9 @@
-// Stand-in for Android.Content.Context of Mono.Android.
+// Stand-in for Android.Content.Context and ContextWrapper of Mono.Android.
+using System;
+using Android.App;
+using Android.Content.PM;
 using Android.Content.Res;
+using Android.Runtime;
 
 namespace Android.Content
 {
@@ -13,17 +17,54 @@ namespace Android.Content
 
     public abstract class Context : Java.Lang.Object
     {
-        static Resources resources;
+        protected Context()
+        {
+        }
 
-        public virtual Resources Resources => resources ??= new Resources();
+        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public virtual Resources Resources => Resources.Current;
+
+        public virtual string PackageName => AppManifest.Package;
+
+        public virtual Context ApplicationContext => ActivityThread.App;
+
+        public string GetString(int resId) => Resources.GetString(resId);
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {
             return SharedPreferences.Open(name);
         }
+
+        public virtual void StartActivity(Intent intent) => ActivityThread.StartActivity(this, intent, -1);
+
+        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+
+        public virtual void SendBroadcast(Intent intent) => ActivityThread.SendBroadcast(intent);
+
+        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
+        {
+            ActivityThread.Receivers.Add((receiver, filter, this));
+            return null;
+        }
+
+        public virtual void UnregisterReceiver(BroadcastReceiver receiver)
+        {
+            if (ActivityThread.Receivers.RemoveAll(r => r.Receiver == receiver) == 0)
+                throw new ArgumentException("Receiver not registered: " + receiver);
+        }
     }
 
     public class ContextWrapper : Context
     {
+        public ContextWrapper()
+        {
+        }
+
+        protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
     }
 }

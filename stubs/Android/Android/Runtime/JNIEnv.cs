@@ -141,4 +141,14 @@ namespace Android.Runtime
     {
         public static IntPtr ToLocalJniHandle(IList<T> value) => JavaList.ToLocalJniHandle((IList)value?.ToList());
     }
+
+    /// <summary>
+    /// A Java array seen from managed code: the very array the Java side holds.
+    /// </summary>
+    public static class JavaArray<T>
+    {
+        public static IList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaVM.Get(handle)?.Value as T[];
+
+        public static IntPtr ToLocalJniHandle(IList<T> value) => value == null ? IntPtr.Zero : JavaVM.NewObject(null, JavaVM.Class("[" + typeof(T).Name), value.ToArray());
+    }
 }

@@ -1,0 +1,154 @@
+// Stand-in for Android.OS.Looper and Handler: the app's one main thread and its message queue.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+
+namespace Android.OS
+{
+    public sealed class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+
+        public static Looper MyLooper() => MainThread.IsCurrent ? MainLooper : null;
+    }
+
+    public class Handler : Java.Lang.Object
+    {
+        public Handler()
+        {
+        }
+
+        public Handler(Looper looper)
+        {
+        }
+
+        public bool Post(Action action) => PostDelayed(action, 0);
+
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            MainThread.Post(action, delayMillis);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The queue behind Looper.MainLooper; its SynchronizationContext brings the app's awaits back here.
+    /// The device waits on IsIdle, and counts work that will post back (a page load, a script call) as Outside.
+    /// </summary>
+    internal static class MainThread
+    {
+        static readonly object gate = new object();
+        static readonly List<(long Due, Action Action)> queue = new List<(long, Action)>();
+        static readonly Stopwatch clock = Stopwatch.StartNew();
+        static Thread thread;
+        static bool running;
+        static int outside;
+
+        public static Action<Exception> Crashed;
+
+        public static bool IsCurrent => Thread.CurrentThread == thread;
+
+        public static void Start()
+        {
+            lock (gate)
+            {
+                if (thread != null)
+                    return;
+                thread = new Thread(Loop) { IsBackground = true, Name = "main" };
+                thread.Start();
+            }
+        }
+
+        public static void Post(Action action, long delayMillis = 0)
+        {
+            lock (gate)
+            {
+                var due = clock.ElapsedMilliseconds + Math.Max(0, delayMillis);
+                var i = queue.FindIndex(x => x.Due > due);
+                queue.Insert(i < 0 ? queue.Count : i, (due, action));
+                Monitor.PulseAll(gate);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action on the main thread and waits for it; an exception it throws is the caller's.
+        /// </summary>
+        public static void Send(Action action)
+        {
+            if (IsCurrent)
+            {
+                action();
+                return;
+            }
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                Post(() =>
+                {
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (error != null)
+                throw error;
+        }
+
+        public static void BeginWork() => Interlocked.Increment(ref outside);
+
+        public static void EndWork() => Interlocked.Decrement(ref outside);
+
+        public static bool IsIdle
+        {
+            get
+            {
+                lock (gate)
+                    return !running && Volatile.Read(ref outside) == 0 && (queue.Count == 0 || queue[0].Due > clock.ElapsedMilliseconds);
+            }
+        }
+
+        static void Loop()
+        {
+            SynchronizationContext.SetSynchronizationContext(new Context());
+            while (true)
+            {
+                Action next;
+                lock (gate)
+                {
+                    while (queue.Count == 0 || queue[0].Due > clock.ElapsedMilliseconds)
+                        Monitor.Wait(gate, queue.Count == 0 ? Timeout.Infinite : (int)Math.Max(1, queue[0].Due - clock.ElapsedMilliseconds));
+                    next = queue[0].Action;
+                    queue.RemoveAt(0);
+                    running = true;
+                }
+                try
+                {
+                    next();
+                }
+                catch (Exception e)
+                {
+                    Crashed?.Invoke(e);
+                }
+                lock (gate)
+                    running = false;
+            }
+        }
+
+        sealed class Context : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) => MainThread.Post(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state) => MainThread.Send(() => d(state));
+
+            public override SynchronizationContext CreateCopy() => this;
+        }
+    }
+}

@@ -1,0 +1,79 @@
+// Stand-in for Android.Views' IMenu, IMenuItem and MenuInflater of Mono.Android: menus from Resources/menu.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Android.Content;
+using Android.Content.Res;
+using Android.Runtime;
+
+namespace Android.Views
+{
+    public interface IMenu : IJavaObject
+    {
+        IMenuItem FindItem(int id);
+        IMenuItem GetItem(int index);
+        int Size();
+    }
+
+    public interface IMenuItem : IJavaObject
+    {
+        int ItemId { get; }
+        bool IsVisible { get; }
+        IMenuItem SetVisible(bool visible);
+    }
+
+    public class MenuInflater : Java.Lang.Object
+    {
+        static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+
+        public MenuInflater(Context context)
+        {
+        }
+
+        public void Inflate(int menuRes, IMenu menu)
+        {
+            var resources = Resources.Current;
+            var file = Path.Combine(AppHost.AppDirectory, "Resources", resources.GetResourceName(menuRes) + ".xml");
+            foreach (var e in XDocument.Load(file).Descendants("item"))
+            {
+                var title = (string)e.Attribute(android + "title") ?? "";
+                var id = (string)e.Attribute(android + "id");
+                ((Menu)menu).Items.Add(new Menu.Item
+                {
+                    ItemId = id == null ? 0 : resources.GetIdentifier(id, null, null),
+                    Title = title.StartsWith("@") ? resources.GetString(resources.GetIdentifier(title, null, null)) : title,
+                    IsVisible = (string)e.Attribute(android + "visible") != "false"
+                });
+            }
+        }
+    }
+
+    internal sealed class Menu : Java.Lang.Object, IMenu
+    {
+        public readonly List<Item> Items = new List<Item>();
+
+        public IMenuItem FindItem(int id) => Items.FirstOrDefault(i => i.ItemId == id);
+
+        public IMenuItem GetItem(int index) => Items[index];
+
+        public int Size() => Items.Count;
+
+        public sealed class Item : Java.Lang.Object, IMenuItem
+        {
+            public int ItemId { get; set; }
+
+            public string Title;
+
+            public bool IsVisible { get; set; }
+
+            public IMenuItem SetVisible(bool visible)
+            {
+                IsVisible = visible;
+                return this;
+            }
+
+            public override string ToString() => Title;
+        }
+    }
+}
