@@ -15,12 +15,15 @@ namespace GlobalApp.Tests
     {
         static TestDevice()
         {
-            AppHost.AppAssembly = typeof(Global.App.Resource).Assembly;
             AppHost.DataDirectory = Path.Combine(Path.GetTempPath(), "globalapp-tests-" + Guid.NewGuid().ToString("N"));
         }
 
+        /// <summary>
+        /// The app's resources again, after a test that ran another app on the device.
+        /// </summary>
         public static void Use()
         {
+            AppHost.AppAssembly = typeof(Global.App.Resource).Assembly;
         }
 
         static readonly Lazy<Stubs.Server.Store> server = new Lazy<Stubs.Server.Store>(() =>

@@ -39,6 +39,10 @@ namespace Java.Interop
         public readonly Dictionary<string, JavaMethod> Methods = new Dictionary<string, JavaMethod>();
         public readonly Dictionary<string, JavaMethod> StaticMethods = new Dictionary<string, JavaMethod>();
         public readonly Dictionary<string, object> StaticFields = new Dictionary<string, object>();
+        /// <summary>
+        /// For a class whose many methods share one body, such as a builder's setters; null when it has no such method.
+        /// </summary>
+        public Func<string, JavaMethod> Fallback;
         IntPtr handle;
 
         public JavaClass(string name)
@@ -54,7 +58,7 @@ namespace Java.Interop
         {
             for (var c = this; c != null; c = c.SuperClass)
             {
-                if ((isStatic ? c.StaticMethods : c.Methods).TryGetValue(key, out var method))
+                if ((isStatic ? c.StaticMethods : c.Methods).TryGetValue(key, out var method) || (!isStatic && (method = c.Fallback?.Invoke(key)) != null))
                     return method;
             }
             return null;
@@ -78,6 +82,14 @@ namespace Java.Interop
         static readonly Dictionary<string, JavaClass> classes = new Dictionary<string, JavaClass>();
         static readonly List<Converter<string, Type>> typeLookups = new List<Converter<string, Type>>();
         static long next = 0x1000;
+
+        /// <summary>
+        /// The Java side's classes are on the class path from the start.
+        /// </summary>
+        static JavaVM()
+        {
+            Com.Seltavo.Finestwebview.JavaSide.Define();
+        }
 
         public static JavaClass Class(string name)
         {
@@ -149,7 +161,7 @@ namespace Java.Interop
             return ctor.Invoke(new object[] { handle, JniHandleOwnership.DoNotTransfer });
         }
 
-        static Type Lookup(string javaName)
+        public static Type Lookup(string javaName)
         {
             lock (gate)
                 return typeLookups.Select(l => l(javaName)).FirstOrDefault(t => t != null);
