@@ -96,6 +96,7 @@ namespace Global.App
 			faceBack.Click	 += MenuButton_Click;
 
 			nav = FindViewById<Android.Support.Design.Widget.NavigationView>(Resource.Id.nav_view);
+			nav.NavigationItemSelected += Nav_NavigationItemSelected;
 			// OnCreate is async void, so the updater below starts only after LoadMenu's category
 			// and competition lookups finish. If LoadMenu throws, no update check runs.
 			await LoadMenu ();

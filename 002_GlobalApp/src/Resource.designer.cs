@@ -6,6 +6,191 @@ namespace Global.App
 	public partial class Resource
 	{
 		
+		public class Array
+		{
+			
+			static Array()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Array()
+			{
+			}
+			
+			// aapt resource value: 0x7f010000
+			public const int radioSchedules = 2130771968;
+
+			// aapt resource value: 0x7f010001
+			public const int radioSchedulesFri = 2130771969;
+
+			// aapt resource value: 0x7f010002
+			public const int radioSchedulesSat = 2130771970;
+
+			// aapt resource value: 0x7f010003
+			public const int radioSchedulesSun = 2130771971;
+		}
+		
+		public class Boolean
+		{
+			
+			static Boolean()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Boolean()
+			{
+			}
+			
+			// aapt resource value: 0x7f020000
+			public const int has_fixed_title_bar = 2130837504;
+
+			// aapt resource value: 0x7f020001
+			public const int is_tablet = 2130837505;
+
+			// aapt resource value: 0x7f020002
+			public const int isTablet = 2130837506;
+
+			// aapt resource value: 0x7f020003
+			public const int useFeatures = 2130837507;
+		}
+		
+		public class Color
+		{
+			
+			static Color()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color()
+			{
+			}
+			
+			// aapt resource value: 0x7f030000
+			public const int accent_color = 2130903040;
+
+			// aapt resource value: 0x7f030001
+			public const int colorAccent = 2130903041;
+
+			// aapt resource value: 0x7f030002
+			public const int colorPrimary = 2130903042;
+
+			// aapt resource value: 0x7f030003
+			public const int colorRefresh = 2130903043;
+
+			// aapt resource value: 0x7f030004
+			public const int red = 2130903044;
+		}
+		
+		public class Drawable
+		{
+			
+			static Drawable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+			
+			// aapt resource value: 0x7f040000
+			public const int book_cover = 2130968576;
+
+			// aapt resource value: 0x7f040001
+			public const int ic_pause_circle_outline_white_48dp = 2130968577;
+
+			// aapt resource value: 0x7f040002
+			public const int ic_placeholder_image = 2130968578;
+
+			// aapt resource value: 0x7f040003
+			public const int ic_play_circle_outline_white_48dp = 2130968579;
+
+			// aapt resource value: 0x7f040004
+			public const int icon = 2130968580;
+
+			// aapt resource value: 0x7f040005
+			public const int inaya276622 = 2130968581;
+
+			// aapt resource value: 0x7f040006
+			public const int logo = 2130968582;
+
+			// aapt resource value: 0x7f040007
+			public const int lorrovel_circle_thumb = 2130968583;
+
+			// aapt resource value: 0x7f040008
+			public const int lorrovel_yt_thumb = 2130968584;
+
+			// aapt resource value: 0x7f040009
+			public const int modern_pause = 2130968585;
+
+			// aapt resource value: 0x7f04000a
+			public const int modern_play = 2130968586;
+
+			// aapt resource value: 0x7f04000b
+			public const int namabayasiri = 2130968587;
+
+			// aapt resource value: 0x7f04000c
+			public const int namyakumbukumbu = 2130968588;
+
+			// aapt resource value: 0x7f04000d
+			public const int not_available = 2130968589;
+
+			// aapt resource value: 0x7f04000e
+			public const int number1 = 2130968590;
+
+			// aapt resource value: 0x7f04000f
+			public const int number4 = 2130968591;
+
+			// aapt resource value: 0x7f040010
+			public const int number4okwakampuni = 2130968592;
+
+			// aapt resource value: 0x7f040011
+			public const int tigo1 = 2130968593;
+
+			// aapt resource value: 0x7f040012
+			public const int tigo2 = 2130968594;
+
+			// aapt resource value: 0x7f040013
+			public const int tigo3 = 2130968595;
+
+			// aapt resource value: 0x7f040014
+			public const int tigo4 = 2130968596;
+
+			// aapt resource value: 0x7f040015
+			public const int tigo5 = 2130968597;
+
+			// aapt resource value: 0x7f040016
+			public const int tigo6 = 2130968598;
+
+			// aapt resource value: 0x7f040017
+			public const int tsh = 2130968599;
+		}
+		
+		public class Font
+		{
+			
+			static Font()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Font()
+			{
+			}
+			
+			// aapt resource value: 0x7f050000
+			public const int avenir_next_regular = 2131034112;
+
+			// aapt resource value: 0x7f050001
+			public const int open_sans_light = 2131034113;
+
+			// aapt resource value: 0x7f050002
+			public const int Roboto_Regular = 2131034114;
+		}
+		
 			public class Id
 			{
 			static Id()
@@ -105,7 +290,7 @@ namespace Global.App
 			public const int adTitle = 2131361824;
 
 			// aapt resource value: 0x7f0a0024
-			public const int albumArt = 2131361828;
+			public const int album_art = 2131361828;
 
 			// aapt resource value: 0x7f0a0025
 			public const int alertTitle = 2131361829;
@@ -537,19 +722,19 @@ namespace Global.App
 			public const int multiply = 2131361966;
 
 			// aapt resource value: 0x7f0a00af
-			public const int nativeAdCallToAction = 2131361967;
+			public const int native_ad_call_to_action = 2131361967;
 
 			// aapt resource value: 0x7f0a00b0
-			public const int nativeAdSocialContext = 2131361968;
+			public const int native_ad_social_context = 2131361968;
 
 			// aapt resource value: 0x7f0a00b1
-			public const int nativeAdStarRating = 2131361969;
+			public const int native_ad_stars = 2131361969;
 
 			// aapt resource value: 0x7f0a00b2
 			public const int navigation_header_container = 2131361970;
 
 			// aapt resource value: 0x7f0a00b3
-			public const int navigation_view = 2131361971;
+			public const int nav_view = 2131361971;
 
 			// aapt resource value: 0x7f0a00b4
 			public const int never = 2131361972;
@@ -897,7 +1082,7 @@ namespace Global.App
 			public const int tvAccount = 2131362084;
 
 			// aapt resource value: 0x7f0a0125
-			public const int tvAfya = 2131362085;
+			public const int afya = 2131362085;
 
 			// aapt resource value: 0x7f0a0126
 			public const int tvAmount = 2131362086;
@@ -930,7 +1115,7 @@ namespace Global.App
 			public const int tvMessage = 2131362095;
 
 			// aapt resource value: 0x7f0a0130
-			public const int tvMichezo = 2131362096;
+			public const int michezo = 2131362096;
 
 			// aapt resource value: 0x7f0a0131
 			public const int tvName = 2131362097;
@@ -951,10 +1136,10 @@ namespace Global.App
 			public const int tvPurchases = 2131362102;
 
 			// aapt resource value: 0x7f0a0137
-			public const int tvShow = 2131362103;
+			public const int tv_show = 2131362103;
 
 			// aapt resource value: 0x7f0a0138
-			public const int tvTime = 2131362104;
+			public const int tv_time = 2131362104;
 
 			// aapt resource value: 0x7f0a0139
 			public const int tvTitle = 2131362105;
@@ -1018,6 +1203,195 @@ namespace Global.App
 
 			// aapt resource value: 0x7f0a014d
 			public const int youtube_view = 2131362125;
+
+			// aapt resource value: 0x7f0a014e
+			public const int action_search = 2131362126;
+
+			// aapt resource value: 0x7f0a014f
+			public const int action_share = 2131362127;
+
+			// aapt resource value: 0x7f0a0150
+			public const int back_button = 2131362128;
+
+			// aapt resource value: 0x7f0a0151
+			public const int btnBack = 2131362129;
+
+			// aapt resource value: 0x7f0a0152
+			public const int btnClose = 2131362130;
+
+			// aapt resource value: 0x7f0a0153
+			public const int datetimeView = 2131362131;
+
+			// aapt resource value: 0x7f0a0154
+			public const int drawer = 2131362132;
+
+			// aapt resource value: 0x7f0a0155
+			public const int faceBack = 2131362133;
+
+			// aapt resource value: 0x7f0a0156
+			public const int header = 2131362134;
+
+			// aapt resource value: 0x7f0a0157
+			public const int header_logo = 2131362135;
+
+			// aapt resource value: 0x7f0a0158
+			public const int img_banner_ad = 2131362136;
+
+			// aapt resource value: 0x7f0a0159
+			public const int img_close = 2131362137;
+
+			// aapt resource value: 0x7f0a015a
+			public const int iv_image = 2131362138;
+
+			// aapt resource value: 0x7f0a015b
+			public const int iv_thumbnail = 2131362139;
+
+			// aapt resource value: 0x7f0a015c
+			public const int iv_youtube_overlay = 2131362140;
+
+			// aapt resource value: 0x7f0a015d
+			public const int kuhusu = 2131362141;
+
+			// aapt resource value: 0x7f0a015e
+			public const int listview = 2131362142;
+
+			// aapt resource value: 0x7f0a015f
+			public const int lvBooks = 2131362143;
+
+			// aapt resource value: 0x7f0a0160
+			public const int lvItems = 2131362144;
+
+			// aapt resource value: 0x7f0a0161
+			public const int magazetiMobile = 2131362145;
+
+			// aapt resource value: 0x7f0a0162
+			public const int main_header = 2131362146;
+
+			// aapt resource value: 0x7f0a0163
+			public const int makala = 2131362147;
+
+			// aapt resource value: 0x7f0a0164
+			public const int menu_search = 2131362148;
+
+			// aapt resource value: 0x7f0a0165
+			public const int miliki = 2131362149;
+
+			// aapt resource value: 0x7f0a0166
+			public const int native_ad_body = 2131362150;
+
+			// aapt resource value: 0x7f0a0167
+			public const int native_ad_icon = 2131362151;
+
+			// aapt resource value: 0x7f0a0168
+			public const int native_ad_media = 2131362152;
+
+			// aapt resource value: 0x7f0a0169
+			public const int native_ad_title = 2131362153;
+
+			// aapt resource value: 0x7f0a016a
+			public const int nav_books = 2131362154;
+
+			// aapt resource value: 0x7f0a016b
+			public const int nav_music = 2131362155;
+
+			// aapt resource value: 0x7f0a016c
+			public const int nav_news = 2131362156;
+
+			// aapt resource value: 0x7f0a016d
+			public const int nav_papers = 2131362157;
+
+			// aapt resource value: 0x7f0a016e
+			public const int nav_sports = 2131362158;
+
+			// aapt resource value: 0x7f0a016f
+			public const int nav_stories = 2131362159;
+
+			// aapt resource value: 0x7f0a0170
+			public const int nav_tv = 2131362160;
+
+			// aapt resource value: 0x7f0a0171
+			public const int newsLister = 2131362161;
+
+			// aapt resource value: 0x7f0a0172
+			public const int pageTitle = 2131362162;
+
+			// aapt resource value: 0x7f0a0173
+			public const int player = 2131362163;
+
+			// aapt resource value: 0x7f0a0174
+			public const int policy = 2131362164;
+
+			// aapt resource value: 0x7f0a0175
+			public const int priceView = 2131362165;
+
+			// aapt resource value: 0x7f0a0176
+			public const int progressBar1 = 2131362166;
+
+			// aapt resource value: 0x7f0a0177
+			public const int publishDateView = 2131362167;
+
+			// aapt resource value: 0x7f0a0178
+			public const int publishNumber = 2131362168;
+
+			// aapt resource value: 0x7f0a0179
+			public const int scheduleLister = 2131362169;
+
+			// aapt resource value: 0x7f0a017a
+			public const int shindano = 2131362170;
+
+			// aapt resource value: 0x7f0a017b
+			public const int shuleMobile = 2131362171;
+
+			// aapt resource value: 0x7f0a017c
+			public const int swipe_container = 2131362172;
+
+			// aapt resource value: 0x7f0a017d
+			public const int swipeLayout = 2131362173;
+
+			// aapt resource value: 0x7f0a017e
+			public const int swipeLayoutNews = 2131362174;
+
+			// aapt resource value: 0x7f0a017f
+			public const int tab_layout = 2131362175;
+
+			// aapt resource value: 0x7f0a0180
+			public const int tabs = 2131362176;
+
+			// aapt resource value: 0x7f0a0181
+			public const int textViewCredit = 2131362177;
+
+			// aapt resource value: 0x7f0a0182
+			public const int thumbnailView = 2131362178;
+
+			// aapt resource value: 0x7f0a0183
+			public const int timePassedView = 2131362179;
+
+			// aapt resource value: 0x7f0a0184
+			public const int titleView = 2131362180;
+
+			// aapt resource value: 0x7f0a0185
+			public const int toolBar = 2131362181;
+
+			// aapt resource value: 0x7f0a0186
+			public const int tv_time_publish = 2131362182;
+
+			// aapt resource value: 0x7f0a0187
+			public const int tv_title = 2131362183;
+
+			// aapt resource value: 0x7f0a0188
+			public const int txtTitle = 2131362184;
+
+			// aapt resource value: 0x7f0a0189
+			public const int upButton = 2131362185;
+
+			// aapt resource value: 0x7f0a018a
+			public const int version_name = 2131362186;
+
+			// aapt resource value: 0x7f0a018b
+			public const int viewPager = 2131362187;
+
+			// aapt resource value: 0x7f0a018c
+			public const int webview = 2131362188;
 		}
 		
 		public class Integer
@@ -1042,7 +1416,7 @@ namespace Global.App
 			public const int app_bar_elevation_anim_duration = 2131427330;
 
 			// aapt resource value: 0x7f0b0003
-			public const int books_per_row = 2131427331;
+			public const int books_columns = 2131427331;
 
 			// aapt resource value: 0x7f0b0004
 			public const int bottom_sheet_slide_duration = 2131427332;
@@ -1063,16 +1437,16 @@ namespace Global.App
 			public const int hide_password_duration = 2131427337;
 
 			// aapt resource value: 0x7f0b000a
-			public const int items_per_row = 2131427338;
+			public const int grid_columns = 2131427338;
 
 			// aapt resource value: 0x7f0b000b
 			public const int max_column_span = 2131427339;
 
 			// aapt resource value: 0x7f0b000c
-			public const int papers_per_row = 2131427340;
+			public const int columns = 2131427340;
 
 			// aapt resource value: 0x7f0b000d
-			public const int releases_per_row = 2131427341;
+			public const int FeedList = 2131427341;
 
 			// aapt resource value: 0x7f0b000e
 			public const int show_password_duration = 2131427342;
@@ -1085,6 +1459,9 @@ namespace Global.App
 
 			// aapt resource value: 0x7f0b0011
 			public const int web_content_width = 2131427345;
+
+			// aapt resource value: 0x7f0b0012
+			public const int rows = 2131427346;
 		}
 		
 		public class Layout
@@ -1181,19 +1558,19 @@ namespace Global.App
 			public const int activity_onboarder = 2131492890;
 
 			// aapt resource value: 0x7f0c001b
-			public const int audio_activity = 2131492891;
+			public const int activity_audio = 2131492891;
 
 			// aapt resource value: 0x7f0c001c
-			public const int book_activity = 2131492892;
+			public const int activity_book = 2131492892;
 
 			// aapt resource value: 0x7f0c001d
-			public const int book_fragment = 2131492893;
+			public const int fragment_book = 2131492893;
 
 			// aapt resource value: 0x7f0c001e
-			public const int book_item = 2131492894;
+			public const int item_book = 2131492894;
 
 			// aapt resource value: 0x7f0c001f
-			public const int buy_activity = 2131492895;
+			public const int Buy = 2131492895;
 
 			// aapt resource value: 0x7f0c0020
 			public const int competition_registered_activity = 2131492896;
@@ -1247,7 +1624,7 @@ namespace Global.App
 			public const int design_text_input_password_icon = 2131492912;
 
 			// aapt resource value: 0x7f0c0031
-			public const int detailed_release_item = 2131492913;
+			public const int template_release_category_child = 2131492913;
 
 			// aapt resource value: 0x7f0c0032
 			public const int document_activity = 2131492914;
@@ -1259,19 +1636,19 @@ namespace Global.App
 			public const int feeds_activity = 2131492917;
 
 			// aapt resource value: 0x7f0c0034
-			public const int feed_item_large = 2131492916;
+			public const int item_feed_large = 2131492916;
 
 			// aapt resource value: 0x7f0c0036
 			public const int finest_web_view = 2131492918;
 
 			// aapt resource value: 0x7f0c0037
-			public const int home_grid_title = 2131492919;
+			public const int item_title = 2131492919;
 
 			// aapt resource value: 0x7f0c0038
 			public const int item_onboarder = 2131492920;
 
 			// aapt resource value: 0x7f0c0039
-			public const int login_activity = 2131492921;
+			public const int activity_signin = 2131492921;
 
 			// aapt resource value: 0x7f0c003a
 			public const int Main = 2131492922;
@@ -1286,10 +1663,10 @@ namespace Global.App
 			public const int navigation_header = 2131492925;
 
 			// aapt resource value: 0x7f0c003e
-			public const int news_fragment = 2131492926;
+			public const int Feeds = 2131492926;
 
 			// aapt resource value: 0x7f0c003f
-			public const int news_layout = 2131492927;
+			public const int view_news = 2131492927;
 
 			// aapt resource value: 0x7f0c0040
 			public const int notification_action = 2131492928;
@@ -1337,28 +1714,28 @@ namespace Global.App
 			public const int notification_template_part_time = 2131492942;
 
 			// aapt resource value: 0x7f0c004f
-			public const int papers_fragment = 2131492943;
+			public const int Papers = 2131492943;
 
 			// aapt resource value: 0x7f0c0050
-			public const int radio_fragment = 2131492944;
+			public const int Radio = 2131492944;
 
 			// aapt resource value: 0x7f0c0051
-			public const int radio_schedule_item = 2131492945;
+			public const int item_radio_schedule = 2131492945;
 
 			// aapt resource value: 0x7f0c0052
-			public const int read_activity = 2131492946;
+			public const int activity_read = 2131492946;
 
 			// aapt resource value: 0x7f0c0055
-			public const int releases_fragment = 2131492949;
+			public const int activity_releases = 2131492949;
 
 			// aapt resource value: 0x7f0c0053
 			public const int release_header = 2131492947;
 
 			// aapt resource value: 0x7f0c0054
-			public const int release_item = 2131492948;
+			public const int item_release = 2131492948;
 
 			// aapt resource value: 0x7f0c0056
-			public const int search_activity = 2131492950;
+			public const int AcitivyNewsList = 2131492950;
 
 			// aapt resource value: 0x7f0c0057
 			public const int select_dialog_item_material = 2131492951;
@@ -1370,13 +1747,13 @@ namespace Global.App
 			public const int select_dialog_singlechoice_material = 2131492953;
 
 			// aapt resource value: 0x7f0c005a
-			public const int square_ad = 2131492954;
+			public const int native_ad_unit_simple = 2131492954;
 
 			// aapt resource value: 0x7f0c005b
 			public const int support_simple_spinner_dropdown_item = 2131492955;
 
 			// aapt resource value: 0x7f0c005c
-			public const int tigopesa_activity = 2131492956;
+			public const int tigo_pesa_activity = 2131492956;
 
 			// aapt resource value: 0x7f0c005d
 			public const int toolbar_content = 2131492957;
@@ -1385,10 +1762,40 @@ namespace Global.App
 			public const int tooltip = 2131492958;
 
 			// aapt resource value: 0x7f0c0060
-			public const int videoPlayer = 2131492960;
+			public const int VideoPlayerView = 2131492960;
 
 			// aapt resource value: 0x7f0c005f
-			public const int video_item = 2131492959;
+			public const int view_new_video = 2131492959;
+
+			// aapt resource value: 0x7f0c0061
+			public const int comments_activity = 2131492961;
+
+			// aapt resource value: 0x7f0c0062
+			public const int fragment_books = 2131492962;
+
+			// aapt resource value: 0x7f0c0063
+			public const int fragment_songs_grid = 2131492963;
+
+			// aapt resource value: 0x7f0c0064
+			public const int home_fragment = 2131492964;
+
+			// aapt resource value: 0x7f0c0065
+			public const int item_featured_feed = 2131492965;
+
+			// aapt resource value: 0x7f0c0066
+			public const int item_feed = 2131492966;
+
+			// aapt resource value: 0x7f0c0067
+			public const int item_feed_ad = 2131492967;
+
+			// aapt resource value: 0x7f0c0068
+			public const int Purchases = 2131492968;
+
+			// aapt resource value: 0x7f0c0069
+			public const int song_grid_item = 2131492969;
+
+			// aapt resource value: 0x7f0c006a
+			public const int song_grid_item_widest = 2131492970;
 		}
 		
 		public class Menu
@@ -1404,13 +1811,32 @@ namespace Global.App
 			}
 			
 			// aapt resource value: 0x7f0d0000
-			public const int main_menu = 2131558400;
+			public const int menu = 2131558400;
 
 			// aapt resource value: 0x7f0d0001
-			public const int read_menu = 2131558401;
+			public const int menu_read = 2131558401;
 
 			// aapt resource value: 0x7f0d0002
 			public const int search_menu = 2131558402;
+
+			// aapt resource value: 0x7f0d0003
+			public const int drawer_menu = 2131558403;
+		}
+		
+		public class Mipmap
+		{
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
+			{
+			}
+			
+			// aapt resource value: 0x7f060000
+			public const int ic_launcher = 2131099648;
 		}
 		
 		public class Raw
@@ -1833,6 +2259,139 @@ namespace Global.App
 
 			// aapt resource value: 0x7f0f0082
 			public const int date_yesterday = 2131689602;
+
+			// aapt resource value: 0x7f0f0083
+			public const int about = 2131689603;
+
+			// aapt resource value: 0x7f0f0084
+			public const int account_number = 2131689604;
+
+			// aapt resource value: 0x7f0f0085
+			public const int amount = 2131689605;
+
+			// aapt resource value: 0x7f0f0086
+			public const int back = 2131689606;
+
+			// aapt resource value: 0x7f0f0087
+			public const int close = 2131689607;
+
+			// aapt resource value: 0x7f0f0088
+			public const int competition = 2131689608;
+
+			// aapt resource value: 0x7f0f0089
+			public const int contact_about = 2131689609;
+
+			// aapt resource value: 0x7f0f008a
+			public const int contact_details = 2131689610;
+
+			// aapt resource value: 0x7f0f008b
+			public const int forward = 2131689611;
+
+			// aapt resource value: 0x7f0f008c
+			public const int health = 2131689612;
+
+			// aapt resource value: 0x7f0f008d
+			public const int listen = 2131689613;
+
+			// aapt resource value: 0x7f0f008e
+			public const int magazeti_mobile = 2131689614;
+
+			// aapt resource value: 0x7f0f008f
+			public const int msg_dialog_button_cancel = 2131689615;
+
+			// aapt resource value: 0x7f0f0090
+			public const int msg_title_contact = 2131689616;
+
+			// aapt resource value: 0x7f0f0091
+			public const int my_purchases = 2131689617;
+
+			// aapt resource value: 0x7f0f0092
+			public const int nav_books = 2131689618;
+
+			// aapt resource value: 0x7f0f0093
+			public const int nav_music = 2131689619;
+
+			// aapt resource value: 0x7f0f0094
+			public const int nav_news = 2131689620;
+
+			// aapt resource value: 0x7f0f0095
+			public const int nav_papers = 2131689621;
+
+			// aapt resource value: 0x7f0f0096
+			public const int nav_stories = 2131689622;
+
+			// aapt resource value: 0x7f0f0097
+			public const int nav_tv = 2131689623;
+
+			// aapt resource value: 0x7f0f0098
+			public const int open_menu = 2131689624;
+
+			// aapt resource value: 0x7f0f0099
+			public const int pay_airtel = 2131689625;
+
+			// aapt resource value: 0x7f0f009a
+			public const int pay_gateway = 2131689626;
+
+			// aapt resource value: 0x7f0f009b
+			public const int pay_mpesa = 2131689627;
+
+			// aapt resource value: 0x7f0f009c
+			public const int pay_tigo = 2131689628;
+
+			// aapt resource value: 0x7f0f009d
+			public const int play = 2131689629;
+
+			// aapt resource value: 0x7f0f009e
+			public const int preparing_payment = 2131689630;
+
+			// aapt resource value: 0x7f0f009f
+			public const int read = 2131689631;
+
+			// aapt resource value: 0x7f0f00a0
+			public const int rewind = 2131689632;
+
+			// aapt resource value: 0x7f0f00a1
+			public const int romance = 2131689633;
+
+			// aapt resource value: 0x7f0f00a2
+			public const int share = 2131689634;
+
+			// aapt resource value: 0x7f0f00a3
+			public const int shule_mobile = 2131689635;
+
+			// aapt resource value: 0x7f0f00a4
+			public const int sign_in_google = 2131689636;
+
+			// aapt resource value: 0x7f0f00a5
+			public const int signing_in = 2131689637;
+
+			// aapt resource value: 0x7f0f00a6
+			public const int sports = 2131689638;
+		}
+		
+		public class Style
+		{
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+			
+			// aapt resource value: 0x7f100000
+			public const int AlertDialogTheme = 2131755008;
+
+			// aapt resource value: 0x7f100001
+			public const int GlbAlertDialogTheme = 2131755009;
+
+			// aapt resource value: 0x7f100002
+			public const int MaterialTheme = 2131755010;
+
+			// aapt resource value: 0x7f100003
+			public const int Theme_Splash = 2131755011;
 		}
 	}
 }

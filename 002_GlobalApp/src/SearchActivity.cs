@@ -6,7 +6,6 @@ using Android.Support.V7.Widget;
 using Android.Support.V4.Widget;
 using Android.Widget;
 using Android.Views;
-using Global.App.Activity;
 using Android.Support.V4.View;
 using static Android.Support.V4.Widget.SwipeRefreshLayout;
 using Android.Util;

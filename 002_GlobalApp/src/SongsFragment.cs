@@ -21,7 +21,6 @@ using Android.Views.Animations;
 using Global.App.Data;
 using System.Collections.Generic;
 using Global.App.Adapters;
-using Global.App.Activity;
 
 namespace Global.App
 {

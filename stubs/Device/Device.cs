@@ -73,6 +73,7 @@ namespace Stubs.Device
                 var application = ActivityThread.Create<Application>(AppManifest.Application);
                 ActivityThread.App = application;
                 application.Create();
+                Push(new Intent(Firebase.Iid.FirebaseInstanceIdService.InstanceIdEvent));
                 var launcher = AppManifest.Activities.FirstOrDefault(c => c.MainLauncher);
                 if (launcher != null)
                     ActivityThread.StartActivity(application, new Intent(application, launcher.Type) { Action = Intent.ActionMain }, -1);
@@ -231,7 +232,7 @@ namespace Stubs.Device
                 case "wait":
                     return null;
                 case "tap":
-                    return OnView(args, 2, v => v.Enabled ? Ok(v.PerformClick()) : args[0] + " is disabled");
+                    return OnView(args, 2, v => v.Enabled ? Ok(Click(v)) : args[0] + " is disabled");
                 case "longtap":
                     return OnView(args, 2, v => v.Enabled ? Ok(v.PerformLongClick()) : args[0] + " is disabled");
                 case "type":
@@ -241,6 +242,8 @@ namespace Stubs.Device
                 case "back":
                     if (ActivityThread.Dialogs.LastOrDefault() is Dialog dialog)
                         return dialog.Cancelable ? Done(dialog.Cancel) : null;
+                    if (ScreenText.Shown().OfType<DrawerLayout>().FirstOrDefault(d => d.IsOpen) is DrawerLayout open)
+                        return Done(() => open.CloseDrawer((int)GravityFlags.Left));
                     return top == null ? "The app is closed." : Done(top.BackPressed);
                 case "button":
                     if (ActivityThread.Dialogs.LastOrDefault() is AlertDialog alert)
@@ -248,6 +251,8 @@ namespace Stubs.Device
                         var index = alert.Buttons.FindIndex(b => string.Equals(b.Text, rest, StringComparison.OrdinalIgnoreCase));
                         return index < 0 ? $"The dialog has no button \"{rest}\"." : Done(() => alert.Press(index));
                     }
+                    if (Android.Support.Design.Widget.Snackbar.Shown is { } bar && string.Equals(bar.Action, rest, StringComparison.OrdinalIgnoreCase))
+                        return Done(bar.Press);
                     return WebViews().Any(w => w.Tap(rest, false)) ? null : $"No button \"{rest}\" on the screen.";
                 case "link":
                     return WebViews().Any(w => w.Tap(rest, true) || w.Tap(rest, false)) ? null : $"No link \"{rest}\" on the screen.";
@@ -258,25 +263,57 @@ namespace Stubs.Device
                     return top.OptionsMenu.FindItem(id) is IMenuItem item && item.IsVisible ? Ok(top.OptionsItemSelected(item)) : $"No menu item {rest}.";
                 case "start":
                     return Start(rest);
+                case "notifications":
+                    if (NotificationManager.Shade.Count == 0)
+                        return "No notifications.";
+                    for (var i = 0; i < NotificationManager.Shade.Count; i++)
+                        ActivityThread.Event($"notification {i} {NotificationManager.Shade[i].Notification}");
+                    return null;
+                case "open":
+                    if (args.Length != 1 || !int.TryParse(args[0], out var n) || n < 0)
+                        return "Usage: open N";
+                    return n < NotificationManager.Shade.Count ? Done(() => NotificationManager.Open(n)) : $"No notification {n}.";
+                case "push":
+                    if (args.Length == 0)
+                        return "Usage: push KEY=VALUE ...";
+                    return Push(Extras(new Intent(Firebase.Messaging.FirebaseMessagingService.MessagingEvent), rest)) ? null : "The app has no Firebase messaging service.";
                 case "broadcast":
                     if (args.Length == 0)
                         return "Usage: broadcast ACTION [KEY=VALUE ...]";
                     var broadcast = Extras(new Intent(args[0]), rest.Substring(args[0].Length));
                     return Done(() => ActivityThread.SendBroadcast(broadcast));
                 case "submit":
+                    return args.Length < 2 ? "Usage: submit ID TEXT" : OnSearchView(args[0], v => Done(() => v.Submit(rest.Substring(args[0].Length).Trim())));
                 case "scroll":
+                    return OnView(args, 2, v => v is Android.Support.V7.Widget.RecyclerView list ? Done(list.ScrollToEnd) : args[0] + " is not a RecyclerView");
                 case "page":
+                    if (args.Length != 2 || !int.TryParse(args[1], out var page) || page < 0)
+                        return "Usage: page ID N";
+                    return OnView(args.Take(1).ToArray(), 1, v => v is not Android.Support.V4.View.ViewPager pager ? args[0] + " is not a ViewPager"
+                        : page < (pager.Adapter?.Count ?? 0) ? Done(() => pager.CurrentItem = page) : $"{args[0]} has no page {page}.");
                 case "drawer":
-                case "notifications":
-                case "open":
-                case "push":
-                    return $"The device does not support `{verb}` yet.";
+                    if (rest != "open" && rest != "close")
+                        return "Usage: drawer open|close";
+                    if (!(ScreenText.Shown().OfType<DrawerLayout>().FirstOrDefault() is DrawerLayout drawer))
+                        return "No drawer on the screen.";
+                    return Done(() =>
+                    {
+                        if (rest == "open")
+                            drawer.OpenDrawer((int)GravityFlags.Left);
+                        else
+                            drawer.CloseDrawer((int)GravityFlags.Left);
+                    });
                 default:
-                    return $"Unknown command: {verb}. Commands: screen, tap ID [N], longtap ID [N], type ID TEXT, refresh ID, back, button TEXT, link TEXT, menu ID, start CLASS [KEY=VALUE ...], broadcast ACTION [KEY=VALUE ...], wait MS, quit.";
+                    return $"Unknown command: {verb}. Commands: screen, tap ID [N], longtap ID [N], type ID TEXT, refresh ID, submit ID TEXT, scroll ID, page ID N, drawer open|close, back, button TEXT, link TEXT, menu ID, start CLASS [KEY=VALUE ...], broadcast ACTION [KEY=VALUE ...], push KEY=VALUE ..., notifications, open N, wait MS, quit.";
             }
         }
 
         static string Ok(object result) => null;
+
+        /// <summary>
+        /// A tap on a view that takes no clicks (the text of a list item) reaches the nearest parent that does.
+        /// </summary>
+        static bool Click(View view) => view.PerformClick() || view.ParentGroup != null && Click(view.ParentGroup);
 
         static string Done(Action action)
         {
@@ -303,6 +340,21 @@ namespace Stubs.Device
             return action(views[n]);
         }
 
+        /// <summary>
+        /// A search view on the screen by its id, or the one the toolbar shows for the options menu item of that id.
+        /// </summary>
+        static string OnSearchView(string name, Func<Android.Support.V7.Widget.SearchView, string> action)
+        {
+            var id = Resources.Current.GetIdentifier(name, "id", null);
+            if (id == 0)
+                return $"Unknown id: {name}";
+            var item = ActivityThread.Top?.OptionsMenu?.FindItem(id);
+            var view = ScreenText.Shown().FirstOrDefault(v => v.Id == id) ?? (item?.IsVisible == true ? item.ActionView : null);
+            if (view == null)
+                return $"No view {name} on the screen.";
+            return view is Android.Support.V7.Widget.SearchView search ? action(search) : name + " is not a SearchView";
+        }
+
         static IEnumerable<WebView> WebViews() => ScreenText.Shown().OfType<WebView>().ToList();
 
         /// <summary>
@@ -317,6 +369,18 @@ namespace Stubs.Device
                 return $"No activity {name} in the app.";
             var intent = Extras(new Intent(ActivityThread.App, type), rest.Substring(name.Length));
             return Done(() => ActivityThread.StartActivity(ActivityThread.App, intent, -1));
+        }
+
+        /// <summary>
+        /// As Play services does for Firebase: starts the app's service that takes the intent, if it has one.
+        /// </summary>
+        static bool Push(Intent intent)
+        {
+            intent.SetPackage(AppManifest.Package);
+            if (!AppManifest.Services.Any(c => c.Takes(intent)))
+                return false;
+            ActivityThread.App.StartService(intent);
+            return true;
         }
 
         static Intent Extras(Intent intent, string text)

@@ -31,12 +31,13 @@ namespace Stubs.Device
                     Append(text, top.Content, 1);
                 var items = top.OptionsMenu?.Items.Where(i => i.IsVisible).ToList();
                 if (items?.Count > 0)
-                    text.AppendLine("  menu: " + string.Join(" ", items.Select(i => $"[{IdName(i.ItemId)} {View.Quote(i.Title)}]")));
+                    text.AppendLine("  menu: " + string.Join(" ", items.Select(i => $"[{IdName(i.ItemId)} {View.Quote(i.Title)}{(i.ActionView == null ? "" : " " + i.ActionView.GetType().Name + " " + i.ActionView.Describe())}]")));
             }
             foreach (var dialog in ActivityThread.Dialogs.OfType<AlertDialog>())
             {
                 var message = dialog.Message == null ? "" : " " + View.Quote(dialog.Message);
-                text.AppendLine($"-- dialog {View.Quote(dialog.Title)}{message} " + string.Join(" ", dialog.Buttons.Select(b => $"[{b.Text}]")));
+                var kind = dialog is PermissionRequest ? "permission" : "dialog";
+                text.AppendLine($"-- {kind} {View.Quote(dialog.Title)}{message} " + string.Join(" ", dialog.Buttons.Select(b => $"[{b.Text}]")));
             }
             foreach (var e in ActivityThread.TakeEvents())
                 text.AppendLine("-- " + e);

@@ -53,6 +53,9 @@ namespace Stubs.Server
             MapAuth(app.MapGroup("").RequireHost("auth-server.example"), store);
             MapNewsSite(app.MapGroup("").RequireHost("news-site.example"), store);
             MapVideoApi(app.MapGroup("").RequireHost("www.googleapis.com"), store);
+            MapImages(app.MapGroup("").RequireHost("files-storage.example", "files-storage.media-host.example", "files-storage.torrefen.example",
+                "img.youtube.com", "publisher.example", "news-publisher.example", "lorrovel.example"));
+            app.MapGroup("").RequireHost("kesho-media.example").MapGet("/update-changelog.json", () => Results.Text(store.UpdateJson, "application/json"));
             app.StartAsync().GetAwaiter().GetResult();
             Store = store;
             return app;
@@ -242,6 +245,44 @@ namespace Stubs.Server
                     })
                 });
             });
+        }
+
+        /// <summary>
+        /// Every picture on the image hosts is one blank placeholder; any other path there is not found.
+        /// </summary>
+        static void MapImages(RouteGroupBuilder images)
+        {
+            var png = BlankPng();
+            var extensions = new[] { ".png", ".jpg", ".jpeg", ".gif", ".webp" };
+            images.MapGet("/{**path}", (string path) =>
+                extensions.Contains(Path.GetExtension(path).ToLowerInvariant()) ? Results.File(png, "image/png") : Results.NotFound());
+        }
+
+        /// <summary>
+        /// A 1x1 grey PNG, made here so that no picture file is needed.
+        /// </summary>
+        static byte[] BlankPng()
+        {
+            static byte[] BigEndian(int value) => BitConverter.GetBytes(IPAddress.HostToNetworkOrder(value));
+            static void Chunk(Stream png, string type, byte[] data)
+            {
+                var body = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
+                var crc = ~body.Aggregate(~0u, (c, b) => Enumerable.Range(0, 8).Aggregate(c ^ b, (x, _) => x >> 1 ^ 0xedb88320u * (x & 1)));
+                png.Write(BigEndian(data.Length));
+                png.Write(body);
+                png.Write(BigEndian((int)crc));
+            }
+            var pixels = new MemoryStream();
+            using (var z = new System.IO.Compression.ZLibStream(pixels, System.IO.Compression.CompressionLevel.Optimal, true))
+            {
+                z.Write(new byte[] { 0, 0xdd, 0xdd, 0xdd });
+            }
+            var result = new MemoryStream();
+            result.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10 });
+            Chunk(result, "IHDR", BigEndian(1).Concat(BigEndian(1)).Concat(new byte[] { 8, 2, 0, 0, 0 }).ToArray());
+            Chunk(result, "IDAT", pixels.ToArray());
+            Chunk(result, "IEND", new byte[0]);
+            return result.ToArray();
         }
 
         /// <summary>

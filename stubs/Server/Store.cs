@@ -33,6 +33,10 @@ namespace Stubs.Server
         /// What the app reported through payments/updateinvoice, by invoice id; it pays nothing.
         /// </summary>
         public Dictionary<int, string> ReportedStatus { get; } = new Dictionary<int, string>();
+        /// <summary>
+        /// The updater's JSON for the latest release, as its publisher last put it up.
+        /// </summary>
+        public string UpdateJson { get; set; }
 
         public Store(string dataFolder)
         {
@@ -48,6 +52,7 @@ namespace Stubs.Server
             Competitions = Load<Competition>(dataFolder, "competitions", "Expiry", now);
             Users = Load<User>(dataFolder, "users", null, now);
             Videos = Load<Video>(dataFolder, "videos", "PublishedAt", now);
+            UpdateJson = File.ReadAllText(Path.Combine(dataFolder, "update.json"));
         }
 
         /// <summary>

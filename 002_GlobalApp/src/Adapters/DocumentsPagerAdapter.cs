@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Java.Lang;
 using Android.Content;
 using Global.App.Data;
-using Global.App.Fragments;
 
 namespace Global.App.Adapters
 {

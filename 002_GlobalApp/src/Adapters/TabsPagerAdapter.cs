@@ -2,7 +2,6 @@ namespace Global.App.Adapters
 {
     using Android.Support.V4.App;
     using Android.Content;
-    using Global.App.Fragments;
     using Java.Lang;
     using System.Collections.Generic;
 

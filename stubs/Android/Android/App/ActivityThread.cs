@@ -137,7 +137,7 @@ namespace Android.App
             }
         }
 
-        static string Label(string label)
+        internal static string Label(string label)
         {
             if (label == null || !label.StartsWith("@"))
                 return label;
@@ -190,6 +190,8 @@ namespace Android.App
             }
             Dialogs.Clear();
             Receivers.Clear();
+            Service.Running.Clear();
+            NotificationManager.Shade.Clear();
             TakeEvents();
             App = null;
         }

@@ -16,6 +16,7 @@ namespace Android.App
         public Context Context { get; }
 
         internal bool Cancelable = true;
+        internal IDialogInterfaceOnDismissListener OnDismiss;
 
         public bool IsShowing => ActivityThread.Dialogs.Contains(this);
 
@@ -27,7 +28,11 @@ namespace Android.App
                 ActivityThread.Dialogs.Add(this);
         }
 
-        public virtual void Dismiss() => ActivityThread.Dialogs.Remove(this);
+        public virtual void Dismiss()
+        {
+            if (ActivityThread.Dialogs.Remove(this))
+                OnDismiss?.OnDismiss(this);
+        }
 
         public virtual void Cancel() => Dismiss();
     }
@@ -113,6 +118,12 @@ namespace Android.App
             Builder Button(string text, int which, IDialogInterfaceOnClickListener listener)
             {
                 dialog.Buttons.Add((text, which, (d, w) => listener?.OnClick(d, w)));
+                return this;
+            }
+
+            public Builder SetOnDismissListener(IDialogInterfaceOnDismissListener onDismissListener)
+            {
+                dialog.OnDismiss = onDismissListener;
                 return this;
             }
 

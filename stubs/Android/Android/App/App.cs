@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Content.PM;
+using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
@@ -33,6 +34,15 @@ namespace Android.App
         }
 
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => Callbacks.Add(callback);
+
+        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => Callbacks.Remove(callback);
+
+        /// <summary>
+        /// As on a real device, never called: the process just ends.
+        /// </summary>
+        public virtual void OnTerminate()
+        {
+        }
 
         internal void Create() => ActivityThread.Call(this, "onCreate.()V", OnCreate);
 
@@ -69,6 +79,7 @@ namespace Android.App
         internal Result ResultCode;
         internal Intent ResultData;
         internal Menu OptionsMenu;
+        Window window;
 
         public Activity()
         {
@@ -91,6 +102,12 @@ namespace Android.App
         public bool IsDestroyed => state == State.Destroyed;
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
+
+        public Window Window => window ??= new Window(this);
+
+        public IWindowManager WindowManager { get; } = new WindowManager();
+
+        public bool RequestWindowFeature(WindowFeatures featureId) => true;
 
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
 
@@ -116,6 +133,26 @@ namespace Android.App
         }
 
         public void StartActivityForResult(Intent intent, int requestCode) => ActivityThread.StartActivity(this, intent, requestCode);
+
+        public void StartActivityForResult(Type activityType, int requestCode) => StartActivityForResult(new Intent(this, activityType), requestCode);
+
+        /// <summary>
+        /// The device's permission dialog asks for those not granted yet; its answer reaches OnRequestPermissionsResult.
+        /// </summary>
+        public void RequestPermissions(string[] permissions, int requestCode) => PermissionRequest.Show(this, permissions, requestCode);
+
+        public bool ShouldShowRequestPermissionRationale(string permission) => RuntimePermissions.WasDenied(permission);
+
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
+        {
+        }
+
+        /// <summary>
+        /// The device's configuration never changes, so this runs only when the app calls it.
+        /// </summary>
+        public virtual void OnConfigurationChanged(Configuration newConfig)
+        {
+        }
 
         public void SetResult(Result resultCode) => SetResult(resultCode, null);
 

@@ -17,6 +17,10 @@ namespace Android.Content
 
     public abstract class Context : Java.Lang.Object
     {
+        public const string NotificationService = "notification";
+        public const string AudioService = "audio";
+        public const string WifiService = "wifi";
+
         protected Context()
         {
         }
@@ -32,6 +36,32 @@ namespace Android.Content
         public virtual Context ApplicationContext => ActivityThread.App;
 
         public string GetString(int resId) => Resources.GetString(resId);
+
+        public PackageManager PackageManager { get; } = new PackageManager();
+
+        public ContentResolver ContentResolver { get; } = new ContentResolver();
+
+        public AssetManager Assets => AssetManager.Instance;
+
+        public Resources.Theme Theme { get; } = new Resources.Theme();
+
+        /// <summary>
+        /// The system services the app asks for; any other is not on this device.
+        /// </summary>
+        public Java.Lang.Object GetSystemService(string name)
+        {
+            return name switch
+            {
+                NotificationService => NotificationManager.Instance,
+                AudioService => Android.Media.AudioManager.Instance,
+                WifiService => Android.Net.Wifi.WifiManager.Instance,
+                _ => null
+            };
+        }
+
+        public Permission CheckSelfPermission(string permission) => RuntimePermissions.Check(permission);
+
+        public void StartService(Intent service) => Service.Start(service);
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {

@@ -15,6 +15,7 @@ namespace Android.Content
         public const string ActionDial = "android.intent.action.DIAL";
         public const string ActionCall = "android.intent.action.CALL";
         public const string ExtraText = "android.intent.extra.TEXT";
+        public const string ExtraSubject = "android.intent.extra.SUBJECT";
 
         Bundle extras;
 
@@ -56,6 +57,20 @@ namespace Android.Content
 
         public Bundle Extras => extras;
 
+        internal ActivityFlags Flags;
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
+        public Intent SetData(Android.Net.Uri data)
+        {
+            Data = data;
+            return this;
+        }
+
         public Intent SetPackage(string packageName)
         {
             Package = packageName;
@@ -78,6 +93,8 @@ namespace Android.Content
 
         public Intent PutExtra(string name, bool value) => Put(name, value);
 
+        public Intent PutExtra(string name, double value) => Put(name, value);
+
         public Intent PutExtra(string name, Java.IO.ISerializable value) => Put(name, value);
 
         internal Intent Put(string name, object value)
@@ -93,6 +110,13 @@ namespace Android.Content
         public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
 
         public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
+
+        public double GetDoubleExtra(string name, double defaultValue)
+        {
+            return extras == null ? defaultValue : extras.Get(name, defaultValue, s => double.Parse(s, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        public string[] GetStringArrayExtra(string name) => extras?.Get<string[]>(name, null, null);
 
         public Java.IO.ISerializable GetSerializableExtra(string name) => extras?.Get<Java.IO.ISerializable>(name, null, null);
 

@@ -12,6 +12,7 @@ namespace Android.Content
         ISharedPreferencesEditor Edit();
         string GetString(string key, string defValue);
         long GetLong(string key, long defValue);
+        bool GetBoolean(string key, bool defValue);
     }
 
     public interface ISharedPreferencesEditor
@@ -34,7 +35,12 @@ namespace Android.Content
                 foreach (var e in XDocument.Load(path).Root.Elements())
                 {
                     var key = (string)e.Attribute("name");
-                    values[key] = e.Name.LocalName == "long" ? long.Parse((string)e.Attribute("value")) : e.Value;
+                    values[key] = e.Name.LocalName switch
+                    {
+                        "long" => long.Parse((string)e.Attribute("value")),
+                        "boolean" => bool.Parse((string)e.Attribute("value")),
+                        _ => e.Value
+                    };
                 }
             }
         }
@@ -52,6 +58,8 @@ namespace Android.Content
         public string GetString(string key, string defValue) => values.TryGetValue(key, out var v) && v is string s ? s : defValue;
 
         public long GetLong(string key, long defValue) => values.TryGetValue(key, out var v) && v is long l ? l : defValue;
+
+        public bool GetBoolean(string key, bool defValue) => values.TryGetValue(key, out var v) && v is bool b ? b : defValue;
 
         class Editor : Java.Lang.Object, ISharedPreferencesEditor
         {

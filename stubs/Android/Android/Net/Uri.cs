@@ -18,6 +18,16 @@ namespace Android.Net
 
         public string Host => parsed?.Host;
 
+        public string Path => parsed == null ? null : System.Uri.UnescapeDataString(parsed.AbsolutePath);
+
+        /// <summary>
+        /// Percent-encodes all but letters, digits and _-!.~'()*, as Android does.
+        /// </summary>
+        public static string Encode(string s)
+        {
+            return System.Uri.EscapeDataString(s).Replace("%21", "!").Replace("%27", "'").Replace("%28", "(").Replace("%29", ")").Replace("%2A", "*");
+        }
+
         public override string ToString() => text;
     }
 }

@@ -30,6 +30,8 @@ namespace Android.OS
             MainThread.Post(action, delayMillis);
             return true;
         }
+
+        public bool PostDelayed(Java.Lang.IRunnable r, long delayMillis) => PostDelayed(r.Run, delayMillis);
     }
 
     /// <summary>

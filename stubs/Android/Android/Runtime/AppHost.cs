@@ -25,7 +25,8 @@ namespace Android.Runtime
         }
 
         /// <summary>
-        /// The device's data folder; Environment.SpecialFolder.Personal points there too, as on Android.
+        /// The device's data folder; Environment.SpecialFolder.Personal points into it too, as on Android
+        /// (.NET takes Personal for $HOME/Documents, and gives an empty path while that folder is missing).
         /// </summary>
         public static string DataDirectory
         {
@@ -33,7 +34,7 @@ namespace Android.Runtime
             set
             {
                 dataDirectory = value;
-                Directory.CreateDirectory(value);
+                Directory.CreateDirectory(Path.Combine(value, "Documents"));
                 Environment.SetEnvironmentVariable("HOME", value);
             }
         }

@@ -71,6 +71,7 @@ namespace Android.Views
             string Attr(string name) => (string)e.Attribute(android + name);
             if (Attr("id") is string id)
                 view.Id = Id(id);
+            view.LayoutParameters = new ViewGroup.LayoutParams(Size(Attr("layout_width")), Size(Attr("layout_height")));
             if (Attr("visibility") is string visibility)
                 view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             if (Attr("enabled") is string enabled)
@@ -98,13 +99,27 @@ namespace Android.Views
             return id != 0 ? id : throw new InflateException($"{reference} is not in the app's Resource class");
         }
 
+        /// <summary>
+        /// match_parent, wrap_content, or a fixed size in pixels from dp, sp or px; any other (a theme attribute) wraps.
+        /// </summary>
+        static int Size(string value)
+        {
+            if (value == "match_parent" || value == "fill_parent")
+                return ViewGroup.LayoutParams.MatchParent;
+            var m = System.Text.RegularExpressions.Regex.Match(value ?? "", @"^([\d.]+)(dp|dip|sp|px)$");
+            if (!m.Success)
+                return ViewGroup.LayoutParams.WrapContent;
+            var size = double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            return (int)(m.Groups[2].Value == "px" ? size : size * Display.Density);
+        }
+
         static string Text(string value) => value != null && value.StartsWith("@") ? Resources.Current.GetString(Id(value)) : value;
 
         /// <summary>
         /// A tag names a platform view (TextView), a bound Java class (android.support.v7.widget.Toolbar,
         /// com.seltavo.finestwebview.views.ShadowLayout) or a managed view class (Global.App.Views.X).
         /// </summary>
-        static Type TypeOf(string tag)
+        internal static Type TypeOf(string tag)
         {
             lock (types)
             {
@@ -134,7 +149,7 @@ namespace Android.Views
             }
         }
 
-        sealed class Attributes : Java.Lang.Object, IAttributeSet
+        internal sealed class Attributes : Java.Lang.Object, IAttributeSet
         {
             public readonly XElement Element;
 

@@ -21,14 +21,21 @@ namespace Android.Views
         int ItemId { get; }
         bool IsVisible { get; }
         IMenuItem SetVisible(bool visible);
+        Java.Lang.ICharSequence TitleFormatted { get; }
+        IMenuItem SetTitle(Java.Lang.ICharSequence title);
+        View ActionView { get; }
+        bool ExpandActionView();
     }
 
     public class MenuInflater : Java.Lang.Object
     {
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+        static readonly XNamespace app = "http://schemas.android.com/apk/res-auto";
+        readonly Context context;
 
         public MenuInflater(Context context)
         {
+            this.context = context;
         }
 
         public void Inflate(int menuRes, IMenu menu)
@@ -43,7 +50,8 @@ namespace Android.Views
                 {
                     ItemId = id == null ? 0 : resources.GetIdentifier(id, null, null),
                     Title = title.StartsWith("@") ? resources.GetString(resources.GetIdentifier(title, null, null)) : title,
-                    IsVisible = (string)e.Attribute(android + "visible") != "false"
+                    IsVisible = (string)e.Attribute(android + "visible") != "false",
+                    ActionView = (string)e.Attribute(app + "actionViewClass") is string actionView ? (View)System.Activator.CreateInstance(LayoutInflater.TypeOf(actionView), context) : null
                 });
             }
         }
@@ -72,6 +80,21 @@ namespace Android.Views
                 IsVisible = visible;
                 return this;
             }
+
+            public Java.Lang.ICharSequence TitleFormatted => new Java.Lang.String(Title);
+
+            public IMenuItem SetTitle(Java.Lang.ICharSequence title)
+            {
+                Title = title?.ToString();
+                return this;
+            }
+
+            /// <summary>
+            /// The view of its app:actionViewClass, such as a search view in the toolbar.
+            /// </summary>
+            public View ActionView { get; set; }
+
+            public bool ExpandActionView() => ActionView != null;
 
             public override string ToString() => Title;
         }

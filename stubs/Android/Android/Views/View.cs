@@ -21,6 +21,8 @@ namespace Android.Views
 
         IOnClickListener clickListener;
         internal ViewGroup ParentGroup;
+        ViewTreeObserver viewTreeObserver;
+        (int Width, int Height)? measured;
 
         public View(Context context)
         {
@@ -48,6 +50,65 @@ namespace Android.Views
         public string ContentDescription { get; set; }
 
         public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+        public float Alpha { get; set; } = 1;
+
+        public float TranslationX { get; set; }
+
+        public float TranslationY { get; set; }
+
+        public float ScaleX { get; set; } = 1;
+
+        public float ScaleY { get; set; } = 1;
+
+        public float PivotX { get; set; }
+
+        public float PivotY { get; set; }
+
+        public float RotationY { get; set; }
+
+        public StatusBarVisibility SystemUiVisibility { get; set; }
+
+        public ViewTreeObserver ViewTreeObserver => viewTreeObserver ??= new ViewTreeObserver();
+
+        /// <summary>
+        /// Sizes follow a simple rule: a fixed size from the layout, or else the whole screen's.
+        /// </summary>
+        public int MeasuredWidth => Measured().Width;
+
+        public int MeasuredHeight => Measured().Height;
+
+        public int Width => MeasuredWidth;
+
+        public int Height => MeasuredHeight;
+
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            SetMeasuredDimension(widthMeasureSpec & 0x3fffffff, heightMeasureSpec & 0x3fffffff);
+        }
+
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) => measured = (measuredWidth, measuredHeight);
+
+        public void RequestLayout() => measured = null;
+
+        public void SetLayerType(LayerType layerType, Android.Graphics.Paint paint)
+        {
+        }
+
+        public void SetPadding(int left, int top, int right, int bottom)
+        {
+        }
+
+        (int Width, int Height) Measured()
+        {
+            if (measured == null)
+            {
+                static int Exactly(int? size, int screen) => (size > 0 ? size.Value : screen) | 1 << 30;
+                measured = (0, 0);
+                OnMeasure(Exactly(LayoutParameters?.Width, Display.Width), Exactly(LayoutParameters?.Height, Display.Height));
+            }
+            return measured.Value;
+        }
 
         public event EventHandler Click;
 

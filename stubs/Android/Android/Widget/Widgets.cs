@@ -35,6 +35,10 @@ namespace Android.Widget
         {
         }
 
+        public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs)
+        {
+        }
+
         protected FrameLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -75,6 +79,15 @@ namespace Android.Widget
         {
             get => text;
             set => text = value ?? "";
+        }
+
+        /// <summary>
+        /// Styled text (spans, HTML) shows as its plain text.
+        /// </summary>
+        public Java.Lang.ICharSequence TextFormatted
+        {
+            get => new Java.Lang.String(Text);
+            set => Text = value?.ToString();
         }
 
         public string Hint { get; set; }
@@ -125,6 +138,10 @@ namespace Android.Widget
         }
 
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public ImageView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs)
         {
         }
 

@@ -52,6 +52,10 @@ namespace Java.Lang
             return GetObject<T>(handle, transfer);
         }
 
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
+        public static explicit operator string(Object value) => value?.ToString();
+
         public void Dispose()
         {
             Dispose(true);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Xml.Linq;
 using Android.Graphics;
 using Android.Runtime;
+using Android.Util;
 
 namespace Android.Content.Res
 {
@@ -22,6 +23,8 @@ namespace Android.Content.Res
         /// One set a process, made anew when the device runs another app.
         /// </summary>
         internal static Resources Current => current != null && current.app == AppHost.AppAssembly ? current : current = new Resources();
+
+        public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics();
 
         public string GetString(int id)
         {
@@ -113,6 +116,14 @@ namespace Android.Content.Res
         static string Unescape(string text)
         {
             return text.Trim('"').Replace("\\'", "'").Replace("\\\"", "\"").Replace("\\n", "\n");
+        }
+
+        /// <summary>
+        /// The app's theme: of its attributes, the action bar's height is asked for, 56dp.
+        /// </summary>
+        public class Theme : Java.Lang.Object
+        {
+            public TypedArray ObtainStyledAttributes(int[] attrs) => new TypedArray(attrs);
         }
 
         public class NotFoundException : Exception

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.Graphics.Drawables;
 using Android.Runtime;
 
@@ -14,6 +15,8 @@ namespace Android.Support.V4.Content
         public static int GetColor(Context context, int id) => context.Resources.GetColor(id);
 
         public static Drawable GetDrawable(Context context, int id) => new Drawable(context.Resources.GetResourceName(id));
+
+        public static Permission CheckSelfPermission(Context context, string permission) => context.CheckSelfPermission(permission);
     }
 
     /// <summary>

@@ -27,6 +27,27 @@ namespace Android.Support.V4.Widget
 
         public event EventHandler Refresh;
 
+        /// <summary>
+        /// Where the spinner stops only changes the drawing.
+        /// </summary>
+        public void SetProgressViewOffset(bool scale, int start, int end)
+        {
+        }
+
+        /// <summary>
+        /// The spinner draws nothing, but its colours must be resources the app has, as on Android.
+        /// </summary>
+        public void SetColorSchemeResources(params int[] colorResIds)
+        {
+            foreach (var id in colorResIds)
+                Context.Resources.GetColor(id);
+        }
+
+        /// <summary>
+        /// Public in the Java class, so an app's subclass overrides it as public.
+        /// </summary>
+        public new virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) => base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+
         public void SetOnRefreshListener(IOnRefreshListener listener) => this.listener = listener;
 
         internal void Pull()

@@ -6,7 +6,7 @@ using Toolbar = Android.Support.V7.Widget.Toolbar;
 
 namespace Android.Support.V7.App
 {
-    public class AppCompatActivity : Activity
+    public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
     {
         ActionBar actionBar;
 

@@ -24,6 +24,13 @@ namespace Android.Support.V7.Widget
 
         public string Title { get; set; }
 
+        /// <summary>
+        /// Insets only move what is drawn.
+        /// </summary>
+        public void SetContentInsetsAbsolute(int contentInsetStart, int contentInsetEnd)
+        {
+        }
+
         internal override string Describe() => Title == null ? null : Quote(Title);
     }
 
