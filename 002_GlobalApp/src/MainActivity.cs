@@ -173,13 +173,13 @@ namespace Global.App
 				// it.
 				drawer.CloseDrawer ((int)GravityFlags.Left);
 				// Page indices must match the tab order of TabsPagerAdapter.
-				SelectPage (4);
+				SelectPage (5);
 			};
 
 			var shuleMobile = FindViewById<TextView> (Resource.Id.shuleMobile);
 			shuleMobile.Click += delegate {
 				drawer.CloseDrawer ((int)GravityFlags.Left);
-				SelectPage (5);
+				SelectPage (6);
 			};
 
 			var policy = FindViewById<TextView>(Resource.Id.policy);

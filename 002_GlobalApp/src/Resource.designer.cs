@@ -1392,6 +1392,15 @@ namespace Global.App
 
 			// aapt resource value: 0x7f0a018c
 			public const int webview = 2131362188;
+
+			// aapt resource value: 0x7f0a018d
+			public const int accountEmail = 2131362189;
+
+			// aapt resource value: 0x7f0a018e
+			public const int accountName = 2131362190;
+
+			// aapt resource value: 0x7f0a018f
+			public const int accountNext = 2131362191;
 		}
 		
 		public class Integer

@@ -17,7 +17,7 @@ namespace Global.App
         {
             Android.Util.Log.Info("Global app", request.Url.Path);
 
-            if (request.Url.Path.StartsWith("tigosuccess"))
+            if (request.Url.Path.StartsWith("/tigosuccess"))
             {
                 activity.SetResult(Result.Ok);
                 activity.Finish();

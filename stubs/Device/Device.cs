@@ -312,8 +312,15 @@ namespace Stubs.Device
 
         /// <summary>
         /// A tap on a view that takes no clicks (the text of a list item) reaches the nearest parent that does.
+        /// A tap on a seek bar lands at its middle (the device has no coordinates) and moves the thumb there
+        /// before the click, as a tap-seek does.
         /// </summary>
-        static bool Click(View view) => view.PerformClick() || view.ParentGroup != null && Click(view.ParentGroup);
+        static bool Click(View view)
+        {
+            if (view is SeekBar bar)
+                bar.Progress = bar.Max / 2;
+            return view.PerformClick() || view.ParentGroup != null && Click(view.ParentGroup);
+        }
 
         static string Done(Action action)
         {
@@ -383,10 +390,26 @@ namespace Stubs.Device
             return true;
         }
 
+        /// <summary>
+        /// Extras typed as KEY=VALUE, KEY="text with spaces" or KEY={key=value,...} (a map, as a HashMap extra).
+        /// </summary>
         static Intent Extras(Intent intent, string text)
         {
-            foreach (Match m in Regex.Matches(text, @"([\w.]+)=(""([^""]*)""|\S*)"))
-                intent.Put(m.Groups[1].Value, new Bundle.Untyped(m.Groups[3].Success ? m.Groups[3].Value : m.Groups[2].Value));
+            foreach (Match m in Regex.Matches(text, @"([\w.]+)=(""([^""]*)""|\{[^}]*\}|\S*)"))
+            {
+                var value = m.Groups[3].Success ? m.Groups[3].Value : m.Groups[2].Value;
+                if (value.StartsWith("{"))
+                {
+                    var map = new Bundle.Map();
+                    foreach (Match e in Regex.Matches(value, @"([\w.]+)=([^,}]*)"))
+                        map[e.Groups[1].Value] = e.Groups[2].Value.Trim();
+                    intent.Put(m.Groups[1].Value, map);
+                }
+                else
+                {
+                    intent.Put(m.Groups[1].Value, new Bundle.Untyped(value));
+                }
+            }
             return intent;
         }
     }

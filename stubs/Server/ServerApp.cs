@@ -52,10 +52,14 @@ namespace Stubs.Server
             MapMediaApi(app.MapGroup("").RequireHost("media-api.example"), store);
             MapAuth(app.MapGroup("").RequireHost("auth-server.example"), store);
             MapNewsSite(app.MapGroup("").RequireHost("news-site.example"), store);
+            NewsPages.Map(app, store);
             MapVideoApi(app.MapGroup("").RequireHost("www.googleapis.com"), store);
             MapImages(app.MapGroup("").RequireHost("files-storage.example", "files-storage.media-host.example", "files-storage.torrefen.example",
                 "img.youtube.com", "publisher.example", "news-publisher.example", "lorrovel.example"));
+            BookFiles.Map(app.MapGroup("").RequireHost("files-storage.example", "files-storage.torrefen.example"), store);
+            Newsstand.Map(app, store);
             app.MapGroup("").RequireHost("kesho-media.example").MapGet("/update-changelog.json", () => Results.Text(store.UpdateJson, "application/json"));
+            RadioStream.Map(app.MapGroup("").RequireHost("stream.example"));
             app.StartAsync().GetAwaiter().GetResult();
             Store = store;
             return app;
@@ -101,7 +105,7 @@ namespace Stubs.Server
 
             api.MapPost("/payments/register", (Account sent) =>
             {
-                if (sent == null || string.IsNullOrWhiteSpace(sent.Email))
+                if (sent == null || string.IsNullOrWhiteSpace(sent.Email) || !sent.Email.Contains('@'))
                 {
                     return Results.BadRequest();
                 }
@@ -261,7 +265,7 @@ namespace Stubs.Server
         /// <summary>
         /// A 1x1 grey PNG, made here so that no picture file is needed.
         /// </summary>
-        static byte[] BlankPng()
+        internal static byte[] BlankPng()
         {
             static byte[] BigEndian(int value) => BitConverter.GetBytes(IPAddress.HostToNetworkOrder(value));
             static void Chunk(Stream png, string type, byte[] data)

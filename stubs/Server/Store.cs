@@ -21,6 +21,10 @@ namespace Stubs.Server
         public List<Paper> Papers { get; }
         public List<Release> Releases { get; }
         public List<Book> Books { get; }
+        /// <summary>
+        /// The books' EPUB and audio files by name, made at start; a test may take one away.
+        /// </summary>
+        public Dictionary<string, byte[]> BookFiles { get; }
         public List<Song> Songs { get; }
         public List<Competition> Competitions { get; }
         public List<User> Users { get; }
@@ -37,22 +41,35 @@ namespace Stubs.Server
         /// The updater's JSON for the latest release, as its publisher last put it up.
         /// </summary>
         public string UpdateJson { get; set; }
+        /// <summary>
+        /// Readers' comments under the news site's articles.
+        /// </summary>
+        public List<Comment> Comments { get; }
+        /// <summary>
+        /// The ad console's banner answer, as its advertiser last put it up.
+        /// </summary>
+        public string BannerAdJson { get; set; }
 
         public Store(string dataFolder)
         {
             // Whole seconds, so a date the app reads back compares equal to the one held here.
             var now = DateTime.UtcNow;
             now = new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc);
-            Feeds = Load<FeedItem>(dataFolder, "feeds", "PublishDate", now);
+            // The media API gives feed times in the newsroom's clock, East Africa Time (UTC+3) with no zone,
+            // as the app's lists and reader take three hours off them.
+            Feeds = Load<FeedItem>(dataFolder, "feeds", "PublishDate", DateTime.SpecifyKind(now.AddHours(3), DateTimeKind.Unspecified));
             Categories = Load<Category>(dataFolder, "categories", null, now);
             Papers = Load<Paper>(dataFolder, "papers", null, now);
             Releases = Load<Release>(dataFolder, "releases", "Date", now);
             Books = Load<Book>(dataFolder, "books", "Date", now);
+            BookFiles = Server.BookFiles.Make(Books, dataFolder);
             Songs = Load<Song>(dataFolder, "songs", "PublishDate", now);
             Competitions = Load<Competition>(dataFolder, "competitions", "Expiry", now);
             Users = Load<User>(dataFolder, "users", null, now);
             Videos = Load<Video>(dataFolder, "videos", "PublishedAt", now);
             UpdateJson = File.ReadAllText(Path.Combine(dataFolder, "update.json"));
+            Comments = Load<Comment>(dataFolder, "comments", "Date", now);
+            BannerAdJson = File.ReadAllText(Path.Combine(dataFolder, "banner_ad.json"));
         }
 
         /// <summary>
@@ -81,7 +98,8 @@ namespace Stubs.Server
                 IEnumerable<FeedItem> items;
                 if (!string.IsNullOrWhiteSpace(keyword))
                 {
-                    items = articles.Where(x => x.Title.Contains(keyword, StringComparison.OrdinalIgnoreCase)
+                    // A search covers the videos too: the app's search opens the player for them.
+                    items = Feeds.Where(x => x.Title.Contains(keyword, StringComparison.OrdinalIgnoreCase)
                         || x.Content.Contains(keyword, StringComparison.OrdinalIgnoreCase));
                 }
                 else if (categoryId != null)
@@ -245,6 +263,14 @@ namespace Stubs.Server
                 };
                 Invoices.Add(invoice);
                 return invoice;
+            }
+        }
+
+        public Invoice FindInvoice(Func<Invoice, bool> match)
+        {
+            lock (gate)
+            {
+                return Invoices.FirstOrDefault(match);
             }
         }
 

@@ -170,7 +170,7 @@ namespace Global.App.Services
         private void StartForeground()
         {
             var mainActivityIntent = new Intent(ApplicationContext, typeof(MainActivity));
-            mainActivityIntent.PutExtra("pagerPosition", 2);
+            mainActivityIntent.PutExtra("pagerPosition", 3);
             mainActivityIntent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
             // CancelCurrent replaces any earlier pending intent, so the "pagerPosition" extra is
             // always the current one.

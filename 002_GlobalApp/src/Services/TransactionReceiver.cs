@@ -34,7 +34,7 @@ namespace Global.App.Services
                     // The receiver re-broadcasts the confirmation as PAYMENTSUCCESS, restricted to
                     // this package.
                     transactionConfirmedIntent.SetPackage(context.PackageName);
-                    transactionConfirmedIntent.PutExtra("invoiceNumber", invoiceNumber);
+                    transactionConfirmedIntent.PutExtra("invoice", Newtonsoft.Json.JsonConvert.SerializeObject(new Data.Invoice { ExtInvoiceNumber = invoiceNumber }));
                     context.SendBroadcast(transactionConfirmedIntent);
                 }
 

@@ -92,10 +92,11 @@ namespace Firebase.Messaging
         public static FirebaseMessaging Instance { get; } = new FirebaseMessaging();
 
         /// <summary>
-        /// The device's `push` reaches the app whatever the topic.
+        /// The device's `push` reaches the app whatever the topic; the subscription shows as a log line.
         /// </summary>
         public void SubscribeToTopic(string topic)
         {
+            Android.Util.Log.Debug("FirebaseMessaging", "Subscribed to topic " + topic);
         }
     }
 }

@@ -1,11 +1,14 @@
 // Stand-in for Google Sign-In and the API client of Google Play services (com.google.android.gms.auth.api,
-// com.google.android.gms.common): the device has no Google account yet, so every sign-in ends signed out.
+// com.google.android.gms.common): the sign-in screen asks for the account (email, name) on the device, and the
+// last account signed in is kept in the device's data folder, as Play services keeps it.
+using System.IO;
 using Android.App;
 using Android.Content;
 using Android.Gms.Auth.Api.SignIn;
 using Android.Gms.Common.Apis;
 using Android.OS;
 using Android.Runtime;
+using Android.Widget;
 
 namespace Android.Gms.Auth.Api
 {
@@ -26,18 +29,29 @@ namespace Android.Gms.Auth.Api.SignIn
         }
 
         /// <summary>
-        /// No account is cached, so the result comes later, and signed out, as Play services answers then.
+        /// The last account signed in comes at once; with none, the result comes later, signed out, as Play
+        /// services answers then.
         /// </summary>
         public OptionalPendingResult SilentSignIn(GoogleApiClient client)
         {
             var pending = new OptionalPendingResult();
-            MainThread.Post(() => pending.Set(new GoogleSignInResult(null)));
+            if (GoogleSignInAccount.Last() is GoogleSignInAccount account)
+                pending.Set(new GoogleSignInResult(account));
+            else
+                MainThread.Post(() => pending.Set(new GoogleSignInResult(null)));
             return pending;
         }
 
         public Intent GetSignInIntent(GoogleApiClient client) => new Intent(ActivityThread.App, typeof(Internal.SignInHubActivity));
 
-        public GoogleSignInResult GetSignInResultFromIntent(Intent data) => new GoogleSignInResult(null);
+        /// <summary>
+        /// The sign-in screen's answer: its account, or signed out when it was cancelled.
+        /// </summary>
+        public GoogleSignInResult GetSignInResultFromIntent(Intent data)
+        {
+            var email = data?.GetStringExtra("email");
+            return new GoogleSignInResult(email == null ? null : new GoogleSignInAccount(email, data.GetStringExtra("name"), data.GetStringExtra("idToken")));
+        }
     }
 
     public sealed class GoogleSignInOptions : Java.Lang.Object
@@ -77,9 +91,27 @@ namespace Android.Gms.Auth.Api.SignIn
 
     public sealed class GoogleSignInAccount : Java.Lang.Object
     {
-        GoogleSignInAccount()
+        internal GoogleSignInAccount(string email, string displayName, string idToken)
         {
+            Email = email;
+            DisplayName = displayName;
+            IdToken = idToken;
         }
+
+        static string File => Path.Combine(AppHost.DataDirectory, "google-account");
+
+        /// <summary>
+        /// The account signed in last on this device: email, name and token, a line each.
+        /// </summary>
+        internal static GoogleSignInAccount Last()
+        {
+            if (!System.IO.File.Exists(File))
+                return null;
+            var lines = System.IO.File.ReadAllLines(File);
+            return new GoogleSignInAccount(lines[0], lines[1], lines[2]);
+        }
+
+        internal void Keep() => System.IO.File.WriteAllLines(File, new[] { Email, DisplayName, IdToken });
 
         public string Email { get; }
 
@@ -92,16 +124,43 @@ namespace Android.Gms.Auth.Api.SignIn
 namespace Android.Gms.Auth.Api.SignIn.Internal
 {
     /// <summary>
-    /// Play services' sign-in screen: with no account on the device it closes at once, cancelled.
+    /// Play services' sign-in screen, translucent over the app's: a form for the account's email and name. Next
+    /// signs that account in and hands it back; back cancels.
     /// </summary>
+    [Activity(Theme = "@style/Theme.Translucent.NoTitleBar")]
     public sealed class SignInHubActivity : Activity
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            Title = "Sign in with Google";
+            var form = new LinearLayout(this);
+            var email = new EditText(this) { Id = Id("accountEmail") };
+            var name = new EditText(this) { Id = Id("accountName") };
+            var next = new Button(this) { Id = Id("accountNext"), Text = "Next" };
+            form.AddView(new TextView(this) { Text = "Email" });
+            form.AddView(email);
+            form.AddView(new TextView(this) { Text = "Name" });
+            form.AddView(name);
+            form.AddView(next);
+            next.Click += (s, e) =>
+            {
+                if (string.IsNullOrWhiteSpace(email.Text))
+                    return;
+                var account = new GoogleSignInAccount(email.Text.Trim(), string.IsNullOrWhiteSpace(name.Text) ? null : name.Text.Trim(), System.Guid.NewGuid().ToString("N"));
+                account.Keep();
+                var data = new Intent();
+                data.PutExtra("email", account.Email);
+                data.PutExtra("name", account.DisplayName);
+                data.PutExtra("idToken", account.IdToken);
+                SetResult(Result.Ok, data);
+                Finish();
+            };
+            SetContentView(form);
             SetResult(Result.Canceled);
-            Finish();
         }
+
+        static int Id(string name) => Android.Content.Res.Resources.Current.GetIdentifier(name, "id", null);
     }
 }
 

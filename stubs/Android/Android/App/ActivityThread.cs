@@ -123,10 +123,13 @@ namespace Android.App
             activity.RequestCode = requestCode;
             top?.Pause();
             Stack.Add(activity);
+            Event("displayed " + component.Type.Name);
             activity.Create(null);
             if (!activity.IsFinishing)
                 activity.Resume();
-            if (top != null && Stack.Contains(top))
+            // A translucent activity leaves the one below it visible: paused, not stopped.
+            var translucent = component.Type.GetCustomAttribute<ActivityAttribute>()?.Theme?.Contains("Translucent") == true;
+            if (top != null && Stack.Contains(top) && !translucent)
             {
                 top.Stop();
                 if (top.Component?.NoHistory == true)

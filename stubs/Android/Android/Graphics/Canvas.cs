@@ -1,5 +1,5 @@
 // Stand-in for Android.Graphics' Canvas, Paint, Matrix, Camera, Point, Rect and SurfaceTexture of Mono.Android:
-// nothing is drawn; a canvas keeps the text laid out on it, which a TextureView then shows on the screen.
+// nothing is drawn; a canvas keeps the text laid out on it and names its pictures, which a TextureView then shows.
 using System.Collections.Generic;
 using Android.Views;
 
@@ -29,9 +29,10 @@ namespace Android.Graphics
         {
         }
 
-        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
-        {
-        }
+        /// <summary>
+        /// A picture shows as its name among the text, so a page tells where its pictures are.
+        /// </summary>
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) => Text.Add("[" + bitmap + "]");
 
         public void Translate(float dx, float dy)
         {

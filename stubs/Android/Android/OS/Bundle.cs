@@ -73,5 +73,14 @@ namespace Android.OS
 
             public override string ToString() => Text;
         }
+
+        /// <summary>
+        /// A java.util.HashMap&lt;String, String&gt; extra, given as {key=value,...} at the device's `start` or
+        /// `broadcast`; the app reads it as the Dictionary the binding hands over.
+        /// </summary>
+        internal sealed class Map : Dictionary<string, string>, Java.IO.ISerializable
+        {
+            public IntPtr Handle => IntPtr.Zero;
+        }
     }
 }

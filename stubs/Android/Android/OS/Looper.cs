@@ -151,6 +151,14 @@ namespace Android.OS
             public override void Send(SendOrPostCallback d, object state) => MainThread.Send(() => d(state));
 
             public override SynchronizationContext CreateCopy() => this;
+
+            /// <summary>
+            /// An async void method of the app (a lifecycle method, an event handler) counts as outside work
+            /// until it ends, so the device waits for what it awaits on other threads too (SQLite's).
+            /// </summary>
+            public override void OperationStarted() => BeginWork();
+
+            public override void OperationCompleted() => EndWork();
         }
     }
 }

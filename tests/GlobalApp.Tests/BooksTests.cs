@@ -1,0 +1,249 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Android.Content;
+using Android.Runtime;
+using Global.App;
+using Global.App.Data;
+using Stubs.Device;
+using Xunit;
+
+namespace GlobalApp.Tests
+{
+    /// <summary>
+    /// The Hadithi tab, reading a book from the server's EPUB and listening to its WAV recording
+    /// (150 s) through the service; the stories' seeds are in stubs/Server/data.
+    /// </summary>
+    public class BooksTests
+    {
+        const string Epub = "sungura-na-fisi.epub";
+        const string Wav = "sungura-na-fisi.wav";
+
+        /// <summary>
+        /// The app reads its database and parses books on worker threads, which the device does not
+        /// count as busy: the command's screens and events until the text shows.
+        /// </summary>
+        static string Until(Device device, string command, string text)
+        {
+            var shown = device.Run(command);
+            for (var i = 0; i < 50 && !shown.Contains(text); i++)
+            {
+                shown += device.Run("wait 100");
+            }
+            return shown;
+        }
+
+        static Device OpenStories(string dataDirectory = null)
+        {
+            var device = AppStartTests.StartApp(dataDirectory);
+            for (var i = 0; i < 50 && !device.Run("page pager 6").Contains("SUNGURA NA FISI"); i++)
+            {
+                device.Run("wait 100");
+            }
+            return device;
+        }
+
+        /// <summary>
+        /// Where the seek bar stands, in milliseconds, after the service's next progress report.
+        /// </summary>
+        static int Position(Device device) =>
+            int.Parse(Regex.Match(device.Run("wait 250"), @"seekBar SeekBar (\d+)/150000").Groups[1].Value);
+
+        static void Send(Device device, string action, int position = 0)
+        {
+            device.Activity.StartService(new Intent(action).SetPackage("com.lorrovel.mainapp").PutExtra("bookId", 3).PutExtra("position", position));
+            device.WaitIdle();
+        }
+
+        [Fact]
+        public async Task StoriesTabShowsTheCacheAndTheServersStoriesOldestFirst()
+        {
+            var dataDirectory = AppStartTests.NewDataDirectory();
+            AppHost.DataDirectory = dataDirectory;
+            await Repository.InitializeDatabase();
+            await Repository.SaveBooks(new[] { new Book { Id = 90, Title = "Hadithi ya Zamani", PublishNumber = "H-000", Theme = Theme.Hadithi, Audio = "zamani.wav", Thumbnail = "zamani.jpg", Date = new DateTime(2020, 3, 5) } });
+            var server = TestDevice.Server;
+            var device = OpenStories(dataDirectory);
+            try
+            {
+                var stories = device.Run("screen");
+                Assert.Contains("lvBooks RecyclerView 3 items\n"
+                    + "          cover ImageView [http://files-storage.example:8000/storage/thumbnails/zamani.jpg]\n"
+                    + "          title TextView \"HADITHI YA ZAMANI\"\n          publishNumber TextView \"H-000\"\n          date TextView \"5 Machi, 2020\"\n"
+                    + "          btnRead Button \"Soma\"\n          btnListen Button \"Sikiliza\"\n"
+                    + "          cover ImageView [http://files-storage.example:8000/storage/thumbnails/binti-wa-mvuvi.jpg]\n"
+                    + "          title TextView \"BINTI WA MVUVI\"\n", stories);
+                Assert.True(stories.IndexOf("BINTI WA MVUVI") < stories.IndexOf("SUNGURA NA FISI"));
+                Assert.Equal(2, Regex.Matches(stories, "btnListen").Count);
+
+                server.Books.Add(new Stubs.Server.Book { Id = 91, Title = "Kobe na Ndege", PublishNumber = "H-003", Theme = 1, Epub = "kobe.epub", Date = DateTime.UtcNow });
+                var refreshed = Until(device, "refresh swipe_container", "KOBE NA NDEGE");
+                Assert.Contains("lvBooks RecyclerView 4 items", refreshed);
+                Assert.Contains("title TextView \"KOBE NA NDEGE\"\n          publishNumber TextView \"H-003\"", refreshed);
+                Assert.Equal(2, Regex.Matches(device.Run("screen"), "btnListen").Count);
+                Assert.Empty(device.Crashes);
+            }
+            finally
+            {
+                server.Books.RemoveAll(b => b.Id == 91);
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ReadButtonShowsTheBooksPagesInThePager()
+        {
+            var device = OpenStories();
+            try
+            {
+                var first = Until(device, "tap btnRead 1", "| Mwanzo");
+                Assert.Contains("== Contoso Books (BookActivity) ==\n  parent FrameLayout\n    viewPager ViewPager page 1/4\n      textureView TextureView\n"
+                    + "        | Mwanzo wa Safari\n        | [bitmap 1x1]\n        | Hapo zamani za kale,", first);
+                Assert.DoesNotContain("progressBar", device.Run("screen"));
+                var last = device.Run("page viewPager 3");
+                Assert.Contains("        | Mwisho wa Safari\n        | Baada ya siku tatu,", last);
+                Assert.Empty(device.Crashes);
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        /// <summary>
+        /// A paragraph that no longer fits keeps the lines that do on its page and goes on at the top of
+        /// the next; the paragraphs before it stay whole.
+        /// </summary>
+        [Fact]
+        public void ChapterLongerThanAPageGoesOnToTheNextPage()
+        {
+            var device = OpenStories();
+            try
+            {
+                Until(device, "tap btnRead 1", "| Mwanzo");
+                var page = device.Run("page viewPager 1");
+                Assert.Contains("| Njia ya Msituni\n        | Siku moja Juma", page);
+                Assert.Contains("wakicheka kama watoto wanaocheza uwanjani.\n        | Jioni alikutana", page);
+                // Two lines of 35 characters at 18dp on the 720x1280 screen are left below the third paragraph.
+                Assert.EndsWith("| Usiku ule Juma alilala karibu na moto mdogo, akisikiliza sauti za \n", page.Substring(0, page.IndexOf("\n--") + 1));
+                Assert.Contains("page 3/4\n      textureView TextureView\n        | msitu. Aliota akiogelea", device.Run("page viewPager 2"));
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public async Task BookIsDownloadedOnceThenReadFromTheStore()
+        {
+            var server = TestDevice.Server;
+            var file = server.BookFiles[Epub];
+            var device = OpenStories();
+            try
+            {
+                server.BookFiles.Remove(Epub);
+                var failed = Until(device, "tap title 1", "snackbar");
+                Assert.Contains("-- snackbar \"Ukurasa umeshindwa kupakuliwa kwa sababu la tatizo la kimtandao\" [OK]", failed);
+                Assert.Null((await Repository.GetBook(3)).EpubData);
+                device.Run("back");
+
+                server.BookFiles[Epub] = file;
+                Assert.Contains("viewPager ViewPager page 1/4", Until(device, "tap title 1", "| Mwanzo"));
+                Assert.Equal(file, Convert.FromBase64String((await Repository.GetBook(3)).EpubData));
+                device.Run("back");
+
+                server.BookFiles.Remove(Epub);
+                var again = Until(device, "tap btnRead 1", "| Mwanzo");
+                Assert.Contains("viewPager ViewPager page 1/4\n      textureView TextureView\n        | Mwanzo wa Safari", again);
+                Assert.DoesNotContain("snackbar", again);
+            }
+            finally
+            {
+                server.BookFiles[Epub] = file;
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ListenButtonPlaysTheRecordingWithItsControls()
+        {
+            var device = OpenStories();
+            try
+            {
+                var started = Until(device, "tap btnListen 0", "02:30");
+                Assert.Contains("album_art ImageView [http://files-storage.torrefen.example:8000/gpubstorage/thumbnails/sungura-na-fisi.jpg]\n  message TextView \"\"\n  seekBar SeekBar", started);
+                Assert.Contains("time2 TextView \"02:30\"", started);
+                Assert.Contains("playButton ImageView [drawable/modern_pause]", started);
+                Assert.Contains("-- notification \"Sungura na Fisi\" \"Unasikiliza simulizi\"", started);
+                Assert.InRange(Position(device), 1, 5000);
+
+                Assert.Contains("playButton ImageView [drawable/modern_play]", device.Run("tap playButton"));
+                var paused = Position(device);
+                Assert.Equal(paused, Position(device));
+                Assert.Contains("playButton ImageView [drawable/modern_pause]", device.Run("tap playButton"));
+
+                device.Run("tap seekBar");
+                Assert.Matches("time1 TextView \"01:1[5-9]\"", device.Run("wait 250"));
+                device.Run("tap forwardButton");
+                Assert.InRange(Position(device), 105000, 110000);
+                device.Run("tap rewindButton");
+                Assert.InRange(Position(device), 75000, 80000);
+
+                Assert.Contains("== Kesho Media (MainActivity) ==", device.Run("back"));
+                Assert.False(StreamingBackgroundService.IsPlaying);
+                Assert.StartsWith("No notifications.", device.Run("notifications"));
+                Assert.Empty(device.Crashes);
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Rewind stops at the start, forward past the end stops a second before it and the end stops
+        /// the playback; a recording the server lacks leaves the buffering message.
+        /// </summary>
+        [Fact]
+        public void ServiceActionsKeepWithinTheRecording()
+        {
+            var server = TestDevice.Server;
+            var recording = server.BookFiles[Wav];
+            var device = OpenStories();
+            try
+            {
+                Until(device, "tap btnListen 0", "02:30");
+                Send(device, StreamingBackgroundService.ActionSeek, 10000);
+                Send(device, StreamingBackgroundService.ActionRewind);
+                Assert.InRange(Position(device), 0, 2000);
+
+                Send(device, StreamingBackgroundService.ActionPause);
+                Assert.Contains("playButton ImageView [drawable/modern_play]", device.Run("screen"));
+                Assert.False(StreamingBackgroundService.IsPlaying);
+                Send(device, StreamingBackgroundService.ActionPlay);
+                Assert.True(StreamingBackgroundService.IsPlaying);
+
+                Send(device, StreamingBackgroundService.ActionSeek, 145000);
+                Send(device, StreamingBackgroundService.ActionForward);
+                Assert.InRange(Position(device), 149000, 150000);
+                Until(device, "wait 1000", "seekBar SeekBar 0/150000");
+                Assert.False(StreamingBackgroundService.IsPlaying);
+                Assert.StartsWith("No notifications.", device.Run("notifications"));
+                device.Run("back");
+
+                server.BookFiles.Remove(Wav);
+                var buffering = Until(device, "tap btnListen 0", "Buffering");
+                Assert.Contains("message TextView \"Buffering! Tafadhali subiri...\"", buffering);
+                Assert.Contains("time2 TextView \"\"", buffering);
+                Assert.False(StreamingBackgroundService.IsPlaying);
+                Assert.Empty(device.Crashes);
+            }
+            finally
+            {
+                server.BookFiles[Wav] = recording;
+                device.Stop();
+            }
+        }
+    }
+}
