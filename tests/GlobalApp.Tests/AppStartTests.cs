@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Runtime;
 using Global.App.Data;
@@ -18,6 +19,38 @@ namespace GlobalApp.Tests
         {
             _ = TestDevice.Server;
             return Device.Start(typeof(Global.App.Resource).Assembly, dataDirectory ?? NewDataDirectory());
+        }
+
+        /// <summary>
+        /// Runs the test on the app started afresh, then checks that the app never crashed.
+        /// </summary>
+        public static void OnDevice(Action<Device> test, string dataDirectory = null)
+        {
+            var device = AppStartTests.StartApp(dataDirectory);
+            try
+            {
+                test(device);
+                Assert.Empty(device.Crashes);
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Runs the command (again while its view is not shown yet), then reads the screen until it shows the text
+        /// looked for, as the device cannot see a database call under way on another thread; returns all it showed.
+        /// </summary>
+        public static string Step(Device device, string command, string until)
+        {
+            var seen = device.Run(command);
+            for (var i = 0; i < 100 && !seen.Contains(until); i++)
+            {
+                Thread.Sleep(50);
+                seen = seen.StartsWith("No view") ? device.Run(command) : seen + device.Screen();
+            }
+            return seen;
         }
 
         public static string NewDataDirectory() => Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N"));

@@ -19,20 +19,6 @@ namespace GlobalApp.Tests
         const string Epub = "sungura-na-fisi.epub";
         const string Wav = "sungura-na-fisi.wav";
 
-        /// <summary>
-        /// The app reads its database and parses books on worker threads, which the device does not
-        /// count as busy: the command's screens and events until the text shows.
-        /// </summary>
-        static string Until(Device device, string command, string text)
-        {
-            var shown = device.Run(command);
-            for (var i = 0; i < 50 && !shown.Contains(text); i++)
-            {
-                shown += device.Run("wait 100");
-            }
-            return shown;
-        }
-
         static Device OpenStories(string dataDirectory = null)
         {
             var device = AppStartTests.StartApp(dataDirectory);
@@ -77,7 +63,7 @@ namespace GlobalApp.Tests
                 Assert.Equal(2, Regex.Matches(stories, "btnListen").Count);
 
                 server.Books.Add(new Stubs.Server.Book { Id = 91, Title = "Kobe na Ndege", PublishNumber = "H-003", Theme = 1, Epub = "kobe.epub", Date = DateTime.UtcNow });
-                var refreshed = Until(device, "refresh swipe_container", "KOBE NA NDEGE");
+                var refreshed = AppStartTests.Step(device, "refresh swipe_container", "KOBE NA NDEGE");
                 Assert.Contains("lvBooks RecyclerView 4 items", refreshed);
                 Assert.Contains("title TextView \"KOBE NA NDEGE\"\n          publishNumber TextView \"H-003\"", refreshed);
                 Assert.Equal(2, Regex.Matches(device.Run("screen"), "btnListen").Count);
@@ -96,7 +82,7 @@ namespace GlobalApp.Tests
             var device = OpenStories();
             try
             {
-                var first = Until(device, "tap btnRead 1", "| Mwanzo");
+                var first = AppStartTests.Step(device, "tap btnRead 1", "| Mwanzo");
                 Assert.Contains("== Contoso Books (BookActivity) ==\n  parent FrameLayout\n    viewPager ViewPager page 1/4\n      textureView TextureView\n"
                     + "        | Mwanzo wa Safari\n        | [bitmap 1x1]\n        | Hapo zamani za kale,", first);
                 Assert.DoesNotContain("progressBar", device.Run("screen"));
@@ -120,7 +106,7 @@ namespace GlobalApp.Tests
             var device = OpenStories();
             try
             {
-                Until(device, "tap btnRead 1", "| Mwanzo");
+                AppStartTests.Step(device, "tap btnRead 1", "| Mwanzo");
                 var page = device.Run("page viewPager 1");
                 Assert.Contains("| Njia ya Msituni\n        | Siku moja Juma", page);
                 Assert.Contains("wakicheka kama watoto wanaocheza uwanjani.\n        | Jioni alikutana", page);
@@ -143,18 +129,18 @@ namespace GlobalApp.Tests
             try
             {
                 server.BookFiles.Remove(Epub);
-                var failed = Until(device, "tap title 1", "snackbar");
+                var failed = AppStartTests.Step(device, "tap title 1", "snackbar");
                 Assert.Contains("-- snackbar \"Ukurasa umeshindwa kupakuliwa kwa sababu la tatizo la kimtandao\" [OK]", failed);
                 Assert.Null((await Repository.GetBook(3)).EpubData);
                 device.Run("back");
 
                 server.BookFiles[Epub] = file;
-                Assert.Contains("viewPager ViewPager page 1/4", Until(device, "tap title 1", "| Mwanzo"));
+                Assert.Contains("viewPager ViewPager page 1/4", AppStartTests.Step(device, "tap title 1", "| Mwanzo"));
                 Assert.Equal(file, Convert.FromBase64String((await Repository.GetBook(3)).EpubData));
                 device.Run("back");
 
                 server.BookFiles.Remove(Epub);
-                var again = Until(device, "tap btnRead 1", "| Mwanzo");
+                var again = AppStartTests.Step(device, "tap btnRead 1", "| Mwanzo");
                 Assert.Contains("viewPager ViewPager page 1/4\n      textureView TextureView\n        | Mwanzo wa Safari", again);
                 Assert.DoesNotContain("snackbar", again);
             }
@@ -171,7 +157,7 @@ namespace GlobalApp.Tests
             var device = OpenStories();
             try
             {
-                var started = Until(device, "tap btnListen 0", "02:30");
+                var started = AppStartTests.Step(device, "tap btnListen 0", "02:30");
                 Assert.Contains("album_art ImageView [http://files-storage.torrefen.example:8000/gpubstorage/thumbnails/sungura-na-fisi.jpg]\n  message TextView \"\"\n  seekBar SeekBar", started);
                 Assert.Contains("time2 TextView \"02:30\"", started);
                 Assert.Contains("playButton ImageView [drawable/modern_pause]", started);
@@ -213,7 +199,7 @@ namespace GlobalApp.Tests
             var device = OpenStories();
             try
             {
-                Until(device, "tap btnListen 0", "02:30");
+                AppStartTests.Step(device, "tap btnListen 0", "02:30");
                 Send(device, StreamingBackgroundService.ActionSeek, 10000);
                 Send(device, StreamingBackgroundService.ActionRewind);
                 Assert.InRange(Position(device), 0, 2000);
@@ -227,13 +213,13 @@ namespace GlobalApp.Tests
                 Send(device, StreamingBackgroundService.ActionSeek, 145000);
                 Send(device, StreamingBackgroundService.ActionForward);
                 Assert.InRange(Position(device), 149000, 150000);
-                Until(device, "wait 1000", "seekBar SeekBar 0/150000");
+                AppStartTests.Step(device, "wait 1000", "seekBar SeekBar 0/150000");
                 Assert.False(StreamingBackgroundService.IsPlaying);
                 Assert.StartsWith("No notifications.", device.Run("notifications"));
                 device.Run("back");
 
                 server.BookFiles.Remove(Wav);
-                var buffering = Until(device, "tap btnListen 0", "Buffering");
+                var buffering = AppStartTests.Step(device, "tap btnListen 0", "Buffering");
                 Assert.Contains("message TextView \"Buffering! Tafadhali subiri...\"", buffering);
                 Assert.Contains("time2 TextView \"\"", buffering);
                 Assert.False(StreamingBackgroundService.IsPlaying);

@@ -3,7 +3,7 @@ using System.Linq;
 using Global.App.Data;
 using Stubs.Device;
 using Xunit;
-using static GlobalApp.Tests.PapersTests;
+using static GlobalApp.Tests.AppStartTests;
 
 namespace GlobalApp.Tests
 {

@@ -50,20 +50,6 @@ namespace GlobalApp.Tests
             }
         }
 
-        static void OnApp(Action<Device> test, string dataDirectory = null)
-        {
-            var device = AppStartTests.StartApp(dataDirectory);
-            try
-            {
-                test(device);
-                Assert.Empty(device.Crashes);
-            }
-            finally
-            {
-                device.Stop();
-            }
-        }
-
         /// <summary>
         /// A list's items in screen order: a feed item's title, "*" before it when it shows in the featured
         /// layout; "AD" for a native ad.
@@ -88,7 +74,7 @@ namespace GlobalApp.Tests
         public void NewsTabShowsFeaturedItemsAndAdsAndPagesOnScroll()
         {
             var older = Enumerable.Range(1, 125).Select(i => Article("zamani-" + i, "Habari ya zamani " + i, 100 + i));
-            WithFeeds(older, () => OnApp(device =>
+            WithFeeds(older, () => AppStartTests.OnDevice(device =>
             {
                 var screen = device.Screen();
                 var items = Items(screen);
@@ -109,10 +95,10 @@ namespace GlobalApp.Tests
         public void NewsTabRefreshesAndKeepsItsCacheWhenTheServerHasNothing()
         {
             var dataDirectory = AppStartTests.NewDataDirectory();
-            OnApp(device => WithFeeds(new[] { Article("mpya", "Habari mpya kabisa", 0) },
+            AppStartTests.OnDevice(device => WithFeeds(new[] { Article("mpya", "Habari mpya kabisa", 0) },
                 () => Assert.Equal("*Habari mpya kabisa", Items(device.Run("refresh swipe_container"))[0])), dataDirectory);
 
-            WithFeeds(new ServerFeed[0], () => OnApp(device =>
+            WithFeeds(new ServerFeed[0], () => AppStartTests.OnDevice(device =>
             {
                 var items = Items(device.Screen());
                 Assert.Equal("*Habari mpya kabisa", items[0]);
@@ -124,7 +110,7 @@ namespace GlobalApp.Tests
         public void TvTabPutsLiveStreamsFirstAndPlaysFullScreen()
         {
             var dataDirectory = AppStartTests.NewDataDirectory();
-            OnApp(device =>
+            AppStartTests.OnDevice(device =>
             {
                 var tv = device.Run("page pager 1");
                 Assert.Equal("Moja kwa moja: Habari za saa", Items(tv)[0].TrimStart('*'));
@@ -142,14 +128,14 @@ namespace GlobalApp.Tests
         [Fact]
         public void PlaylistTabShowsThePlaylistsVideos()
         {
-            OnApp(device => Assert.Equal(new[] { "*Makala: Maisha ya wavuvi", "Makala: Kilimo cha mwani", "Makala: Soko la samaki" },
+            AppStartTests.OnDevice(device => Assert.Equal(new[] { "*Makala: Maisha ya wavuvi", "Makala: Kilimo cha mwani", "Makala: Soko la samaki" },
                 Items(device.Run("page pager 2"))));
         }
 
         [Fact]
         public void ReaderShowsTheArticleItsBannerAndItsWaysOut()
         {
-            OnApp(device =>
+            AppStartTests.OnDevice(device =>
             {
                 var reader = device.Run("tap tv_title 1");
                 Assert.Contains("| TIMU YA TAIFA YASHINDA MABAO MAWILI\n    | MASAA 3 YALIYOPITA\n    | Timu ya taifa imeshinda mabao 2-0", reader);
@@ -167,7 +153,7 @@ namespace GlobalApp.Tests
         [Fact]
         public void ReaderByIdAsksTheServerWhenTheCacheLacksIt()
         {
-            OnApp(device => WithFeeds(new[] { Article("haijahifadhiwa", "Habari isiyo kwenye kumbukumbu", 2) }, () =>
+            AppStartTests.OnDevice(device => WithFeeds(new[] { Article("haijahifadhiwa", "Habari isiyo kwenye kumbukumbu", 2) }, () =>
             {
                 Assert.Contains("| HABARI ISIYO KWENYE KUMBUKUMBU", device.Run("start ReadActivity id=https://news-site.example/habari/haijahifadhiwa/"));
                 Assert.Contains("-- toast \"Failed to load article.", device.Run("start ReadActivity id=https://news-site.example/habari/hakuna/"));
@@ -177,7 +163,7 @@ namespace GlobalApp.Tests
         [Fact]
         public void SportsFromTheDrawerShowsOnlyItsCategory()
         {
-            OnApp(device =>
+            AppStartTests.OnDevice(device =>
             {
                 device.Run("drawer open");
                 Assert.Equal(new[] { "*Timu ya taifa yashinda mabao mawili", "Wanariadha elfu tatu washiriki mbio za Arusha" }, Items(device.Run("tap michezo")));
@@ -188,7 +174,7 @@ namespace GlobalApp.Tests
         public void SearchListsSavesRefreshesAndOpensItsResults()
         {
             var url = "https://news-site.example/habari/kocha-mpya/";
-            OnApp(device => WithFeeds(new[] { Article("kocha-mpya", "Kocha mpya atangazwa", 0.5, 5) }, () =>
+            AppStartTests.OnDevice(device => WithFeeds(new[] { Article("kocha-mpya", "Kocha mpya atangazwa", 0.5, 5) }, () =>
             {
                 device.Run("menu menu_search");
                 var found = new[] { "KOCHA MPYA ATANGAZWA", "TIMU YA TAIFA YASHINDA MABAO MAWILI", "MAHOJIANO NA KOCHA WA TIMU YA TAIFA" };

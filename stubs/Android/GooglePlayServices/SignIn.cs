@@ -135,12 +135,10 @@ namespace Android.Gms.Auth.Api.SignIn.Internal
             base.OnCreate(savedInstanceState);
             Title = "Sign in with Google";
             var form = new LinearLayout(this);
-            var email = new EditText(this) { Id = Id("accountEmail") };
-            var name = new EditText(this) { Id = Id("accountName") };
+            var email = new EditText(this) { Id = Id("accountEmail"), Hint = "Email" };
+            var name = new EditText(this) { Id = Id("accountName"), Hint = "Name" };
             var next = new Button(this) { Id = Id("accountNext"), Text = "Next" };
-            form.AddView(new TextView(this) { Text = "Email" });
             form.AddView(email);
-            form.AddView(new TextView(this) { Text = "Name" });
             form.AddView(name);
             form.AddView(next);
             next.Click += (s, e) =>
