@@ -33,6 +33,12 @@ namespace Global.App
             btnRegister.Click += BtnRegister_Click;
 
             var competition = await Repository.GetCompetition(competitionId);
+            // The drawer chose this screen when it loaded; a reader who has registered since sees the registration.
+            if (competition?.Registered == true)
+            {
+                ShowRegistration();
+                return;
+            }
             FindViewById<TextView>(Resource.Id.tvCompName).Text = competition?.Name;
         }
 
@@ -49,7 +55,11 @@ namespace Global.App
             }
 
             await Repository.MarkAsRegistered(competitionId, participant.Name, participant.Phone, participant.Location, participant.Hash);
+            ShowRegistration();
+        }
 
+        void ShowRegistration()
+        {
             var intent = new Intent(this, typeof(CompetitionRegisteredActivity));
             intent.PutExtra("id", competitionId);
             StartActivity(intent);

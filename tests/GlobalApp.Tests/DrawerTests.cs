@@ -106,6 +106,10 @@ namespace GlobalApp.Tests
                 Assert.Contains("tvLocation TextView \"Dodoma\"", registered);
                 Assert.Contains("tvCompetition TextView \"Namba ya usajili: ", registered);
                 Assert.True(Repository.GetCompetition(2).Result.Registered);
+
+                Step(device, "back", "(MainActivity)");
+                Step(device, "drawer open", "shindano");
+                Assert.Contains("tvName TextView \"Asha Juma\"", Step(device, "tap shindano", "(CompetitionRegisteredActivity)"));
             }, dataDirectory);
 
             OnDevice(device =>

@@ -60,7 +60,7 @@ namespace Android.App
 
         public class Builder : Java.Lang.Object
         {
-            readonly AlertDialog dialog;
+            internal readonly AlertDialog dialog;
             readonly Context context;
 
             public Builder(Context context)
@@ -127,11 +127,11 @@ namespace Android.App
                 return this;
             }
 
-            public AlertDialog Create() => dialog;
+            public virtual AlertDialog Create() => dialog;
 
             public AlertDialog Show()
             {
-                dialog.Show();
+                Create().Show();
                 return dialog;
             }
         }
