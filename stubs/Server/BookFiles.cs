@@ -93,31 +93,12 @@ namespace Stubs.Server
         }
 
         /// <summary>
-        /// A 440 Hz tone, 8 kHz mono 8-bit PCM, so a long recording stays small.
+        /// The radio's tone, as a recording of the given length.
         /// </summary>
         static byte[] Tone(int seconds)
         {
-            const int rate = 8000;
-            var samples = rate * seconds;
-            var wav = new MemoryStream();
-            var writer = new BinaryWriter(wav);
-            writer.Write(Encoding.ASCII.GetBytes("RIFF"));
-            writer.Write(36 + samples);
-            writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-            writer.Write(16);
-            writer.Write((short)1);
-            writer.Write((short)1);
-            writer.Write(rate);
-            writer.Write(rate);
-            writer.Write((short)1);
-            writer.Write((short)8);
-            writer.Write(Encoding.ASCII.GetBytes("data"));
-            writer.Write(samples);
-            for (var i = 0; i < samples; i++)
-            {
-                writer.Write((byte)(128 + 60 * Math.Sin(2 * Math.PI * 440 * i / rate)));
-            }
-            return wav.ToArray();
+            var samples = RadioStream.Rate * seconds;
+            return RadioStream.Header(samples * 2).Concat(RadioStream.Samples(0, samples)).ToArray();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Stubs.Server
 {
     static class RadioStream
     {
-        const int Rate = 8000;
+        internal const int Rate = 8000;
 
         public static void Map(RouteGroupBuilder stream)
         {
@@ -28,7 +28,7 @@ namespace Stubs.Server
                 long sent = 0;
                 try
                 {
-                    await context.Response.Body.WriteAsync(Header(), end.Token);
+                    await context.Response.Body.WriteAsync(Header(int.MaxValue - 36), end.Token);
                     while (true)
                     {
                         // Eight seconds (128 KB) ahead of the clock, as a radio server's burst on connect: the
@@ -48,14 +48,14 @@ namespace Stubs.Server
         }
 
         /// <summary>
-        /// 16-bit mono PCM whose sizes say "as long as it goes on": a live stream has no end to announce.
+        /// 16-bit mono PCM; a live stream gives the largest size, having no end to announce.
         /// </summary>
-        static byte[] Header()
+        internal static byte[] Header(int dataBytes)
         {
             var header = new MemoryStream();
             var w = new BinaryWriter(header, Encoding.ASCII);
             w.Write("RIFF".ToCharArray());
-            w.Write(int.MaxValue);
+            w.Write(36 + dataBytes);
             w.Write("WAVEfmt ".ToCharArray());
             w.Write(16);
             w.Write((short)1);
@@ -65,14 +65,14 @@ namespace Stubs.Server
             w.Write((short)2);
             w.Write((short)16);
             w.Write("data".ToCharArray());
-            w.Write(int.MaxValue - 36);
+            w.Write(dataBytes);
             return header.ToArray();
         }
 
         /// <summary>
         /// A quiet 440 Hz tone from sample number first on.
         /// </summary>
-        static byte[] Samples(long first, int count)
+        internal static byte[] Samples(long first, int count)
         {
             var bytes = new byte[count * 2];
             for (var i = 0; i < count; i++)

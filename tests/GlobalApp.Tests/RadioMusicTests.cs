@@ -32,17 +32,6 @@ namespace GlobalApp.Tests
             return condition();
         }
 
-        /// <summary>
-        /// The device counts the splash idle while its first database open runs on a pool thread, so the
-        /// main screen can come a moment after the start returns.
-        /// </summary>
-        static Device StartApp()
-        {
-            var device = AppStartTests.StartApp();
-            Assert.True(Eventually(() => device.Screen().Contains("(MainActivity)")));
-            return device;
-        }
-
         static void Send(Device device, string action)
         {
             device.Activity.StartService(new Intent(action).SetPackage("com.lorrovel.mainapp"));
@@ -52,7 +41,7 @@ namespace GlobalApp.Tests
         [Fact]
         public void ScheduleIsTodaysByWeekday()
         {
-            var device = StartApp();
+            var device = AppStartTests.StartApp();
             try
             {
                 var screen = device.Run("page pager 3");
@@ -80,7 +69,7 @@ namespace GlobalApp.Tests
         [Fact]
         public void PlayButtonPlaysTheStreamAndPausesIt()
         {
-            var device = StartApp();
+            var device = AppStartTests.StartApp();
             try
             {
                 Assert.Contains(Play, device.Run("page pager 3"));
@@ -109,7 +98,7 @@ namespace GlobalApp.Tests
         [Fact]
         public void ServiceTogglesAndStopsThroughItsIntents()
         {
-            var device = StartApp();
+            var device = AppStartTests.StartApp();
             try
             {
                 Send(device, RadioStreamingService.ActionInitialize);
@@ -137,7 +126,7 @@ namespace GlobalApp.Tests
         {
             var server = TestDevice.Server;
             var seed = server.Songs.ToList();
-            var device = StartApp();
+            var device = AppStartTests.StartApp();
             try
             {
                 var songs = device.Run("page pager 4");
