@@ -267,19 +267,19 @@ namespace Global.App
 
 			if (e.MenuItem.TitleFormatted.ToString () == "Global Music") {
 				drawer.CloseDrawer ((int)GravityFlags.Left);
-				SelectPage (2);
+				SelectPage (4);
 				return;
 			}
 
 			if (e.MenuItem.TitleFormatted.ToString () == "Magazeti") {
 				drawer.CloseDrawer ((int)GravityFlags.Left);
-				SelectPage (3);
+				SelectPage (5);
 				return;
 			}
 
 			if (e.MenuItem.TitleFormatted.ToString () == "Hadithi") {
 				drawer.CloseDrawer ((int)GravityFlags.Left);
-				SelectPage (4);
+				SelectPage (6);
 				return;
 			}
 

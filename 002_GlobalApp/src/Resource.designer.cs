@@ -1288,9 +1288,6 @@ namespace Global.App
 			// aapt resource value: 0x7f0a0169
 			public const int native_ad_title = 2131362153;
 
-			// aapt resource value: 0x7f0a016a
-			public const int nav_books = 2131362154;
-
 			// aapt resource value: 0x7f0a016b
 			public const int nav_music = 2131362155;
 
@@ -2313,9 +2310,6 @@ namespace Global.App
 
 			// aapt resource value: 0x7f0f0091
 			public const int my_purchases = 2131689617;
-
-			// aapt resource value: 0x7f0f0092
-			public const int nav_books = 2131689618;
 
 			// aapt resource value: 0x7f0f0093
 			public const int nav_music = 2131689619;

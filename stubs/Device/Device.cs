@@ -374,6 +374,8 @@ namespace Stubs.Device
                 && (t.Name == name || t.FullName == name || t.GetCustomAttribute<RegisterAttribute>(false)?.Name == name.Replace('.', '/')));
             if (type == null)
                 return $"No activity {name} in the app.";
+            if (AppManifest.Activities.FirstOrDefault(c => c.Type == type) is not { Exported: true })
+                return $"Permission Denial: {type.FullName} is not exported";
             var intent = Extras(new Intent(ActivityThread.App, type), rest.Substring(name.Length));
             return Done(() => ActivityThread.StartActivity(ActivityThread.App, intent, -1));
         }

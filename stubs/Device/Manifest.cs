@@ -36,14 +36,19 @@ namespace Stubs.Device
                 }
                 if (type.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute activity)
                 {
-                    AppManifest.Activities.Add(With(type, new Component
+                    var component = With(type, new Component
                     {
                         Type = type,
                         Label = activity.Label,
                         MainLauncher = activity.MainLauncher,
                         NoHistory = activity.NoHistory,
                         LaunchMode = activity.LaunchMode
-                    }));
+                    });
+                    // As at the app's target SDK: Exported when set, else exported when it has an intent filter
+                    // (MainLauncher gives one).
+                    var exportedSet = type.CustomAttributes.First(a => a.AttributeType == typeof(ActivityAttribute)).NamedArguments.Any(a => a.MemberName == nameof(activity.Exported));
+                    component.Exported = exportedSet ? activity.Exported : component.MainLauncher || component.Filters.Count > 0;
+                    AppManifest.Activities.Add(component);
                 }
                 if (type.GetCustomAttribute<BroadcastReceiverAttribute>() is BroadcastReceiverAttribute receiver)
                     AppManifest.Receivers.Add(With(type, new Component { Type = type, Enabled = receiver.Enabled }));
@@ -94,6 +99,7 @@ namespace Stubs.Device
                     component.Filters.Add(new IntentFilterAttribute(actions) { DataScheme = (string)filter.Element("data")?.Attribute(android + "scheme") });
                     component.MainLauncher |= actions.Contains(Intent.ActionMain) && filter.Elements("category").Any(c => ((string)c.Attribute(android + "name")).EndsWith("LAUNCHER"));
                 }
+                component.Exported = (bool?)e.Attribute(android + "exported") ?? component.Filters.Count > 0;
                 list.Add(component);
             }
         }

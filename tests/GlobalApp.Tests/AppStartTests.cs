@@ -53,6 +53,15 @@ namespace GlobalApp.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Opens one of the app's own screens as the app does, from within: the device's `start` opens only exported ones.
+        /// </summary>
+        public static string Open(Device device, Android.Content.Intent intent, string until)
+        {
+            device.Activity.StartActivity(intent);
+            return Step(device, "screen", until);
+        }
+
         public static string NewDataDirectory() => Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N"));
 
         [Fact]

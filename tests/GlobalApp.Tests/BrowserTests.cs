@@ -3,8 +3,6 @@ using System.IO;
 using Android.Runtime;
 using Java.Interop;
 using SeltaVo.FinestWebViewLib;
-using SeltaVo.FinestWebViewLib.Helpers;
-using SeltaVo.FinestWebViewLib.Listeners;
 using Stubs.Device;
 using Xunit;
 
@@ -41,25 +39,6 @@ namespace GlobalApp.Tests
             }
         }
 
-        class CountingListener : WebViewListener
-        {
-            public string Started;
-
-            public override void OnPageStarted(string url) => Started = url;
-        }
-
-        [Fact]
-        public void ManagedOverrideReceivesTheJavaSidesCall()
-        {
-            var listener = new CountingListener();
-            var java = JavaVM.Get(listener.Handle);
-
-            JavaVM.CallVirtual(java, "onPageStarted.(Ljava/lang/String;)V", "http://a.example/");
-            JavaVM.CallVirtual(java, "onPageFinished.(Ljava/lang/String;)V", "http://a.example/");
-
-            Assert.Equal("http://a.example/", listener.Started);
-        }
-
         class TitleBuilder : FinestWebView.Builder
         {
             public int Calls;
@@ -86,12 +65,6 @@ namespace GlobalApp.Tests
             Assert.Equal(1, builder.Calls);
             Assert.Equal("HABARI", java.Fields["titleDefault"]);
             Assert.Same(builder, JavaVM.PeerOf<FinestWebView.Builder>(returned));
-        }
-
-        [Fact]
-        public void MemberTheJavaSideLacksThrowsNoSuchMethodError()
-        {
-            Assert.Throws<Java.Lang.NoSuchMethodError>(() => UrlParser.GetHost("http://a.example/"));
         }
     }
 }

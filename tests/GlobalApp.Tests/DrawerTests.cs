@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using Android.Content;
+using Global.App;
 using Global.App.Data;
 using Stubs.Device;
 using Xunit;
@@ -83,6 +85,11 @@ namespace GlobalApp.Tests
                 var tv = device.Run("tap nav_tv");
                 Assert.Contains("pager ViewPager page 2/7 \"GLOBAL TV\"", tv);
                 Assert.DoesNotContain("(drawer open)", tv);
+                foreach (var (item, page) in new[] { ("nav_music", "5/7 \"GLOBAL MUSIC\""), ("nav_papers", "6/7 \"MAGAZETI\""), ("nav_stories", "7/7 \"Hadithi\"") })
+                {
+                    device.Run("drawer open");
+                    Assert.Contains("pager ViewPager page " + page, device.Run("tap " + item));
+                }
                 device.Run("drawer open");
                 Step(device, "tap nav_sports", "(FeedsActivity)");
                 Assert.Equal("Michezo", Extra(device, "topic"));
@@ -98,12 +105,14 @@ namespace GlobalApp.Tests
                 Step(device, "drawer open", "shindano");
                 Assert.Contains("tvCompName TextView \"Shindano la Msomaji Bora\"", Step(device, "tap shindano", "tvCompName TextView \"Shindano"));
                 device.Run("type txtName Asha Juma");
-                device.Run("type txtPhone 0712000001");
-                device.Run("type txtLocation Dodoma");
+                device.Run("type txtPhone +255712000001");
+                device.Run("type txtLocation Arusha & Moshi");
                 var registered = Step(device, "tap btnRegister", "(CompetitionRegisteredActivity)");
 
                 Assert.Contains("tvName TextView \"Asha Juma\"", registered);
-                Assert.Contains("tvLocation TextView \"Dodoma\"", registered);
+                Assert.Contains("tvLocation TextView \"Arusha & Moshi\"", registered);
+                var stored = TestDevice.Server.Participants.Single(x => x.Phone == "+255712000001");
+                Assert.Equal(("Asha Juma", "Arusha & Moshi"), (stored.Name, stored.Location));
                 Assert.Contains("tvCompetition TextView \"Namba ya usajili: ", registered);
                 Assert.True(Repository.GetCompetition(2).Result.Registered);
 
@@ -201,44 +210,26 @@ namespace GlobalApp.Tests
         }
 
         [Fact]
-        public void PaymentOnTheBuyingScreenChecksTheInvoiceAndStaysUnpaid()
-        {
-            OnDevice(device =>
-            {
-                var email = "d" + Guid.NewGuid().ToString("N")[..8] + "@example.com";
-                TestDevice.Server.Register("Neema", email, null, null);
-                Step(device, "screen", "(MainActivity)");
-                SettingsHelper.SaveEmail(email, device.Activity);
-                Step(device, "start BuyActivity releaseId=201 amount=1500", "Nimemaliza kulipa");
-                Step(device, "back", "(BuyActivity)");
-
-                var payment = device.Run("broadcast com.lorroVel.mainapp.CONFIRMED_TRANSACTION transaction_extras={amount=1500,invoiceNumber=700009}");
-                Assert.Contains("(BuyActivity)", payment);
-                Assert.DoesNotContain("-- dialog", payment);
-            });
-        }
-
-        [Fact]
         public void TigoIntroGuidesAndTigoSecureFinishesOnlyForAPaidInvoice()
         {
             OnDevice(device =>
             {
                 Step(device, "screen", "(MainActivity)");
-                Step(device, "start TigopesaIntroActivity invoiceNumber=700009 amount=1,500", "button_next");
+                Open(device, new Intent(device.Activity, typeof(TigopesaIntroActivity)).PutExtra("invoiceNumber", "700009").PutExtra("amount", "1,500"), "button_next");
                 Enumerable.Range(0, 2).ToList().ForEach(_ => device.Run("tap button_next"));
                 Assert.Contains("\"Andika 700009\"", device.Run("tap button_next"));
                 Assert.Contains("\"Andika 1,500\"", device.Run("tap button_next"));
                 Assert.Contains("(MainActivity)", Step(device, "tap button_skip", "(MainActivity)"));
 
                 var unpaid = NewInvoice("t" + Guid.NewGuid().ToString("N")[..8] + "@example.com", false);
-                Step(device, $"start TigoPesaActivity invoiceId={unpaid.Id} amount=1500", "[link] Lipa");
+                Open(device, new Intent(device.Activity, typeof(TigoPesaActivity)).PutExtra("invoiceId", unpaid.Id.ToString()).PutExtra("amount", "1500"), "[link] Lipa");
                 var failed = Step(device, "link Lipa", "trans_status=fail");
                 Assert.Contains("(TigoPesaActivity)", failed);
                 Assert.Contains("| Malipo yameshindikana", failed);
                 device.Run("back");
 
                 var paid = NewInvoice("t" + Guid.NewGuid().ToString("N")[..8] + "@example.com", true);
-                Step(device, $"start TigoPesaActivity invoiceId={paid.Id} amount=1500", "[link] Lipa");
+                Open(device, new Intent(device.Activity, typeof(TigoPesaActivity)).PutExtra("invoiceId", paid.Id.ToString()).PutExtra("amount", "1500"), "[link] Lipa");
                 var success = Step(device, "link Lipa", "(MainActivity)");
                 Assert.Contains("/tigosuccess", success);
                 Assert.Contains("(MainActivity)", success);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Android.Content;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using Global.App;
@@ -155,8 +156,8 @@ namespace GlobalApp.Tests
         {
             AppStartTests.OnDevice(device => WithFeeds(new[] { Article("haijahifadhiwa", "Habari isiyo kwenye kumbukumbu", 2) }, () =>
             {
-                Assert.Contains("| HABARI ISIYO KWENYE KUMBUKUMBU", device.Run("start ReadActivity id=https://news-site.example/habari/haijahifadhiwa/"));
-                Assert.Contains("-- toast \"Failed to load article.", device.Run("start ReadActivity id=https://news-site.example/habari/hakuna/"));
+                Assert.Contains("| HABARI ISIYO KWENYE KUMBUKUMBU", AppStartTests.Open(device, new Intent(device.Activity, typeof(ReadActivity)).PutExtra("id", "https://news-site.example/habari/haijahifadhiwa/"), "| HABARI"));
+                Assert.Contains("-- toast \"Failed to load article.", AppStartTests.Open(device, new Intent(device.Activity, typeof(ReadActivity)).PutExtra("id", "https://news-site.example/habari/hakuna/"), "-- toast"));
             }));
         }
 

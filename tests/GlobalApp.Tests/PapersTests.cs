@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Android.Content;
 using Android.Widget;
 using Global.App;
 using Global.App.Data;
@@ -171,6 +172,7 @@ namespace GlobalApp.Tests
                 Assert.Contains("-- toast \"Malipo yameshindikana\"", buy);
                 Assert.Contains("(BuyActivity)", buy);
                 Assert.Equal(0, TestDevice.Server.FindInvoice(x => x.ExtInvoiceNumber == number).Status);
+                Assert.Contains("Permission Denial: Global.App.DocumentActivity is not exported", device.Run("start Global.App.DocumentActivity url=http://files-storage.media-host.example/filestorage/paperblob/sauti-ya-pwani-101.pdf id=101 kind=release"));
             });
         }
 
@@ -207,7 +209,7 @@ namespace GlobalApp.Tests
             AppStartTests.OnDevice(device =>
             {
                 AppStartTests.Step(device, "page pager 5", "iv_thumbnail");
-                Assert.Contains("(LoginActivity)", AppStartTests.Step(device, "start BuyActivity releaseId=999 amount=1500", "btnGoogle"));
+                Assert.Contains("(LoginActivity)", AppStartTests.Open(device, new Intent(device.Activity, typeof(BuyActivity)).PutExtra("releaseId", 999L).PutExtra("amount", 1500.0), "btnGoogle"));
                 Assert.Contains("-- dialog \"Malipo hayajafanikiwa\"", SignIn(device, NewEmail(), "-- dialog"));
                 Assert.Contains("(MainActivity)", AppStartTests.Step(device, "button OK", "(MainActivity)"));
             });

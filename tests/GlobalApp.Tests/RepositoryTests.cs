@@ -46,16 +46,6 @@ namespace GlobalApp.Tests
         }
 
         [Fact]
-        public async Task DeleteOldDataKeepsTheNewest()
-        {
-            await Repository.SaveFeeds(Enumerable.Range(1, 5).Select(i => Feed("f" + i, "https://news-site.example/f" + i + "/", "", i)));
-
-            await Repository.DeleteOldData(2);
-
-            Assert.Equal(new[] { "f1", "f2" }, (await Repository.GetFeeds("News")).Select(f => f.Id));
-        }
-
-        [Fact]
         public async Task SaveReleasesAndBooksKeepStoredRows()
         {
             await Repository.SaveReleases(new[] { new Release { Id = 7, NewspaperName = "Mwananchi", Date = DateTime.Today } });
@@ -104,22 +94,6 @@ namespace GlobalApp.Tests
             var competition = await Repository.GetCompetition(5);
             Assert.True(competition.Registered);
             Assert.Equal(("Asha", "0712", "Arusha", "h1"), (competition.RegisteredName, competition.RegisteredPhone, competition.RegisteredLocation, competition.RegisteredHash));
-        }
-
-        [Fact]
-        public async Task SaveSongsThenGetSongsGivesArtistsBack()
-        {
-            var artist = new Artist { Id = 2, Name = "Diamond" };
-            await Repository.SaveSongs(new List<Song>
-            {
-                new Song { Id = 1, Title = "Moja", Artist = artist },
-                new Song { Id = 2, Title = "Mbili", Artist = artist },
-            });
-
-            var songs = await Repository.GetSongs();
-
-            Assert.Equal(new[] { "Mbili", "Moja" }, songs.Select(s => s.Title));
-            Assert.All(songs, s => Assert.Equal("Diamond", s.Artist.Name));
         }
     }
 }

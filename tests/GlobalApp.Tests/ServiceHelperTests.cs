@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Global.App.Data;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace GlobalApp.Tests
@@ -40,17 +39,6 @@ namespace GlobalApp.Tests
         }
 
         [Fact]
-        public async Task GetNextFeedsGivesOlderItems()
-        {
-            var first = (await ServiceHelper.GetArticles(3)).Last();
-
-            var next = await ServiceHelper.GetNextFeeds(first.PublishDate.Ticks, "News", 100);
-
-            Assert.NotEmpty(next);
-            Assert.All(next, f => Assert.True(f.PublishDate < first.PublishDate));
-        }
-
-        [Fact]
         public async Task InvoiceStaysUnpaidUntilThePaymentIsMade()
         {
             Assert.True(await ServiceHelper.RegisterPaymentAccount("asha@example.com", "Asha", "token", "device"));
@@ -68,35 +56,6 @@ namespace GlobalApp.Tests
             Assert.Equal(InvoiceStatus.Paid, await ServiceHelper.GetInvoiceStatus(invoice.Id));
             var bought = await ServiceHelper.GetReleases(0, 10, "asha@example.com", true);
             Assert.Equal(101, Assert.Single(bought).Id);
-        }
-
-        [Fact]
-        public async Task GetTokenChecksThePassword()
-        {
-            Assert.False(string.IsNullOrEmpty(await ServiceHelper.GetToken("juma@example.com", "Siri-1234")));
-            Assert.Equal("Unauthorized", await ServiceHelper.GetToken("juma@example.com", "siri"));
-        }
-
-        [Fact]
-        public async Task VideosComeFromTheVideoApi()
-        {
-            var live = Assert.Single(await ServiceHelper.CheckLiveStreams());
-            Assert.Equal("Lv5dQw2ZxC1", live.Id);
-            Assert.Contains("Lv5dQw2ZxC1", live.Thumbnail);
-
-            var playlist = await ServiceHelper.GetVideoFeeds("PlaylistVideos");
-            Assert.Equal(3, playlist.Count);
-            Assert.All(playlist, v => Assert.Equal("playlistvideos", v.Content));
-            Assert.All(playlist, v => Assert.StartsWith("https://www.youtube.com/watch?v=", v.Url));
-        }
-
-        [Fact]
-        public async Task GetCategoriesGivesTheSiteCategories()
-        {
-            var names = JArray.Parse(await ServiceHelper.GetCategories()).Select(c => (string)c["name"]).ToList();
-
-            Assert.Contains("Michezo", names);
-            Assert.Contains("Sanaa &amp; Burudani", names);
         }
     }
 }

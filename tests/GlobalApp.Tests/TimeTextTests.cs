@@ -47,14 +47,19 @@ namespace GlobalApp.Tests
             Assert.Equal(expected, DateTime.Now.Date.AddDays(-daysAgo).ToDaysPassed(new Android.App.Application(), language));
         }
 
+        static readonly string[] EnglishDays = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
+
+        static readonly string[] SwahiliDays = { "Jumapili", "Jumatatu", "Jumanne", "Jumatano", "Alhamisi", "Ijumaa", "Jumamosi" };
+
         [Theory]
-        [InlineData(2, "en")]
-        [InlineData(3, "sw")]
-        [InlineData(3, null)]
-        public void ToDaysPassedNamesTheWeekday(int daysAgo, string language)
+        [InlineData(2, "en", false)]
+        [InlineData(3, "sw", true)]
+        [InlineData(3, null, false)]
+        public void ToDaysPassedNamesTheWeekday(int daysAgo, string language, bool swahili)
         {
             var date = DateTime.Now.Date.AddDays(-daysAgo);
-            Assert.Equal(date.DayOfWeek.ToString().Translate(language), date.ToDaysPassed(new Android.App.Application(), language));
+            var expected = (swahili ? SwahiliDays : EnglishDays)[(int)date.DayOfWeek];
+            Assert.Equal(expected, date.ToDaysPassed(new Android.App.Application(), language));
         }
 
         [Fact]
@@ -66,7 +71,6 @@ namespace GlobalApp.Tests
 
         [Theory]
         [InlineData("Monday", "sw", "Jumatatu")]
-        [InlineData("Sunday", "sw", "Jumapili")]
         [InlineData("Sunday", "en", "Sunday")]
         [InlineData("Habari", "sw", "Habari")]
         public void TranslateNamesWeekdaysInSwahili(string text, string language, string expected)

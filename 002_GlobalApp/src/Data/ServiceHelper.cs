@@ -431,6 +431,10 @@ namespace Global.App.Data
 
         public static async Task<Participant> RegisterForCompetition(long competitionId, string name, string phone, string location)
         {
+            name = WebUtility.UrlEncode(name);
+            phone = WebUtility.UrlEncode(phone);
+            location = WebUtility.UrlEncode(location);
+
             var url = $"{baseUrl}/competitions/addparticipant?competitionId={competitionId}&name={name}&phone={phone}&location={location}";
 
             var client = new RestClient(url);

@@ -23,6 +23,7 @@ namespace Android.Content.PM
         public string Label;
         public bool MainLauncher;
         public bool NoHistory;
+        public bool Exported;
         public bool Enabled = true;
         public LaunchMode LaunchMode;
         public readonly List<IntentFilterAttribute> Filters = new List<IntentFilterAttribute>();
