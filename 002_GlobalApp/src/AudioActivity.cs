@@ -20,6 +20,7 @@ namespace Global.App
         TextView time1;
         TextView time2;
         SeekBar seekBar;
+        AudioReceiver receiver;
 
         protected async override void OnCreate(Bundle savedInstanceState)
         {
@@ -34,7 +35,7 @@ namespace Global.App
             time1 = FindViewById<TextView>(Resource.Id.time1);
             time2 = FindViewById<TextView>(Resource.Id.time2);
             seekBar = FindViewById<SeekBar>(Resource.Id.seekBar);
-            seekBar.Click += SeekBar_Click;
+            seekBar.StopTrackingTouch += SeekBar_Click;
 
             var bookId = Intent.GetIntExtra("bookId", 0);
             book = await Repository.GetBook(bookId);
@@ -56,7 +57,7 @@ namespace Global.App
                 playButton.SetImageResource(Resource.Drawable.modern_play);
             }
 
-            var receiver = new AudioReceiver { Activity = this };
+            receiver = new AudioReceiver { Activity = this };
             var filter = new IntentFilter();
             filter.AddAction("BUFFERING");
             filter.AddAction("STARTED");
@@ -67,8 +68,17 @@ namespace Global.App
 
             var intent = new Intent("com.lorrovel.action.INITIALIZE");
             intent.SetPackage("com.lorrovel.mainapp");
-            intent.PutExtra("bookId", book.Id);
+            intent.PutExtra("bookId", bookId);
             StartService(intent);
+        }
+
+        protected override void OnDestroy()
+        {
+            if (receiver != null)
+            {
+                UnregisterReceiver(receiver);
+            }
+            base.OnDestroy();
         }
 
         public override void OnBackPressed()
@@ -83,7 +93,7 @@ namespace Global.App
         {
             var intent = new Intent("com.lorrovel.action.PLAY");
             intent.SetPackage("com.lorrovel.mainapp");
-            intent.PutExtra("bookId", book.Id);
+            intent.PutExtra("bookId", Intent.GetIntExtra("bookId", 0));
             StartService(intent);
         }
 

@@ -86,7 +86,7 @@ namespace Global.App
             ICollection<EpubTextFile> items = book.Resources.Html;
 
             int total = items.Count;
-            progressBar.Indeterminate = false;
+            RunOnUiThread(() => progressBar.Indeterminate = false);
 
             int i = 1;
             foreach (var item in items)
@@ -94,8 +94,8 @@ namespace Global.App
                 fragments.Add(new BookFragment(book));
                 var doc = new HtmlDocument();
                 doc.LoadHtml(item.TextContent);
-                var title = doc.DocumentNode.Descendants("title").First();
-                title.Remove();
+                var title = doc.DocumentNode.Descendants("title").FirstOrDefault();
+                title?.Remove();
                 var body = doc.DocumentNode.Descendants("body").First();
                 int currentHeight = canvas.Height;
                 foreach (var node in body.ChildNodes)
@@ -107,7 +107,7 @@ namespace Global.App
                         var filename = image.GetAttributeValue("xlink:href", "Images/default.jpg");
                         filename = filename.Replace("../", string.Empty);
                         var resource = book.Resources.Images.SingleOrDefault(x => x.FileName == filename);
-                        if (filename != null)
+                        if (resource != null)
                         {
                             var fragment = (BookFragment)fragments.Last();
                             fragment.Nodes.Add(node);
@@ -148,6 +148,16 @@ namespace Global.App
                             var node1 = HtmlNode.CreateNode("<" + node.Name + ">" + nodeText + "</" + node.Name + ">");
 
                             fragment.Nodes.Add(node1);
+                            // A rest taller than a page fills whole pages before the page it ends on.
+                            var pageLines = Math.Max(canvas.Height / lineHeight, 1);
+                            while (textLayout.LineCount - numLines > pageLines)
+                            {
+                                var pageEnd = textLayout.GetLineEnd(numLines + pageLines - 1);
+                                fragments.Add(new BookFragment(book));
+                                ((BookFragment)fragments.Last()).Nodes.Add(HtmlNode.CreateNode("<" + node.Name + ">" + node.InnerText.Substring(lineEnd1, pageEnd - lineEnd1) + "</" + node.Name + ">"));
+                                lineEnd1 = pageEnd;
+                                numLines += pageLines;
+                            }
                             fragments.Add(new BookFragment(book));
                             var nodeText2 = new string(node.InnerText.Skip(lineEnd1).ToArray());
                             var node2 = HtmlNode.CreateNode("<" + node.Name + ">" + nodeText2 + "</" + node.Name + ">");
@@ -165,7 +175,8 @@ namespace Global.App
                     }
                 }
 
-                progressBar.Progress = (100 * i / total);
+                var progress = 100 * i / total;
+                RunOnUiThread(() => progressBar.Progress = progress);
                 i++;
             }
 
@@ -207,7 +218,7 @@ namespace Global.App
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            if ((requestCode == RequestLocationId) && (grantResults[0] != Android.Content.PM.Permission.Granted))
+            if ((requestCode == RequestLocationId) && grantResults.Length > 0 && (grantResults[0] != Android.Content.PM.Permission.Granted))
             {
                 var snackbar = Snackbar.Make(parent, "Storage permission is denied.", Snackbar.LengthShort);
                 snackbar.Show();
@@ -224,7 +235,7 @@ namespace Global.App
         void AlertUser(string message)
         {
             Snackbar.Make(parent, message, Snackbar.LengthIndefinite)
-                 .SetAction("OK", v => RequestPermissions(StoragePermissions, RequestLocationId))
+                 .SetAction("OK", v => Finish())
                  .Show();
         }
 

@@ -31,6 +31,13 @@ namespace Global.App
             Nodes = new List<HtmlNode>();
         }
 
+        /// <summary>
+        /// The one the fragment manager calls when it restores the pager after the process was killed.
+        /// </summary>
+        public BookFragment() : this(null)
+        {
+        }
+
 		public override void OnCreate(Bundle savedInstanceState)
         {
 			base.OnCreate(savedInstanceState);
@@ -71,6 +78,7 @@ namespace Global.App
                 DrawText(c);
 				canvas.UnlockCanvasAndPost(c);
 			}
+			canvas.Release();
         }
 
 		void DrawText(Canvas canvas)
@@ -111,7 +119,10 @@ namespace Global.App
 						// bitmap give x = 240.
 						var x = (canvas.Width - bmp.Width) / 2;
 
+						// Below the block drawn before it, and the next block goes below the image.
+						canvas.Translate(left, high);
 						canvas.DrawBitmap(bmp, x, top, paint);
+						high = top + bmp.Height;
 					}
 				}
 				else

@@ -75,6 +75,7 @@ namespace Global.App
 
                 var tv = Activity.Theme.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ActionBarSize });
                 var actionBarSize = (int)tv.GetDimension(0, 0);
+                tv.Recycle();
 
                 // Top padding leaves room for the 48dp toolbar overlaid on the list; the side
                 // padding is zero dp.

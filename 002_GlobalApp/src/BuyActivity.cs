@@ -278,7 +278,7 @@ namespace Global.App
 
 		public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
 		{
-			if (permissions[0] == PhonePermissions[0] && grantResults.Contains(Permission.Granted))
+			if (permissions.Length > 0 && permissions[0] == PhonePermissions[0] && grantResults.Contains(Permission.Granted))
 			{
 			    var uri = Android.Net.Uri.Parse("tel:" + activeUssdNumber);
 				var intent = new Intent(Intent.ActionCall, uri);

@@ -51,9 +51,9 @@ namespace Global.App
 
             var intentFilter = new IntentFilter();
             intentFilter.AddAction("ADS_LOADED");
-            // Registered on the activity, so it has to be unregistered in OnDestroy or the
-            // receiver outlives this fragment.
-            Activity.RegisterReceiver(bReceiver, intentFilter);
+            // Registered on the application, which outlives the activities this retained fragment
+            // passes through, and unregistered there in OnDestroy.
+            Activity.ApplicationContext.RegisterReceiver(bReceiver, intentFilter);
 
             if (savedInstanceState != null)
             {
@@ -93,6 +93,7 @@ namespace Global.App
 
                 TypedArray abStyledAttributes = Activity.Theme.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ActionBarSize });
                 int abSize = (int)abStyledAttributes.GetDimension(0, 0);
+                abStyledAttributes.Recycle();
 
                 //Set padding
                 lvItems.SetPadding(paddingLeftRight, paddingTop + paddingLeftRight, paddingLeftRight, paddingLeftRight);                
@@ -150,7 +151,7 @@ namespace Global.App
             {
                 // Throws if the receiver was never registered or is already unregistered. The
                 // empty catch keeps OnDestroy from failing.
-                Activity.UnregisterReceiver(bReceiver);
+                Activity.ApplicationContext.UnregisterReceiver(bReceiver);
             }
             catch { }
         }

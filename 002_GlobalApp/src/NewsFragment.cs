@@ -126,6 +126,7 @@ namespace Global.App
 				int paddingDipBottom = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
 				var styledAttributes = Activity.Theme.ObtainStyledAttributes(new[] { Android.Resource.Attribute.ActionBarSize });
 				int actionBarSize = (int)styledAttributes.GetDimension(0, 0);
+				styledAttributes.Recycle();
 				lvNews.SetPadding(paddingDipBottom, paddingTop + paddingDipBottom, paddingDipBottom, paddingDipBottom);
 
 
@@ -150,9 +151,8 @@ namespace Global.App
 
 			swipeLayout.Refreshing = true;
 			List<FeedItem> f = await Repository.GetFeeds(Topic, 50);
-			// Cached feeds are shown only when there are at least two of them; with a single
-			// cached item the list stays empty until the refresh.
-			if (f.Count > 1)
+			// Cached feeds are shown while the refresh runs.
+			if (f.Count > 0)
 			{
 				if (savedInstanceState != null)
 					adapter = null;

@@ -65,6 +65,7 @@ namespace Global.App
 
 				TypedArray styledAttributes = Activity.Theme.ObtainStyledAttributes(new[] { Android.Resource.Attribute.ActionBarSize });
 				int actionBarSize = (int)styledAttributes.GetDimension(0, 0);
+				styledAttributes.Recycle();
 				// The 48dp top inset keeps the first row out from under the header on tablets.
 				recyclerView.SetPadding(paddingDipBottom, paddingTop + paddingDipBottom, paddingDipBottom, paddingDipBottom);
 			}

@@ -85,10 +85,16 @@ namespace Global.App
             var articleId = Intent.GetStringExtra("id");
 
             Article = await Repository.GetNewsItem(articleId);
+            // Closed while loading: OnDestroy has disposed the web view and this screen, whose
+            // handle is then zero.
+            if (Handle == IntPtr.Zero)
+                return;
 
             if(Article == null)
             {
                 Article = await ServiceHelper.GetItem(articleId);
+                if (Handle == IntPtr.Zero)
+                    return;
                 if(Article == null)
                 {
                     Toast.MakeText(this, "Failed to load article. Please check your internet connection and try again", ToastLength.Short).Show();
@@ -202,7 +208,7 @@ namespace Global.App
         {
             try
             {
-                var client = new System.Net.Http.HttpClient();
+                using var client = new System.Net.Http.HttpClient();
                 System.Net.Http.HttpResponseMessage response = await client.GetAsync("https://console.broadcaster.example/api/?a=get_banner_ad");
                 var content = await response.Content.ReadAsStringAsync();
                 return (content);
@@ -334,6 +340,7 @@ namespace Global.App
             mgr.CustomTabsServiceConnected += (name, client) =>
             {
                 mgr.LaunchUrl(article.Url, intent);
+                mgr.UnbindService();
             };
 
             if (!mgr.BindService())

@@ -72,6 +72,7 @@ namespace Global.App
                 int padding = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
                 TypedArray styledAttributes = Activity.Theme.ObtainStyledAttributes(new int[] { global::Android.Resource.Attribute.ActionBarSize });
                 int ToolbarHeight = (int)styledAttributes.GetDimension(0, 0);
+                styledAttributes.Recycle();
 
                 lvNews.SetPadding(padding, topHeight + padding, padding, padding);
             }

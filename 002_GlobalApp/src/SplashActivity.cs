@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Support.V7.App;
 using Android.Util;
 using Android.Views;
+using Android.Widget;
 using Global.App.Data;
 
 namespace Global.App
@@ -30,8 +31,13 @@ namespace Global.App
                 await Repository.DeleteOldData(300);
                 StartActivity(typeof(MainActivity));
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                // The main screen cannot work without its database, so the user is told and the
+                // app closes instead of staying on the splash.
+                Log.Error("SplashActivity", "Database not ready: " + e.Message);
+                Toast.MakeText(this, "Imeshindwa kufungua hifadhi ya app. Tafadhali jaribu tena.", ToastLength.Long).Show();
+                Finish();
             }
         }
 

@@ -144,15 +144,16 @@ namespace Global.App
 
                 return StartCommandResult.Sticky;
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                System.Console.WriteLine("Unable to handle " + intent?.Action + ": " + e);
                 return base.OnStartCommand(intent, flags, startId);
             }
         }
 
         void IntializePlayer()
         {
+            player?.Release();
             player = new MediaPlayer();
             player.SetAudioStreamType(Android.Media.Stream.Music);
             player.SetWakeMode(ApplicationContext, Android.OS.WakeLockFlags.Partial);
@@ -163,6 +164,8 @@ namespace Global.App
                 i.PutExtra("mediaDuration", player.Duration);
                 SendBroadcast(i);
 
+                // One progress loop at a time, whatever prepared before.
+                myHandler.RemoveCallbacksAndMessages(null);
                 myHandler.PostDelayed(new UpdateProgress(this), 100);
             };
             player.Completion += (sender, args) =>
@@ -301,6 +304,7 @@ namespace Global.App
             paused = false;
             StopForeground(true);
             ReleaseWifiLock();
+            audioManager.AbandonAudioFocus(this);
         }
 
         void Rewind()
@@ -351,6 +355,7 @@ namespace Global.App
             if (wifiLock == null)
             {
                 wifiLock = wifiManager.CreateWifiLock(Android.Net.WifiMode.Full, "xamarin_wifi_lock");
+                wifiLock.SetReferenceCounted(false);
             }
             wifiLock.Acquire();
         }
@@ -369,6 +374,8 @@ namespace Global.App
         public override void OnDestroy()
         {
             base.OnDestroy();
+            myHandler.RemoveCallbacksAndMessages(null);
+            ReleaseWifiLock();
             if (player != null)
             {
                 player.Release();

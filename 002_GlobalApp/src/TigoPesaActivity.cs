@@ -32,7 +32,7 @@ namespace Global.App
             var invoiceId = Intent.GetStringExtra("invoiceId");
             var amount = Intent.GetStringExtra("amount");
 
-             var url = "http://tigosecure.example/payment/geturl?invoiceId="+invoiceId+"&amount="+amount;
+             var url = "https://tigosecure.example/payment/geturl?invoiceId="+invoiceId+"&amount="+amount;
 
             webView.LoadUrl(url);
         }

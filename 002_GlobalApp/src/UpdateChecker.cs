@@ -86,10 +86,10 @@ namespace Global.App
 
         public async Task CompareVersion()
         {
-            // Dots are dropped before parsing, so "1.2.3" is compared as the number 123.
-            var currentVersion = Convert.ToDouble(VersionName.Replace(".", ""));
+            // Compared part by part, so "1.2.10" is older than "1.3.0".
+            var currentVersion = new Version(VersionName);
 
-            var newVersion = 0.0;
+            var newVersion = new Version();
 
             try
             {
@@ -113,7 +113,7 @@ namespace Global.App
                             // ends the check with no retry.
                             int ix = doc1.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase) + searchString.Length;
                             var end = doc1.IndexOf(endString, ix, StringComparison.Ordinal);
-                            newVersion = Convert.ToDouble(doc1.Substring(ix, end - ix).Trim().Replace(".", ""));
+                            newVersion = new Version(doc1.Substring(ix, end - ix).Trim());
 
                             if (newVersion.ToString() != currentVersion.ToString() && newVersion > currentVersion)
                             {
@@ -149,7 +149,8 @@ namespace Global.App
 
                     dialog.SetOnDismissListener(new UpdateDialogDimiss());
 
-                    dialog.Show();
+                    // A delayed retry gets here on a pool thread; the dialog is shown on the main one.
+                    new Handler(Looper.MainLooper).Post(() => dialog.Show());
                 }
             }
             catch (WebException)

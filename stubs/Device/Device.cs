@@ -312,13 +312,16 @@ namespace Stubs.Device
 
         /// <summary>
         /// A tap on a view that takes no clicks (the text of a list item) reaches the nearest parent that does.
-        /// A tap on a seek bar lands at its middle (the device has no coordinates) and moves the thumb there
-        /// before the click, as a tap-seek does.
+        /// A tap on a seek bar is a touch, not a click: it lands at its middle (the device has no coordinates)
+        /// and the thumb moves there, as a tap-seek does.
         /// </summary>
         static bool Click(View view)
         {
             if (view is SeekBar bar)
-                bar.Progress = bar.Max / 2;
+            {
+                bar.Touch(bar.Max / 2);
+                return true;
+            }
             return view.PerformClick() || view.ParentGroup != null && Click(view.ParentGroup);
         }
 

@@ -35,7 +35,7 @@ namespace Stubs.Server
                     : Page("Ankara haipatikani", "<p>Hakuna ankara yenye namba hii.</p>", 404));
             gateway.MapGet("/payments/launchtigo", (int invoiceId) =>
                 store.FindInvoice(x => x.Id == invoiceId) is Invoice invoice
-                    ? Results.Redirect($"http://tigosecure.example/payment/geturl?invoiceId={invoice.Id}&amount={invoice.Amount.ToString(CultureInfo.InvariantCulture)}")
+                    ? Results.Redirect($"https://tigosecure.example/payment/geturl?invoiceId={invoice.Id}&amount={invoice.Amount.ToString(CultureInfo.InvariantCulture)}")
                     : Results.NotFound());
 
             // Tigo's page takes the PIN; its link leads on to success only for an invoice the store holds as paid.

@@ -123,8 +123,13 @@ namespace Stubs.Server
 
         static void MapAuth(RouteGroupBuilder auth, Store store)
         {
+            // Passwords travel over TLS only, as OAuth 2.0 requires of a token endpoint.
             auth.MapPost("/token", async (HttpRequest request) =>
             {
+                if (!request.IsHttps)
+                {
+                    return Results.Json(new { error = "invalid_request", error_description = "HTTPS required" }, statusCode: StatusCodes.Status400BadRequest);
+                }
                 var form = request.HasFormContentType ? await request.ReadFormAsync() : null;
                 if (form == null || form["grant_type"] != "password")
                 {

@@ -108,6 +108,28 @@ namespace GlobalApp.Tests
             }
         }
 
+        /// <summary>
+        /// A database file that cannot be opened closes the app with a message, not a splash that stays.
+        /// </summary>
+        [Fact]
+        public void SplashSaysSoWhenTheDatabaseCannotOpen()
+        {
+            var dataDirectory = NewDataDirectory();
+            Directory.CreateDirectory(Path.Combine(dataDirectory, "Documents"));
+            File.WriteAllText(Path.Combine(dataDirectory, "Documents", "Global_data"), new string('x', 4096));
+            var device = StartApp(dataDirectory);
+            try
+            {
+                var closed = device.Run("wait 200");
+                Assert.Contains("== (no activity: the app is closed) ==", closed);
+                Assert.Contains("-- toast \"Imeshindwa kufungua hifadhi ya app. Tafadhali jaribu tena.\"", closed);
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
         [Fact]
         public async Task SplashPrunesOldFeeds()
         {

@@ -1,9 +1,14 @@
 using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Runtime;
+using Android.Support.V7.Widget;
 using Global.App;
+using Global.App.Adapters;
 using Global.App.Data;
 using Stubs.Device;
 using Xunit;
@@ -88,6 +93,14 @@ namespace GlobalApp.Tests
                 Assert.DoesNotContain("progressBar", device.Run("screen"));
                 var last = device.Run("page viewPager 3");
                 Assert.Contains("        | Mwisho wa Safari\n        | Baada ya siku tatu,", last);
+                device.Run("back");
+
+                // A row bound again to another book, as scrolling does, opens that book and no other.
+                var stories = (BooksAdapter)device.Activity.FindViewById<RecyclerView>(Resource.Id.lvBooks).GetAdapter();
+                stories.Books.Reverse();
+                stories.NotifyDataSetChanged();
+                AppStartTests.Step(device, "tap btnRead 0", "| Mwanzo");
+                Assert.Equal(3, device.Activity.Intent.GetIntExtra("bookId", 0));
                 Assert.Empty(device.Crashes);
             }
             finally
@@ -118,6 +131,38 @@ namespace GlobalApp.Tests
             {
                 device.Stop();
             }
+        }
+
+        /// <summary>
+        /// A paragraph longer than two pages fills whole pages and ends on the next; a chapter with no
+        /// title element reads as well.
+        /// </summary>
+        [Fact]
+        public async Task LongParagraphFillsWholePagesAndAChapterNeedsNoTitle()
+        {
+            var server = TestDevice.Server;
+            var zipped = new MemoryStream();
+            zipped.Write(server.BookFiles[Epub]);
+            using (var zip = new ZipArchive(zipped, ZipArchiveMode.Update, true))
+            {
+                zip.GetEntry("OEBPS/Text/chapter2.xhtml").Delete();
+                using var chapter = new StreamWriter(zip.CreateEntry("OEBPS/Text/chapter2.xhtml").Open());
+                chapter.Write("<html><head></head><body><h1>Mto Mrefu</h1><p>" + string.Join(" ", Enumerable.Range(1, 500).Select(i => "maji" + i))
+                    + "</p><p>Mto ukafika baharini.</p></body></html>");
+            }
+            server.BookFiles["mto-mrefu.epub"] = zipped.ToArray();
+            var dataDirectory = AppStartTests.NewDataDirectory();
+            AppHost.DataDirectory = dataDirectory;
+            await Repository.InitializeDatabase();
+            await Repository.SaveBooks(new[] { new Book { Id = 92, Title = "Mto Mrefu", Theme = Theme.Hadithi, Epub = "mto-mrefu.epub", Date = DateTime.Now } });
+            AppStartTests.OnDevice(device =>
+            {
+                Assert.Contains("viewPager ViewPager page 1/7", AppStartTests.Open(device, new Intent(device.Activity, typeof(BookActivity)).PutExtra("bookId", 92), "| Mwanzo"));
+                Assert.Matches(@"page 2/7\n      textureView TextureView\n        \| Mto Mrefu\n        \| maji1 maji2 [^\n]* maji124 \n", device.Run("page viewPager 1"));
+                Assert.Matches(@"page 3/7\n      textureView TextureView\n        \| maji125 [^\n]* maji232 \n", device.Run("page viewPager 2"));
+                Assert.Matches(@"page 6/7\n      textureView TextureView\n        \| maji449 [^\n]* maji500\n        \| Mto ukafika baharini.\n", device.Run("page viewPager 5"));
+                Assert.Contains("| Mwisho wa Safari", device.Run("page viewPager 6"));
+            }, dataDirectory);
         }
 
         [Fact]
@@ -223,6 +268,11 @@ namespace GlobalApp.Tests
                 Assert.Contains("message TextView \"Buffering! Tafadhali subiri...\"", buffering);
                 Assert.Contains("time2 TextView \"\"", buffering);
                 Assert.False(StreamingBackgroundService.IsPlaying);
+                device.Run("back");
+
+                // A book the store does not hold leaves the player's screen waiting, as a missing recording does.
+                var unknown = AppStartTests.Open(device, new Intent(device.Activity, typeof(AudioActivity)).PutExtra("bookId", 99), "Buffering");
+                Assert.Contains("(AudioActivity)", unknown);
                 Assert.Empty(device.Crashes);
             }
             finally

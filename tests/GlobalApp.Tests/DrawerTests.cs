@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.Content;
 using Global.App;
@@ -193,6 +194,18 @@ namespace GlobalApp.Tests
 
                 var paid = Step(device, "push Id=9 Amount=1500 ExtInvoiceNumber=700009 ExtAccountId=GA000009 ExtInvoiceId=x ReleaseId=201", "-- notification");
                 Assert.Contains("-- notification \"Umenunua gazeti\" \"Sasa waweza kulisoma kwenye app\"", paid);
+
+                // The amount comes with a dot on a device whose numbers take a comma.
+                var culture = CultureInfo.DefaultThreadCurrentCulture;
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("fr-FR");
+                try
+                {
+                    Assert.Contains("-- notification \"Umenunua gazeti\"", Step(device, "push Id=10 Amount=1500.50 ExtInvoiceNumber=700010 ExtAccountId=GA000009 ExtInvoiceId=x ReleaseId=201", "-- notification"));
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = culture;
+                }
             });
         }
 
@@ -222,7 +235,8 @@ namespace GlobalApp.Tests
                 Assert.Contains("(MainActivity)", Step(device, "tap button_skip", "(MainActivity)"));
 
                 var unpaid = NewInvoice("t" + Guid.NewGuid().ToString("N")[..8] + "@example.com", false);
-                Open(device, new Intent(device.Activity, typeof(TigoPesaActivity)).PutExtra("invoiceId", unpaid.Id.ToString()).PutExtra("amount", "1500"), "[link] Lipa");
+                var page = Open(device, new Intent(device.Activity, typeof(TigoPesaActivity)).PutExtra("invoiceId", unpaid.Id.ToString()).PutExtra("amount", "1500"), "[link] Lipa");
+                Assert.Contains($"webview WebView https://tigosecure.example/payment/geturl?invoiceId={unpaid.Id}&amount=1500 \"Tigo Pesa\"", page);
                 var failed = Step(device, "link Lipa", "trans_status=fail");
                 Assert.Contains("(TigoPesaActivity)", failed);
                 Assert.Contains("| Malipo yameshindikana", failed);

@@ -84,7 +84,10 @@ namespace GlobalApp.Tests
                 Assert.Equal(new[] { "*Mvua kubwa yanyesha mikoa ya Pwani", "Timu ya taifa yashinda mabao mawili" }, items.Take(2));
                 Assert.Contains("tv_time_publish TextView \"SAA 1 ILIYOPITA\"", screen);
 
-                var paged = Items(device.Run("scroll newsLister")).Where(x => x != "AD").ToList();
+                var scrolled = device.Run("scroll newsLister");
+                // Each ad cell, bound again as the list grows, shows one AdChoices icon.
+                Assert.Equal(Items(scrolled).Count(x => x == "AD"), scrolled.Split('\n').Count(l => l.Trim() == "AdChoicesView AdChoices"));
+                var paged = Items(scrolled).Where(x => x != "AD").ToList();
                 Assert.Equal(133, paged.Count);
                 Assert.Equal(133, paged.Distinct().Count());
                 Assert.Equal("Habari ya zamani 125", paged.Last().TrimStart('*'));

@@ -38,6 +38,18 @@ namespace GlobalApp.Tests
             Assert.Equal(2, (await ServiceHelper.GetArticles(50, 5)).Count);
         }
 
+        /// <summary>
+        /// The auth server takes passwords over TLS only.
+        /// </summary>
+        [Fact]
+        public async Task PasswordSignInGetsATokenOnlyForTheRightPassword()
+        {
+            var token = await ServiceHelper.GetToken("juma@example.com", "Siri-1234");
+
+            Assert.Matches("^[0-9a-f]{32}$", token);
+            Assert.Equal("Unauthorized", await ServiceHelper.GetToken("juma@example.com", "siri-1234"));
+        }
+
         [Fact]
         public async Task InvoiceStaysUnpaidUntilThePaymentIsMade()
         {

@@ -1,3 +1,4 @@
+using System;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
@@ -15,6 +16,10 @@ namespace Global.App.Adapters
         public TextView Date { get; private set; }
         public Button BtnRead { get; private set; }
         public Button BtnListen { get; private set; }
+        /// <summary>
+        /// The handlers of the book bound last, taken off before a rebind adds those of the next.
+        /// </summary>
+        public EventHandler ReadClick, ListenClick, ItemClick;
 
         public BookViewHolder(View itemView)
             : base(itemView)

@@ -68,16 +68,18 @@ namespace Global.App.Adapters
                 itemHolder.BtnListen.Visibility = ViewStates.Visible;
             
 
-            // Handlers are added on every bind, so a recycled holder keeps those from earlier
-            // books and one tap can start several activities.
-            itemHolder.BtnRead.Click += (s, e) =>
+            // A recycled holder drops the handlers of the book it showed before, so one tap starts
+            // one activity, for this book.
+            itemHolder.BtnRead.Click -= itemHolder.ReadClick;
+            itemHolder.BtnRead.Click += itemHolder.ReadClick = (s, e) =>
             {
                 var intent = new Intent(itemHolder.Title.Context, typeof(BookActivity));
                 intent.PutExtra("bookId", book.Id);
                 itemHolder.Title.Context.StartActivity(intent);
             };
 
-            itemHolder.BtnListen.Click += (s, e) =>
+            itemHolder.BtnListen.Click -= itemHolder.ListenClick;
+            itemHolder.BtnListen.Click += itemHolder.ListenClick = (s, e) =>
             {
                 Analytics.TrackEvent("Listening to audio book");
                 var intent = new Intent(itemHolder.Title.Context, typeof(AudioActivity));
@@ -86,7 +88,8 @@ namespace Global.App.Adapters
             };
 
             // Assigning click event
-            itemHolder.ItemView.Click += (s, e) =>
+            itemHolder.ItemView.Click -= itemHolder.ItemClick;
+            itemHolder.ItemView.Click += itemHolder.ItemClick = (s, e) =>
             {
                 var intent = new Intent(itemHolder.Title.Context, typeof(BookActivity));
                 intent.PutExtra("bookId", book.Id);

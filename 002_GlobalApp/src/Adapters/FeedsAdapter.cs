@@ -152,7 +152,11 @@ namespace Global.App.Adapters
                 // Ad choices
                 var adChoicesView = new AdChoicesView(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity, 
                     nativeAd);
-                (holder.ItemView as Android.Widget.FrameLayout).AddView(adChoicesView, 0);
+                // A recycled holder drops the icon of the ad it showed before.
+                var adFrame = holder.ItemView as Android.Widget.FrameLayout;
+                if (adFrame.GetChildAt(0) is AdChoicesView)
+                    adFrame.RemoveViewAt(0);
+                adFrame.AddView(adChoicesView, 0);
 
                 // Register the ad view to listen for clicks.
                 nativeAd.RegisterViewForInteraction(itemHolder.ItemView);
@@ -163,10 +167,11 @@ namespace Global.App.Adapters
 
                 var itemHolder = holder as FeedItemViewHolder;
                 
-                // Live entries use their own image and keep whatever overlay state the recycled
-                // holder had.
+                // Live entries use their own image and show the play overlay, as they open the
+                // player too.
                 if (feedItem.Content == "LIVE")
                 {
+                    itemHolder.Overlay.Visibility = ViewStates.Visible;
                     DisplayImage(feedItem.ImageUrl, itemHolder.Image, displayer);
                 } 
                 else
@@ -224,11 +229,10 @@ namespace Global.App.Adapters
                     intent.PutExtra("VideoId", FeedItem.Id);
                     v.Context.StartActivity(intent);
                 }
-                else if (FeedItem.Url.Contains("youtube.com/"))
+                else if (FeedItem.Url.Contains("youtube.com/") && GetYouTubeId(FeedItem.Url) != null)
                 {
                     Analytics.TrackEvent("Watching video");
-                    // May be null when the link does not match, and the player is still started
-                    // with it.
+                    // A link with no video id (a channel page) opens in the reader below.
                     var videoId = GetYouTubeId(FeedItem.Url);
                     var intent = new Intent(v.Context, typeof(VideoPlayerActivity));
                     intent.PutExtra("VideoId", videoId);

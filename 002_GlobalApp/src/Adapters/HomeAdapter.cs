@@ -158,7 +158,11 @@ namespace Global.App.Adapters
 
                 // Add the AdChoices icon
                 var adChoicesView = new AdChoicesView(CrossCurrentActivity.Current.Activity, ad);
-                (holder.ItemView as Android.Widget.FrameLayout).AddView(adChoicesView, 0);
+                // A recycled holder drops the icon of the ad it showed before.
+                var adFrame = holder.ItemView as Android.Widget.FrameLayout;
+                if (adFrame.GetChildAt(0) is AdChoicesView)
+                    adFrame.RemoveViewAt(0);
+                adFrame.AddView(adChoicesView, 0);
 
                 // Registers the whole ad cell so that taps anywhere on it go to the ad.
                 ad.RegisterViewForInteraction(adHolder.ItemView);
@@ -244,24 +248,26 @@ namespace Global.App.Adapters
                         vh.BtnListen.Visibility = ViewStates.Visible;
                     }
 
-                    // These handlers are added with +=, so every rebind of a recycled holder adds
-                    // another one. One tap can then start several activities, including one for an
-                    // earlier book.
-                    vh.BtnRead.Click += (s, e) =>
+                    // The handlers of the book the recycled holder showed before are taken off, so
+                    // one tap starts one activity, for this book.
+                    vh.BtnRead.Click -= vh.ReadClick;
+                    vh.BtnRead.Click += vh.ReadClick = (s, e) =>
                     {
                         var intent = new Android.Content.Intent(vh.Title.Context, typeof(BookActivity));
                         intent.PutExtra("bookId", book.Id);
                         vh.Title.Context.StartActivity(intent);
                     };
 
-                    vh.BtnListen.Click += (s, e) =>
+                    vh.BtnListen.Click -= vh.ListenClick;
+                    vh.BtnListen.Click += vh.ListenClick = (s, e) =>
                    {
                        var intent = new Android.Content.Intent(vh.Title.Context, typeof(AudioActivity));
                        intent.PutExtra("bookId", book.Id);
                        vh.Title.Context.StartActivity(intent);
                    };
 
-                    vh.ItemView.Click += (s, e) =>
+                    vh.ItemView.Click -= vh.ItemClick;
+                    vh.ItemView.Click += vh.ItemClick = (s, e) =>
                     {
                         var intent = new Android.Content.Intent(vh.Title.Context, typeof(BookActivity));
                         intent.PutExtra("bookId", book.Id);
@@ -447,7 +453,8 @@ namespace Global.App.Adapters
 
         public void OnClick(AView v)
         {
-            if (FeedItem.Url.Contains("youtube.com/"))
+            // A link with no video id (a channel page) opens in the reader.
+            if (FeedItem.Url.Contains("youtube.com/") && GetYouTubeId(FeedItem.Url) != null)
             {
                 var youtubeId = GetYouTubeId(FeedItem.Url);
                 var intent = new Android.Content.Intent(v.Context, typeof(VideoPlayerActivity));

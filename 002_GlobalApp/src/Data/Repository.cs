@@ -401,9 +401,9 @@ namespace Global.App.Data
 		public static Book GetBookSync(int bookId)
 		{
 			var databasePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Global_data");
-			// Opens a separate blocking connection to the same file for callers that cannot await;
-			// the shared async connection is not used here.
-			var database = new SQLiteConnection(databasePath);
+			// Opens a separate blocking connection to the same file for callers that cannot await,
+			// closed on return; the shared async connection is not used here.
+			using var database = new SQLiteConnection(databasePath);
 
 			CheckDatabase();
 

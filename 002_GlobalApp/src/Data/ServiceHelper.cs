@@ -51,12 +51,13 @@ namespace Global.App.Data
             var bytes = new List<byte>();
             int receivedBytes = 0;
             int totalBytes = 0;
-            var client = new WebClient();
+            using var client = new WebClient();
 
             using (Stream stream = await client.OpenReadTaskAsync(url))
             {
                 byte[] buffer = new byte[4096];
-                totalBytes = int.Parse(client.ResponseHeaders[HttpResponseHeader.ContentLength]);
+                // A chunked answer has no length, and the total stays 0.
+                int.TryParse(client.ResponseHeaders[HttpResponseHeader.ContentLength], out totalBytes);
 
                 for (; ; )
                 {
@@ -89,7 +90,7 @@ namespace Global.App.Data
             email = WebUtility.UrlEncode(email);
             password = WebUtility.UrlEncode(password);
 
-            var client = new RestClient("http://auth-server.example/token");
+            var client = new RestClient("https://auth-server.example/token");
             var request = new RestRequest(Method.POST);
 
             request.AddHeader("cache-control", "no-cache");
@@ -148,11 +149,11 @@ namespace Global.App.Data
         {
             RestClient client;
             if (onlyPaid)
-                client = new RestClient($"{baseUrl}/releases/getpurchasedreleases?email={email}&count={count}");
+                client = new RestClient($"{baseUrl}/releases/getpurchasedreleases?email={WebUtility.UrlEncode(email)}&count={count}");
             else if (paperId == 0)
                 client = new RestClient($"{baseUrl}/releases/getreleases?count={count}");
             else
-                client = new RestClient($"{baseUrl}/releases/getreleasesforpaper?paperId={paperId}&count={count}&email={email}");
+                client = new RestClient($"{baseUrl}/releases/getreleasesforpaper?paperId={paperId}&count={count}&email={WebUtility.UrlEncode(email)}");
 
             var request = new RestRequest(Method.GET);
 
@@ -329,7 +330,7 @@ namespace Global.App.Data
                 url = $"{baseUrl}/feeds/get?categoryId={categoryId}&count={count}";
 
             if (keyword != null && !string.IsNullOrWhiteSpace(keyword))
-                url = $"{baseUrl}/feeds/get?keyword={keyword}&count={count}";
+                url = $"{baseUrl}/feeds/get?keyword={WebUtility.UrlEncode(keyword)}&count={count}";
 
             var cacheText = "<!-- Page not cached by WP Super Cache. No closing HTML tag. Check your theme. -->";
             var client = new RestClient(url);
@@ -355,12 +356,12 @@ namespace Global.App.Data
             var getUrl = "https://news-site.example/wp-json/wp/v2/categories?per_page=50";
             var cacheText = "<!-- Page not cached by WP Super Cache. No closing HTML tag. Check your theme. -->";
 
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             var request = new HttpRequestMessage(HttpMethod.Get, getUrl);
 
             try
             {
-                var response = await httpClient.SendAsync(request);
+                using var response = await httpClient.SendAsync(request);
 
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
@@ -495,7 +496,7 @@ namespace Global.App.Data
 
         public static async Task<Invoice> CreateInvoice(string email, Invoice invoice)
         {
-            var url = "http://media-api.example/payments/createinvoice?email=" + email;
+            var url = "http://media-api.example/payments/createinvoice?email=" + WebUtility.UrlEncode(email);
 
             var client = new RestClient(url);
             var request = new RestRequest(Method.POST);
@@ -551,12 +552,12 @@ namespace Global.App.Data
             var getUrl =
                 $"https://news-site.example/push/savetoken/?device_token={token}&device_type=android&device_info=Name:{deviceName},%20Model:{deviceModel},%20Version:{osVersion}";
 
-            HttpClient httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             var request = new HttpRequestMessage(HttpMethod.Get, getUrl);
 
             try
             {
-                var response = await httpClient.SendAsync(request);
+                using var response = await httpClient.SendAsync(request);
 
                 if (response.StatusCode == HttpStatusCode.OK)
                 {

@@ -35,11 +35,11 @@ namespace Global.App.Services
                 var invoice = new Invoice();
                 var dataKeys = message.Data.Keys;
                 // int.Parse and double.Parse throw on a missing or non-numeric value, so a
-                // malformed payment message never reaches the broadcast. Parsing uses the device's
-                // current culture.
+                // malformed payment message never reaches the broadcast. The amount comes with a
+                // dot, whatever the device's culture.
                 invoice.Id = int.Parse(message.Data["Id"]);
                 invoice.UserId = int.Parse(message.Data["Id"]);
-                invoice.Amount = double.Parse(message.Data["Amount"]);
+                invoice.Amount = double.Parse(message.Data["Amount"], System.Globalization.CultureInfo.InvariantCulture);
                 invoice.ExtInvoiceNumber = message.Data["ExtInvoiceNumber"];
                 invoice.ExtAccountId = message.Data["ExtAccountId"];
                 invoice.ExtInvoiceId = message.Data["ExtInvoiceId"];

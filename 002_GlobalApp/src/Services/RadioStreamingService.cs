@@ -29,7 +29,7 @@ namespace Global.App.Services
         public const string ActionStop = "com.lorrovel.action.STOPRADIO";
 
         // The field is static so that IsPlaying can be read without a service instance. It stays
-        // null until OnCreate runs.
+        // null until OnCreate runs, and again once OnDestroy has released it.
         private static LibVLCSharp.Shared.MediaPlayer player;
 
         public static bool IsPlaying { get { return player == null ? false : player.IsPlaying; } }
@@ -209,11 +209,12 @@ namespace Global.App.Services
 
         private void AquireWifiLock()
         {
-            // The lock is created lazily and reused. Each Acquire is counted, so every acquire
-            // needs a matching release.
+            // The lock is created lazily and reused. It is not counted, so a repeated acquire
+            // is still undone by one release.
             if (wifiLock == null)
             {
                 wifiLock = wifiManager.CreateWifiLock(WifiMode.Full, "xamarin_wifi_lock");
+                wifiLock.SetReferenceCounted(false);
             }
             wifiLock.Acquire();
         }
@@ -233,6 +234,12 @@ namespace Global.App.Services
         public override void OnDestroy()
         {
             base.OnDestroy();
+            player.Stop();
+            player.Media.Dispose();
+            player.Dispose();
+            player = null;
+            _libVLC.Dispose();
+            ReleaseWifiLock();
         }
     }
 }

@@ -204,6 +204,11 @@ namespace Android.Media
 
         public AudioFocusRequest RequestAudioFocus(IOnAudioFocusChangeListener l, Stream streamType, AudioFocus durationHint) => AudioFocusRequest.Granted;
 
+        /// <summary>
+        /// No other app takes the focus here, so no listener is ever called and none is kept.
+        /// </summary>
+        public AudioFocusRequest AbandonAudioFocus(IOnAudioFocusChangeListener l) => AudioFocusRequest.Granted;
+
         public interface IOnAudioFocusChangeListener : Runtime.IJavaObject
         {
             void OnAudioFocusChange(AudioFocus focusChange);

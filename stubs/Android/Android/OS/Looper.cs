@@ -15,6 +15,11 @@ namespace Android.OS
 
     public class Handler : Java.Lang.Object
     {
+        /// <summary>
+        /// What this handler posted that has not run yet.
+        /// </summary>
+        readonly HashSet<Action> pending = new HashSet<Action>();
+
         public Handler()
         {
         }
@@ -27,8 +32,31 @@ namespace Android.OS
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            MainThread.Post(action, delayMillis);
+            Action run = null;
+            run = () =>
+            {
+                lock (pending)
+                {
+                    if (!pending.Remove(run))
+                        return;
+                }
+                action();
+            };
+            lock (pending)
+                pending.Add(run);
+            MainThread.Post(run, delayMillis);
             return true;
+        }
+
+        /// <summary>
+        /// A null token drops everything this handler posted that has not run yet; nothing is posted with one.
+        /// </summary>
+        public void RemoveCallbacksAndMessages(Java.Lang.Object token)
+        {
+            if (token != null)
+                return;
+            lock (pending)
+                pending.Clear();
         }
 
         public bool PostDelayed(Java.Lang.IRunnable r, long delayMillis) => PostDelayed(r.Run, delayMillis);

@@ -95,7 +95,10 @@ namespace Android.Text
 
         public int GetLineForVertical(int vertical) => Math.Clamp(vertical / lineHeight, 0, LineCount - 1);
 
-        public int GetLineEnd(int line) => line < 0 ? 0 : lineEnds[line];
+        /// <summary>
+        /// A line ends where the next starts: line -1 ends at 0, and no line comes before that.
+        /// </summary>
+        public int GetLineEnd(int line) => line == -1 ? 0 : lineEnds[line];
 
         public void Draw(Canvas canvas) => canvas.Text.Add(source);
     }

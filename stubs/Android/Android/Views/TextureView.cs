@@ -58,6 +58,13 @@ namespace Android.Views
         public Canvas LockCanvas(Rect inOutDirty) => new Canvas(view.MeasuredWidth, view.MeasuredHeight);
 
         public void UnlockCanvasAndPost(Canvas canvas) => view.Shown = canvas.Text.ToList();
+
+        /// <summary>
+        /// The surface holds no buffer here.
+        /// </summary>
+        public void Release()
+        {
+        }
     }
 
     public sealed class ViewTreeObserver : Java.Lang.Object

@@ -205,6 +205,8 @@ namespace Android.Views
                 view.ParentGroup = null;
         }
 
+        public void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
+
         public virtual void RemoveAllViews()
         {
             foreach (var child in children)

@@ -162,6 +162,30 @@ namespace Android.Widget
         {
         }
 
+        /// <summary>
+        /// Raised when the user lifts the finger from the bar, after a drag or a tap; a seek bar takes no clicks.
+        /// </summary>
+        public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
+
+        /// <summary>
+        /// The user's touch: the thumb goes where the finger lifts.
+        /// </summary>
+        internal void Touch(int progress)
+        {
+            Progress = progress;
+            StopTrackingTouch?.Invoke(this, new StopTrackingTouchEventArgs(this));
+        }
+
+        public class StopTrackingTouchEventArgs : EventArgs
+        {
+            public StopTrackingTouchEventArgs(SeekBar seekBar)
+            {
+                SeekBar = seekBar;
+            }
+
+            public SeekBar SeekBar { get; }
+        }
+
         internal override string Describe() => $"{Progress}/{Max}";
     }
 

@@ -77,6 +77,10 @@ namespace Android.Support.CustomTabs
         /// </summary>
         public bool BindService() => false;
 
+        public void UnbindService()
+        {
+        }
+
         public void LaunchUrl(string url, CustomTabsIntent customTabsIntent) => customTabsIntent.LaunchUrl(activity, Android.Net.Uri.Parse(url));
 
         public delegate void CustomTabsServiceConnectedDelegate(string name, CustomTabsClient client);

@@ -32,6 +32,13 @@ namespace Android.Content.Res
         {
             return attrs[index] == Resource.Attribute.ActionBarSize ? 56 * Display.Density : defValue;
         }
+
+        /// <summary>
+        /// There is no pool of arrays to hand it back to.
+        /// </summary>
+        public void Recycle()
+        {
+        }
     }
 
     /// <summary>

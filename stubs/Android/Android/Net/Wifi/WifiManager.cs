@@ -24,22 +24,28 @@ namespace Android.Net.Wifi
         {
             readonly string tag;
             int holds;
+            bool counted = true;
 
             internal WifiLock(string tag)
             {
                 this.tag = tag;
             }
 
-            public void Acquire() => holds++;
+            /// <summary>
+            /// A lock that is not counted is held once, however often it is acquired.
+            /// </summary>
+            public void SetReferenceCounted(bool value) => counted = value;
+
+            public void Acquire() => holds = counted ? holds + 1 : 1;
 
             /// <summary>
-            /// As on Android, releasing a lock that is not held is an error.
+            /// As on Android, releasing a counted lock that is not held is an error.
             /// </summary>
             public void Release()
             {
-                if (holds == 0)
+                if (counted && holds == 0)
                     throw new System.InvalidOperationException("WifiLock under-locked " + tag);
-                holds--;
+                holds = counted ? holds - 1 : 0;
             }
         }
     }
