@@ -27,8 +27,7 @@ namespace SeltaVo.FinestWebViewLib
 				// The Java method returns a Builder so calls can be chained. TransferLocalRef
 				// gives the returned local reference to the wrapper, which releases it. Deleting
 				// that handle again here would release it twice.
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuDropShadowColor_I;
 #pragma warning disable 0169
@@ -70,8 +69,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuDropShadowColor.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (color);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuDropShadowColorRes_I;
 #pragma warning disable 0169
@@ -99,8 +97,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuDropShadowColorRes.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (colorRes);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuDropShadowSize_F;
 #pragma warning disable 0169
@@ -129,8 +126,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuDropShadowSize.(F)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuDropShadowSize);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuDropShadowSize_I;
 #pragma warning disable 0169
@@ -162,8 +158,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuDropShadowSize.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuDropShadowSize);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuDropShadowSizeRes_I;
 #pragma warning disable 0169
@@ -195,8 +190,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuDropShadowSizeRes.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuDropShadowSize);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuSelector_I;
 #pragma warning disable 0169
@@ -223,8 +217,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuSelector.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (selectorRes);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextColor_I;
 #pragma warning disable 0169
@@ -251,8 +244,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextColor.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (color);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextColorRes_I;
 #pragma warning disable 0169
@@ -275,8 +267,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextColorRes.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (colorRes);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextFont_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -307,7 +298,7 @@ namespace SeltaVo.FinestWebViewLib
 
 			/// <summary>
 			/// The Java parameter is a java.lang.String, so the managed string has to become a JNI
-			/// local reference before the call. This is the only setter in this part that allocates
+			/// local reference before the call. This is the only setter in this file that allocates
 			/// such a reference.
 			/// </summary>
 			[Register ("menuTextFont", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetMenuTextFont_Ljava_lang_String_Handler")]
@@ -320,8 +311,7 @@ namespace SeltaVo.FinestWebViewLib
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_menuTextFont);
-					global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-					return __ret;
+					return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// This releases the local reference made by NewString. It has to run after the
 					// invoke, because Java reads the string during the call. Without it, each call
@@ -355,8 +345,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextGravity.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (gravity);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextPaddingLeft_F;
 #pragma warning disable 0169
@@ -384,8 +373,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextPaddingLeft.(F)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextPaddingLeft);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextPaddingLeft_I;
 #pragma warning disable 0169
@@ -408,8 +396,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextPaddingLeft.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextPaddingLeft);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextPaddingLeftRes_I;
 #pragma warning disable 0169
@@ -436,8 +423,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextPaddingLeftRes.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextPaddingLeft);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextPaddingRight_F;
 #pragma warning disable 0169
@@ -464,8 +450,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextPaddingRight.(F)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextPaddingRight);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextPaddingRight_I;
 #pragma warning disable 0169
@@ -488,8 +473,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextPaddingRight.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextPaddingRight);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextPaddingRightRes_I;
 #pragma warning disable 0169
@@ -516,8 +500,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextPaddingRightRes.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextPaddingRight);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextSize_F;
 #pragma warning disable 0169
@@ -544,8 +527,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextSize.(F)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextSize);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextSize_I;
 #pragma warning disable 0169
@@ -568,8 +550,7 @@ namespace SeltaVo.FinestWebViewLib
 				const string __id = "menuTextSize.(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (menuTextSize);
-				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __ret = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			static Delegate cb_menuTextSizeRes_I;
 #pragma warning disable 0169

@@ -220,7 +220,7 @@ namespace SeltaVo.FinestWebViewLib {
 				const string __id = "progressBarPosition.(Lcom/seltavo/finestwebview/enums/Position;)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null position is sent as IntPtr.Zero, which Java receives as null.
-				__args [0] = new JniArgumentValue (((object) position) == null ? IntPtr.Zero : ((global::Java.Lang.Object) position).Handle);
+				__args [0] = new JniArgumentValue (position == null ? IntPtr.Zero : position.Handle);
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __rm = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				// Keeps the position wrapper reachable until the Java call has returned. Without
 				// it, the collector could finalize the wrapper and release its handle while Java
@@ -258,7 +258,7 @@ namespace SeltaVo.FinestWebViewLib {
 				const string __id = "removeWebViewListener.(Lcom/seltavo/finestwebview/listeners/WebViewListener;)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null listener is passed to Java as a null reference.
-				__args [0] = new JniArgumentValue (((object) listener) == null ? IntPtr.Zero : listener.Handle);
+				__args [0] = new JniArgumentValue (listener == null ? IntPtr.Zero : listener.Handle);
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __rm = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				// The listener wrapper has to outlive the Java call for the same reason, because
 				// only its raw handle is in the argument block.
@@ -391,7 +391,7 @@ namespace SeltaVo.FinestWebViewLib {
 				const string __id = "setWebViewListener.(Lcom/seltavo/finestwebview/listeners/WebViewListener;)Lcom/seltavo/finestwebview/FinestWebView$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null listener is sent as IntPtr.Zero, which Java receives as null.
-				__args [0] = new JniArgumentValue (((object) listener) == null ? IntPtr.Zero : listener.Handle);
+				__args [0] = new JniArgumentValue (listener == null ? IntPtr.Zero : listener.Handle);
 				global::SeltaVo.FinestWebViewLib.FinestWebView.Builder __rm = global::Java.Lang.Object.GetObject<global::SeltaVo.FinestWebViewLib.FinestWebView.Builder> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 				// Keeps the listener wrapper alive until setWebViewListener has returned, so its
 				// handle stays valid for the whole call.

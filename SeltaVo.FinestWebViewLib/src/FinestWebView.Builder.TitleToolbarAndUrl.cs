@@ -10,7 +10,7 @@ namespace SeltaVo.FinestWebViewLib
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']"
 		public partial class Builder : global::Java.Lang.Object, global::Java.IO.ISerializable
 		{
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='SwipeRefreshColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='swipeRefreshColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("swipeRefreshColorRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetSwipeRefreshColorRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder SwipeRefreshColorRes (int colorRes)
 			{
@@ -35,7 +35,7 @@ namespace SeltaVo.FinestWebViewLib
 				}
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='SwipeRefreshColors' and count(parameter)=1 and parameter[1][@type='int[]']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='swipeRefreshColors' and count(parameter)=1 and parameter[1][@type='int[]']]"
 			[Register ("swipeRefreshColors", "([I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetSwipeRefreshColors_arrayIHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder SwipeRefreshColors (int[] colors)
 			{
@@ -106,7 +106,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_swipeRefreshColors_arrayI;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='SwipeRefreshColorsRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='swipeRefreshColorsRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("swipeRefreshColorsRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetSwipeRefreshColorsRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder SwipeRefreshColorsRes (int colorsRes)
 			{
@@ -140,7 +140,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_swipeRefreshColorsRes_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='Theme' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='theme' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("theme", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTheme_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder Theme (int theme)
 			{
@@ -168,7 +168,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_theme_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleColor' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleColor' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("titleColor", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleColor_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleColor (int color)
 			{
@@ -197,7 +197,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleColor_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("titleColorRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleColorRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleColorRes (int colorRes)
 			{
@@ -226,7 +226,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleColorRes_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleDefault' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleDefault' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("titleDefault", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleDefault_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleDefault (string title)
 			{
@@ -262,7 +262,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleDefault_Ljava_lang_String_;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleDefaultRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleDefaultRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("titleDefaultRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleDefaultRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleDefaultRes (int stringRes)
 			{
@@ -291,7 +291,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleDefaultRes_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleFont' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleFont' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("titleFont", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleFont_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleFont (string titleFont)
 			{
@@ -324,7 +324,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleFont_Ljava_lang_String_;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleSize' and count(parameter)=1 and parameter[1][@type='float']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleSize' and count(parameter)=1 and parameter[1][@type='float']]"
 			[Register ("titleSize", "(F)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleSize_FHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleSize (float titleSize)
 			{
@@ -359,7 +359,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleSize_F;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleSize' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleSize' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("titleSize", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleSize_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleSize (int titleSize)
 			{
@@ -393,7 +393,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleSize_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='TitleSizeRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='titleSizeRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("titleSizeRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetTitleSizeRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder TitleSizeRes (int titleSize)
 			{
@@ -422,7 +422,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_titleSizeRes_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='ToolbarColor' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='toolbarColor' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("toolbarColor", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetToolbarColor_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder ToolbarColor (int color)
 			{
@@ -450,7 +450,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_toolbarColor_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='ToolbarColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='toolbarColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("toolbarColorRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetToolbarColorRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder ToolbarColorRes (int colorRes)
 			{
@@ -478,7 +478,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_toolbarColorRes_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='ToolbarScrollFlags' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='toolbarScrollFlags' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("toolbarScrollFlags", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetToolbarScrollFlags_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder ToolbarScrollFlags (int flags)
 			{
@@ -510,7 +510,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_toolbarScrollFlags_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='UpdateTitleFromHtml' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='updateTitleFromHtml' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[Register ("updateTitleFromHtml", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetUpdateTitleFromHtml_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder UpdateTitleFromHtml (bool updateTitleFromHtml)
 			{
@@ -542,7 +542,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_updateTitleFromHtml_Z;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='UrlColor' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='urlColor' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("urlColor", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetUrlColor_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder UrlColor (int color)
 			{
@@ -570,7 +570,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_urlColor_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='UrlColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='urlColorRes' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("urlColorRes", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetUrlColorRes_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder UrlColorRes (int colorRes)
 			{
@@ -598,7 +598,7 @@ namespace SeltaVo.FinestWebViewLib
 				return cb_urlColorRes_I;
 			}
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='UrlFont' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='urlFont' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("urlFont", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetUrlFont_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder UrlFont (string urlFont)
 			{

@@ -7,10 +7,10 @@ namespace SeltaVo.FinestWebViewLib {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']"
 	public partial class FinestWebView : global::Java.Lang.Object {
 
-		// Metadata.xml XPath class reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']"
+		// Metadata.xml XPath class reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']"
 		public partial class Builder : global::Java.Lang.Object, global::Java.IO.ISerializable {
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewMinimumLogicalFontSize' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewMinimumLogicalFontSize' and count(parameter)=1 and parameter[1][@type='int']]"
 			[global::Android.Runtime.Register ("webViewMinimumLogicalFontSize", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewMinimumLogicalFontSize_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewMinimumLogicalFontSize (int webViewMinimumLogicalFontSize)
 		{
@@ -57,7 +57,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewMixedContentMode' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewMixedContentMode' and count(parameter)=1 and parameter[1][@type='int']]"
 			[global::Android.Runtime.Register ("webViewMixedContentMode", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewMixedContentMode_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewMixedContentMode (int webViewMixedContentMode)
 		{
@@ -93,7 +93,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewNeedInitialFocus' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewNeedInitialFocus' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.Register ("webViewNeedInitialFocus", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewNeedInitialFocus_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewNeedInitialFocus (bool webViewNeedInitialFocus)
 		{
@@ -127,7 +127,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewOffscreenPreRaster' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewOffscreenPreRaster' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.Register ("webViewOffscreenPreRaster", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewOffscreenPreRaster_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewOffscreenPreRaster (bool webViewOffscreenPreRaster)
 		{
@@ -166,7 +166,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewSansSerifFontFamily' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewSansSerifFontFamily' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[global::Android.Runtime.Register ("webViewSansSerifFontFamily", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewSansSerifFontFamily_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewSansSerifFontFamily (string webViewSansSerifFontFamily)
 		{
@@ -207,7 +207,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewSaveFormData' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewSaveFormData' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.Register ("webViewSaveFormData", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewSaveFormData_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewSaveFormData (bool webViewSaveFormData)
 		{
@@ -238,7 +238,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewSerifFontFamily' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewSerifFontFamily' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[global::Android.Runtime.Register ("webViewSerifFontFamily", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewSerifFontFamily_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewSerifFontFamily (string webViewSerifFontFamily)
 		{
@@ -275,7 +275,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewStandardFontFamily' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewStandardFontFamily' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[global::Android.Runtime.Register ("webViewStandardFontFamily", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewStandardFontFamily_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewStandardFontFamily (string webViewStandardFontFamily)
 		{
@@ -314,7 +314,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewSupportMultipleWindows' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewSupportMultipleWindows' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.Register ("webViewSupportMultipleWindows", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewSupportMultipleWindows_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewSupportMultipleWindows (bool webViewSupportMultipleWindows)
 		{
@@ -344,7 +344,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewSupportZoom' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewSupportZoom' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.Register ("webViewSupportZoom", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewSupportZoom_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewSupportZoom (bool webViewSupportZoom)
 		{
@@ -377,7 +377,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewTextZoom' and count(parameter)=1 and parameter[1][@type='int']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewTextZoom' and count(parameter)=1 and parameter[1][@type='int']]"
 			[global::Android.Runtime.Register ("webViewTextZoom", "(I)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewTextZoom_IHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewTextZoom (int webViewTextZoom)
 		{
@@ -409,7 +409,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewUseWideViewPort' and count(parameter)=1 and parameter[1][@type='boolean']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewUseWideViewPort' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[global::Android.Runtime.Register ("webViewUseWideViewPort", "(Z)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewUseWideViewPort_ZHandler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewUseWideViewPort (bool webViewUseWideViewPort)
 		{
@@ -444,7 +444,7 @@ namespace SeltaVo.FinestWebViewLib {
 			}
 #pragma warning restore 0169
 
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView']/class[@name='Builder']/method[@name='webViewUserAgentString' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.seltavo.finestwebview']/class[@name='FinestWebView.Builder']/method[@name='webViewUserAgentString' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[global::Android.Runtime.Register ("webViewUserAgentString", "(Ljava/lang/String;)Lcom/seltavo/finestwebview/FinestWebView$Builder;", "GetWebViewUserAgentString_Ljava_lang_String_Handler")]
 			public virtual unsafe global::SeltaVo.FinestWebViewLib.FinestWebView.Builder WebViewUserAgentString (string webViewUserAgentString)
 		{

@@ -92,7 +92,7 @@ namespace SeltaVo.FinestWebViewLib
                     // The Java field keeps its own reference once set. The local reference is
                     // deleted in finally so that no assignment leaks one, even when SetValue
                     // throws.
-                    IntPtr lref = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject)value);
+                    IntPtr lref = JNIEnv.ToLocalJniHandle (value);
                     try {
                         _members.InstanceFields.SetValue("animationCloseEnter.Ljava/lang/Integer;", this, new JniObjectReference (lref));
                     } finally {
@@ -107,7 +107,7 @@ namespace SeltaVo.FinestWebViewLib
                     return Java.Lang.Object.GetObject<Java.Lang.Integer>(_members.InstanceFields.GetObjectValue("animationCloseExit.Ljava/lang/Integer;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set {
-                    IntPtr lref = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject)value);
+                    IntPtr lref = JNIEnv.ToLocalJniHandle (value);
                     try {
                         _members.InstanceFields.SetValue("animationCloseExit.Ljava/lang/Integer;", this, new JniObjectReference (lref));
                     } finally {
@@ -122,7 +122,7 @@ namespace SeltaVo.FinestWebViewLib
                     return Java.Lang.Object.GetObject<Java.Lang.Integer>(_members.InstanceFields.GetObjectValue("animationOpenEnter.Ljava/lang/Integer;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set {
-                    IntPtr lref = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject)value);
+                    IntPtr lref = JNIEnv.ToLocalJniHandle (value);
                     try {
                         _members.InstanceFields.SetValue("animationOpenEnter.Ljava/lang/Integer;", this, new JniObjectReference (lref));
                     } finally {
@@ -137,7 +137,7 @@ namespace SeltaVo.FinestWebViewLib
                     return Java.Lang.Object.GetObject<Java.Lang.Integer>(_members.InstanceFields.GetObjectValue("animationOpenExit.Ljava/lang/Integer;", this).Handle, JniHandleOwnership.TransferLocalRef);
                 }
                 set {
-                    IntPtr lref = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject)value);
+                    IntPtr lref = JNIEnv.ToLocalJniHandle (value);
                     try {
                         _members.InstanceFields.SetValue("animationOpenExit.Ljava/lang/Integer;", this, new JniObjectReference (lref));
                     } finally {
@@ -155,7 +155,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
                 set {
                     // The local reference is deleted once the field holds its own.
-                    IntPtr lref = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject)value);
+                    IntPtr lref = JNIEnv.ToLocalJniHandle (value);
                     try {
                         _members.InstanceFields.SetValue("context.Landroid/content/Context;", this, new JniObjectReference (lref));
                     } finally {
@@ -204,7 +204,7 @@ namespace SeltaVo.FinestWebViewLib
                 }
                 set {
                     // The local reference is deleted once the field keeps its own.
-                    IntPtr lref = JNIEnv.ToLocalJniHandle ((Android.Runtime.IJavaObject)value);
+                    IntPtr lref = JNIEnv.ToLocalJniHandle (value);
                     try {
                         _members.InstanceFields.SetValue("key.Ljava/lang/Integer;", this, new JniObjectReference (lref));
                     } finally {

@@ -36,13 +36,13 @@ namespace SeltaVo.FinestWebViewLib.Helpers {
 		}
 
 		[Register("get", "(Landroid/content/Context;Ljava/lang/String;)Landroid/graphics/Typeface;", "")]
-		public static unsafe Android.Graphics.Typeface Get (Android.Content.Context c, string name) {
+		public static unsafe Android.Graphics.Typeface Get (Android.Content.Context context, string name) {
 			// The name reference is created before the try so that the finally always frees it.
 			IntPtr native_name = JNIEnv.NewString(name);
 			Android.Graphics.Typeface typeface;
 			try {
 				JniArgumentValue* args = stackalloc JniArgumentValue[2];
-				args[0] = new JniArgumentValue(c == null ? IntPtr.Zero : c.Handle);
+				args[0] = new JniArgumentValue(context == null ? IntPtr.Zero : context.Handle);
 				args[1] = new JniArgumentValue(native_name);
 				JniObjectReference result = _members.StaticMethods.InvokeObjectMethod("get.(Landroid/content/Context;Ljava/lang/String;)Landroid/graphics/Typeface;", args);
 				// The typeface wrapper takes ownership of the result reference while the argument
@@ -52,7 +52,7 @@ namespace SeltaVo.FinestWebViewLib.Helpers {
 				JNIEnv.DeleteLocalRef(native_name);
 			}
 			// The context has to stay reachable until the Java call has finished.
-			GC.KeepAlive(c);
+			GC.KeepAlive(context);
 			return typeface;
 		}
 	}
