@@ -60,14 +60,14 @@ namespace Global.App
         {
             var currValue = ViewHelper.GetTranslationY(mHeaderView);
             // The header moves by the toolbar's height in pixels, not by its own.
-            var headerHeight = mToolbarView.Height;
+            var toolbarHeight = mToolbarView.Height;
 
             // Skipped when already at the target, so repeated calls don't restart the 200 ms
             // animation.
-            if (currValue != -headerHeight)
+            if (currValue != -toolbarHeight)
             {
                 ViewPropertyAnimator.Animate(mHeaderView).Cancel();
-                ViewPropertyAnimator.Animate(mHeaderView).TranslationY(-headerHeight).SetDuration(200).Start();
+                ViewPropertyAnimator.Animate(mHeaderView).TranslationY(-toolbarHeight).SetDuration(200).Start();
             }
         }
     }

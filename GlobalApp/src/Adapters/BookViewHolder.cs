@@ -12,7 +12,7 @@ namespace Global.App.Adapters
     {
         public ImageView Cover { get; private set; }
         public TextView Title { get; private set; }
-        public TextView Author { get; private set; }
+        public TextView PublishNumber { get; private set; }
         public TextView Date { get; private set; }
         public Button BtnRead { get; private set; }
         public Button BtnListen { get; private set; }
@@ -25,9 +25,7 @@ namespace Global.App.Adapters
             : base(itemView)
         {
             Title = itemView.FindViewById<TextView>(Resource.Id.title);
-            // Author is bound to the publishNumber view, and the adapter fills it with the book's
-            // publish number.
-            Author = itemView.FindViewById<TextView>(Resource.Id.publishNumber);
+            PublishNumber = itemView.FindViewById<TextView>(Resource.Id.publishNumber);
             Date = itemView.FindViewById<TextView>(Resource.Id.date);
             Cover = itemView.FindViewById<ImageView>(Resource.Id.cover);
             BtnRead = itemView.FindViewById<Button>(Resource.Id.btnRead);

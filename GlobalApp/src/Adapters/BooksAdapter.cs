@@ -58,7 +58,7 @@ namespace Global.App.Adapters
             itemHolder.Date.Text = string.Format("{0} {1}, {2}", book.Date.Day,
                                                                  book.Date.ToString("MMMM", new CultureInfo("sw-KE")),
                                                                  book.Date.Year);
-            itemHolder.Author.Text = book.PublishNumber;
+            itemHolder.PublishNumber.Text = book.PublishNumber;
 
             // Invisible rather than Gone keeps the read button's position the same whether or not
             // audio exists.
@@ -103,9 +103,7 @@ namespace Global.App.Adapters
             var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_book, parent, false);
 
             // Creating ViewHolder
-            var viewHolder = new BookViewHolder(itemView);
-
-            return viewHolder;
+            return new BookViewHolder(itemView);
         }
 
         /// <summary>

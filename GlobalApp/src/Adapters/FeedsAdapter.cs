@@ -129,12 +129,10 @@ namespace Global.App.Adapters
                 itemHolder.NativeAdBody.Text = nativeAd.AdBody;
 
                 // Downloading and setting the ad icon.
-                var adIcon = nativeAd.AdIcon;
-                DisplayImage(adIcon.Url, itemHolder.NativeAdIcon, displayer);
+                DisplayImage(nativeAd.AdIcon.Url, itemHolder.NativeAdIcon, displayer);
 
                // Downloading and setting the ad cover image.
-                var adCoverImage = nativeAd.AdCoverImage;
-                DisplayImage(adCoverImage.Url, itemHolder.NativeAdMedia, displayer);
+                DisplayImage(nativeAd.AdCoverImage.Url, itemHolder.NativeAdMedia, displayer);
 
                 // Rating
                 var rating = nativeAd.AdStarRating;
@@ -270,9 +268,7 @@ namespace Global.App.Adapters
             {
                 var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_feed_ad, parent, false);
 
-                var viewHolder = new AdViewHolder(itemView);
-
-                return viewHolder;
+                return new AdViewHolder(itemView);
             }
             else if (viewType == ITEM_FEATURED)
             {

@@ -134,12 +134,10 @@ namespace Global.App.Adapters
                 adHolder.NativeAdBody.Text = ad.AdBody;
 
                 // Downloading and setting the ad icon.
-                var adIcon = ad.AdIcon;
-                HomeAdapter.DisplayImage(adIcon.Url, adHolder.NativeAdIcon, displayer);
+                HomeAdapter.DisplayImage(ad.AdIcon.Url, adHolder.NativeAdIcon, displayer);
 
                 // Download and setting the ad image.
-                var adCoverImage = ad.AdCoverImage;
-                HomeAdapter.DisplayImage(adCoverImage.Url, adHolder.NativeAdMedia, displayer);
+                HomeAdapter.DisplayImage(ad.AdCoverImage.Url, adHolder.NativeAdMedia, displayer);
 
                 // Setting the rating, if there is one.
                 var starRating = ad.AdStarRating;
@@ -235,7 +233,7 @@ namespace Global.App.Adapters
                     // Formats as day, Swahili month name, year. For example, 5 March 2020 becomes
                     // "5 Machi, 2020".
                     vh.Date.Text = string.Format("{0} {1}, {2}", book.Date.Day, book.Date.ToString("MMMM", new CultureInfo("sw-KE")), book.Date.Year);
-                    vh.Author.Text = book.PublishNumber;
+                    vh.PublishNumber.Text = book.PublishNumber;
 
                     // Visibility is set on both branches so a recycled holder does not keep the
                     // last book's state.
@@ -295,9 +293,7 @@ namespace Global.App.Adapters
             if (viewType == 0)
             {
                 View adView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.native_ad_unit_simple, parent, false);
-                AdViewHolder adViewHolder = new AdViewHolder(adView);
-
-                return adViewHolder;
+                return new AdViewHolder(adView);
             }
             else if (viewType == 1)
             {
@@ -328,23 +324,17 @@ namespace Global.App.Adapters
             else if (viewType == 3)
             {
                 View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_release, parent, false);
-                ReleaseViewHolder vh = new ReleaseViewHolder(itemView);
-
-                return vh;
+                return new ReleaseViewHolder(itemView);
             }
             else if (viewType == 4)
             {
                 View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_book, parent, false);
-                BookViewHolder vh = new BookViewHolder(itemView);
-
-                return vh;
+                return new BookViewHolder(itemView);
             }
             else
             {
                 View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_title, parent, false);
-                TitleViewHolder vh = new TitleViewHolder(itemView);
-
-                return vh;
+                return new TitleViewHolder(itemView);
             }
         }
 
@@ -354,7 +344,7 @@ namespace Global.App.Adapters
         /// </summary>
         private static void DisplayImage(string imageUrl, ImageView imageView, FadeInBitmapDisplayer displayer)
         {
-            DisplayImageOptions options = (DisplayImageOptions)new DisplayImageOptions.Builder()
+            DisplayImageOptions options = new DisplayImageOptions.Builder()
                                                                      .ShowStubImage(Resource.Drawable.ic_placeholder_image) // Resource or drawable
                                                                     .CacheOnDisc(true)
                                                                     .CacheInMemory(true)

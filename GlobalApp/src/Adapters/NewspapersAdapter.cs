@@ -32,27 +32,25 @@ namespace Global.App.Adapters
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var release = this.papers[position];
+            var paper = this.papers[position];
             var vh = (PaperViewHolder)holder;
 
             // Both branches set the image so a recycled cell never keeps another paper's picture.
-            if (release.LatestCoverPhoto != null)
+            if (paper.LatestCoverPhoto != null)
             {
-                NewspapersAdapter.DisplayImage("http://files-storage.media-host.example:8000/filestorage/thumbnails/" + release.LatestCoverPhoto, vh.Thumbnail, displayer);
+                NewspapersAdapter.DisplayImage("http://files-storage.media-host.example:8000/filestorage/thumbnails/" + paper.LatestCoverPhoto, vh.Thumbnail, displayer);
             }
             else
             {
-                NewspapersAdapter.DisplayImage("http://files-storage.media-host.example:8000/filestorage/paperphoto/" + release.Logo, vh.Thumbnail, displayer);
+                NewspapersAdapter.DisplayImage("http://files-storage.media-host.example:8000/filestorage/paperphoto/" + paper.Logo, vh.Thumbnail, displayer);
             }
-            vh.ItemView.SetOnClickListener(new PaperClickListener { Paper = release });
+            vh.ItemView.SetOnClickListener(new PaperClickListener { Paper = paper });
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_release, parent, false);
-            PaperViewHolder vh = new PaperViewHolder(itemView);
-
-            return vh;
+            return new PaperViewHolder(itemView);
         }
 
         /// <summary>
@@ -61,7 +59,7 @@ namespace Global.App.Adapters
         /// </summary>
         private static void DisplayImage(string imageUrl, ImageView imageView, FadeInBitmapDisplayer displayer)
         {
-            DisplayImageOptions options = (DisplayImageOptions)new DisplayImageOptions.Builder()
+            DisplayImageOptions options = new DisplayImageOptions.Builder()
                                                                     .ShowStubImage(Resource.Drawable.ic_placeholder_image) // Resource or drawable
                                                                     .CacheOnDisc(true)
                                                                     .CacheInMemory(true)

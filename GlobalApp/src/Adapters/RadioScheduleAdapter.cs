@@ -28,8 +28,7 @@ namespace Global.App.Adapters
         {
             View itemView = LayoutInflater.From(parent.Context).
                        Inflate(Resource.Layout.item_radio_schedule, parent, false);
-            var vh = new RadioScheduleAdapterViewHolder(itemView, OnClick, OnLongClick);
-            return vh;
+            return new RadioScheduleAdapterViewHolder(itemView, OnClick, OnLongClick);
         }
 
         // Replace the contents of a view (invoked by the layout manager)

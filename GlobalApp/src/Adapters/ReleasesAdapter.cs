@@ -87,9 +87,7 @@ namespace Global.App.Adapters
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.template_release_category_child, parent, false);
-            var viewHolder = new DetailedReleaseViewHolder(itemView);
-
-            return viewHolder;
+            return new DetailedReleaseViewHolder(itemView);
         }
 
         static void DisplayImage(string imageUrl, ImageView imageView, FadeInBitmapDisplayer displayer)

@@ -28,9 +28,9 @@ namespace Global.App.Helpers
 
             var visibleItemCount = recyclerView.ChildCount;
             var totalItemCount = recyclerView.GetAdapter().ItemCount;
-            var pastVisiblesItems = LayoutManager.FindLastVisibleItemPosition();
+            var lastVisibleItemPosition = LayoutManager.FindLastVisibleItemPosition();
 
-            if (visibleItemCount + pastVisiblesItems >= totalItemCount) {
+            if (visibleItemCount + lastVisibleItemPosition >= totalItemCount) {
 
                 //Load More
                 LoadMoreEvent(this, null);
