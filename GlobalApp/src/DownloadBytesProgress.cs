@@ -15,7 +15,7 @@ namespace Global.App
         /// Fraction from 0 to 1: 512 of 2048 bytes gives 0.25. A zero TotalBytes gives NaN or
         /// infinity.
         /// </summary>
-        public float PercentComplete => ((float)BytesReceived / (float)TotalBytes);
+        public float PercentComplete => ((float)BytesReceived / TotalBytes);
         public string Filename { get; private set; }
         public bool IsFinished => BytesReceived == TotalBytes;
     }

@@ -14,7 +14,7 @@ namespace Global.App
         }
     }
 
-    public class UpdateDialogDimiss : Java.Lang.Object, Android.Content.IDialogInterfaceOnDismissListener
+    public class UpdateDialogDismiss : Java.Lang.Object, Android.Content.IDialogInterfaceOnDismissListener
     {
         public void OnDismiss(IDialogInterface dialog)
         {
@@ -108,11 +108,11 @@ namespace Global.App
                 if (languageCode == "sw")
                     return context.Resources.GetString(Resource.String.date_day_before_yesterday);
 
-                return $"{date.DayOfWeek.ToString()}";
+                return date.DayOfWeek.ToString();
             }
 
             if (date > referenceDatetime.AddDays(-7))
-                return $"{Translate(date.DayOfWeek.ToString(), languageCode)}";
+                return Translate(date.DayOfWeek.ToString(), languageCode);
 
             return date.ToLongDateString();
         }

@@ -30,7 +30,7 @@ namespace Global.App
         async Task SendRegistrationToServer(string token)
         {
             string model = Build.Model;
-            string brand = Build.Product;
+            string product = Build.Product;
             string version = Build.VERSION.Release.ToString(CultureInfo.InvariantCulture);
             // Only the token is stored; the model, product and version values read above are not
             // used.

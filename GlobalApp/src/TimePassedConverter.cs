@@ -14,8 +14,7 @@ namespace Global.App
         /// </summary>
         public static string Convert(DateTime time, string locale = "en")
         {
-            var newTime = DateTime.UtcNow - time;
-            var seconds = newTime.TotalSeconds;
+            var seconds = (DateTime.UtcNow - time).TotalSeconds;
             const int SECOND = 1;
             const int MINUTE = 60 * SECOND;
             const int HOUR = 60 * MINUTE;

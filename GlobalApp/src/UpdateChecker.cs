@@ -74,7 +74,7 @@ namespace Global.App
                 var ping = new System.Net.NetworkInformation.Ping();
                 // Any Send that returns counts as online, whatever the reply status. Only an
                 // exception means offline.
-                var result = ping.Send("google.com", 1000, new byte[32], new System.Net.NetworkInformation.PingOptions());
+                ping.Send("google.com", 1000, new byte[32], new System.Net.NetworkInformation.PingOptions());
 
                 return true;
             }
@@ -106,14 +106,13 @@ namespace Global.App
                         {
                             const string searchString = "itemprop=\"softwareVersion\">";
                             const string endString = "</";
-                            string doc1String = await webClient.DownloadStringTaskAsync(theUrl);
-                            string doc1 = doc1String;
+                            string html = await webClient.DownloadStringTaskAsync(theUrl);
                             // Takes the text between the softwareVersion marker and the next "</".
                             // If the marker is missing or the text does not parse, the last catch
                             // ends the check with no retry.
-                            int ix = doc1.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase) + searchString.Length;
-                            var end = doc1.IndexOf(endString, ix, StringComparison.Ordinal);
-                            newVersion = new Version(doc1.Substring(ix, end - ix).Trim());
+                            int ix = html.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase) + searchString.Length;
+                            var end = html.IndexOf(endString, ix, StringComparison.Ordinal);
+                            newVersion = new Version(html.Substring(ix, end - ix).Trim());
 
                             if (newVersion.ToString() != currentVersion.ToString() && newVersion > currentVersion)
                             {
@@ -147,7 +146,7 @@ namespace Global.App
                         System.Environment.Exit(1);
                     });
 
-                    dialog.SetOnDismissListener(new UpdateDialogDimiss());
+                    dialog.SetOnDismissListener(new UpdateDialogDismiss());
 
                     // A delayed retry gets here on a pool thread; the dialog is shown on the main one.
                     new Handler(Looper.MainLooper).Post(() => dialog.Show());

@@ -69,8 +69,6 @@ namespace Global.App.Data
 		{
 			CheckDatabase();
 
-			var q = database.Table<FeedItem>();
-
 			// Keeps only the newest count rows by PublishDate and deletes the rest; count 0
 			// deletes every feed row. A negative LIMIT means no limit in SQLite, so nothing is
 			// deleted. The value is formatted straight into the SQL, which works because it is an
@@ -108,15 +106,13 @@ namespace Global.App.Data
 		internal static async Task<Competition> GetCompetition(long competitionId)
 		{
 			CheckDatabase();
-			var item = await database.Table<Competition>().Where(x => x.Id == competitionId).FirstOrDefaultAsync();
-	        return item;
+			return await database.Table<Competition>().Where(x => x.Id == competitionId).FirstOrDefaultAsync();
 		}
 
 		internal static async Task<List<Competition>> GetCompetitions()
 		{
 			CheckDatabase();
-			var cItems = await database.Table<Competition>().OrderByDescending(x => x.Expiry).ToListAsync();
-	        return cItems;
+			return await database.Table<Competition>().OrderByDescending(x => x.Expiry).ToListAsync();
 		}
 
 		public static async Task SaveCompetition(Competition competition)
@@ -137,15 +133,15 @@ namespace Global.App.Data
 		{
 			CheckDatabase();
 
-			var count = await database.Table<Competition>().Where(x => x.Id == competitionId).FirstOrDefaultAsync();
-			if(count != null)
+			var competition = await database.Table<Competition>().Where(x => x.Id == competitionId).FirstOrDefaultAsync();
+			if(competition != null)
 			{
-				count.Registered = true;
-				count.RegisteredName = name;
-				count.RegisteredPhone = phone;
-				count.RegisteredLocation = location;
-				count.RegisteredHash = hash;
-				await database.UpdateAsync(count);
+				competition.Registered = true;
+				competition.RegisteredName = name;
+				competition.RegisteredPhone = phone;
+				competition.RegisteredLocation = location;
+				competition.RegisteredHash = hash;
+				await database.UpdateAsync(competition);
 			}
 		}
 
@@ -182,22 +178,19 @@ namespace Global.App.Data
         public static async Task<List<Category>> GetCategories()
         {
 			CheckDatabase();
-			var all = await database.Table<Category>().OrderBy(x => x.Name).ToListAsync();
-			return all;
+			return await database.Table<Category>().OrderBy(x => x.Name).ToListAsync();
         }
 
 		public static async Task<Category> GetCategory(int id)
 		{
 			CheckDatabase();
-			var item = await database.Table<Category>().Where(x => x.ID == id).FirstOrDefaultAsync();
-			return item;
+			return await database.Table<Category>().Where(x => x.ID == id).FirstOrDefaultAsync();
 		}
 
 		public static async Task<Category> GetCategory(string name)
 		{
 			CheckDatabase();
-			var item = await database.Table<Category>().Where(x => x.Name == name).FirstOrDefaultAsync();
-			return item;
+			return await database.Table<Category>().Where(x => x.Name == name).FirstOrDefaultAsync();
         }
 		/// <summary>
 		/// Runs one query per id and silently skips ids with no row, so the result can be shorter
@@ -211,10 +204,10 @@ namespace Global.App.Data
 
 			foreach (var id in ids)
 			{
-				var q = await database.Table<Category>().Where(x => x.ID == id).FirstOrDefaultAsync();
+				var category = await database.Table<Category>().Where(x => x.ID == id).FirstOrDefaultAsync();
 
-				if(q!=null)
-					cats.Add(q);
+				if(category!=null)
+					cats.Add(category);
 			}
 
 			return cats;
@@ -247,27 +240,15 @@ namespace Global.App.Data
 			// "Videos" checks Content instead.
 			if(topic == "News" || topic=="all")
 			{
-				var q = database.Table<FeedItem>().Where(x => x.Url.Contains("youtube.com/") == false).OrderByDescending(x => x.PublishDate).Take(count);
-
-				var all = await q.ToListAsync();
-
-				return all;
+				return await database.Table<FeedItem>().Where(x => x.Url.Contains("youtube.com/") == false).OrderByDescending(x => x.PublishDate).Take(count).ToListAsync();
 			}
 			else if(topic == "Videos")
 			{
-				var q = database.Table<FeedItem>().Where(x => x.Content.Contains("youtube.com/")==true).OrderByDescending(x => x.PublishDate).Take(count);
-
-				var all = await q.ToListAsync();
-
-				return all;
+				return await database.Table<FeedItem>().Where(x => x.Content.Contains("youtube.com/")==true).OrderByDescending(x => x.PublishDate).Take(count).ToListAsync();
 			}
 			else if (topic == "PlaylistVideos")
 			{
-				var q = database.Table<FeedItem>().Where(x => x.Content=="playlistvideos").OrderByDescending(x => x.PublishDate).Take(count);
-
-				var all = await q.ToListAsync();
-
-				return all;
+				return await database.Table<FeedItem>().Where(x => x.Content=="playlistvideos").OrderByDescending(x => x.PublishDate).Take(count).ToListAsync();
 			}
 			else
 			{
@@ -294,9 +275,7 @@ namespace Global.App.Data
             CheckDatabase();
 
 			// Feed rows use the article url as their Id.
-			var item = await database.Table<FeedItem>().Where(x => x.Id == url).FirstOrDefaultAsync();
-
-			return item;
+			return await database.Table<FeedItem>().Where(x => x.Id == url).FirstOrDefaultAsync();
         }
 
 
@@ -309,11 +288,7 @@ namespace Global.App.Data
         {
             CheckDatabase();
 
-			var q = database.Table<Release>().Where(x => x.Id == id);
-
-			var d = await q.FirstOrDefaultAsync();
-
-			return d;
+			return await database.Table<Release>().Where(x => x.Id == id).FirstOrDefaultAsync();
         }
 
 
@@ -321,11 +296,7 @@ namespace Global.App.Data
 		{
 			CheckDatabase();
 
-			var q = database.Table<Release>().OrderByDescending(x => x.Date).Take(count);
-
-			var d = await q.ToListAsync();
-
-			return d;
+			return await database.Table<Release>().OrderByDescending(x => x.Date).Take(count).ToListAsync();
 		}
 
 
@@ -379,9 +350,7 @@ namespace Global.App.Data
 		{
 			CheckDatabase();
 
-			var item = await database.Table<Book>().Where(x => x.Id == bookId).FirstOrDefaultAsync();
-
-			return item;
+			return await database.Table<Book>().Where(x => x.Id == bookId).FirstOrDefaultAsync();
 		}
 
 		public static async Task SaveBookEpub(int bookId, byte[] data)
@@ -403,13 +372,11 @@ namespace Global.App.Data
 			var databasePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Global_data");
 			// Opens a separate blocking connection to the same file for callers that cannot await,
 			// closed on return; the shared async connection is not used here.
-			using var database = new SQLiteConnection(databasePath);
+			using var connection = new SQLiteConnection(databasePath);
 
 			CheckDatabase();
 
-			var item = database.Table<Book>().Where(x => x.Id == bookId).FirstOrDefault();
-
-			return item;
+			return connection.Table<Book>().Where(x => x.Id == bookId).FirstOrDefault();
 		}
 
 
@@ -421,27 +388,15 @@ namespace Global.App.Data
 			{
 				// Theme 1 means stories and Theme 0 books; these two lists are oldest first, while
 				// any other kind returns all books newest first.
-				var q = database.Table<Book>().Where(x => (int)x.Theme == 1).OrderBy(x => x.Date).Take(count);
-
-				var d = await q.ToListAsync();
-
-				return d;
+				return await database.Table<Book>().Where(x => (int)x.Theme == (int)Theme.Hadithi).OrderBy(x => x.Date).Take(count).ToListAsync();
 			}
 
 			if (kind == "books")
 			{
-				var q = database.Table<Book>().Where(x => (int)x.Theme == 0).OrderBy(x => x.Date).Take(count);
-
-				var d = await q.ToListAsync();
-
-				return d;
+				return await database.Table<Book>().Where(x => (int)x.Theme == (int)Theme.Kitabu).OrderBy(x => x.Date).Take(count).ToListAsync();
 			}
 
-			var q1 = database.Table<Book>().OrderByDescending(x => x.Date).Take(count);
-
-			var d1 = await q1.ToListAsync();
-
-			return d1;
+			return await database.Table<Book>().OrderByDescending(x => x.Date).Take(count).ToListAsync();
 		}
 
 
@@ -476,20 +431,14 @@ namespace Global.App.Data
 		{
 			CheckDatabase();
 
-			var item = await database.Table<Paper>().Where(x => x.Id == paperId).FirstOrDefaultAsync();
-
-			return item;
+			return await database.Table<Paper>().Where(x => x.Id == paperId).FirstOrDefaultAsync();
 		}
 
 		public static async Task<List<Paper>> GetPapers()
 		{
 			CheckDatabase();
 
-			var q = database.Table<Paper>().OrderByDescending(x => x.LatestPublishDate);
-
-			var p = await q.ToListAsync();
-
-			return p;
+			return await database.Table<Paper>().OrderByDescending(x => x.LatestPublishDate).ToListAsync();
 		}
 
 		public static async Task SavePapers(IEnumerable<Paper> papers)

@@ -46,7 +46,7 @@ namespace Global.App.Data
             return null;
         }
 
-        public static async Task<byte[]> DownloadFileTask(string url, IProgress<DownloadBytesProgress> progessReporter)
+        public static async Task<byte[]> DownloadFileTask(string url, IProgress<DownloadBytesProgress> progressReporter)
         {
             var bytes = new List<byte>();
             int receivedBytes = 0;
@@ -73,11 +73,9 @@ namespace Global.App.Data
 
                     receivedBytes += bytesRead;
 
-                    if (progessReporter != null)
+                    if (progressReporter != null)
                     {
-                        var args = new DownloadBytesProgress(url, receivedBytes, totalBytes);
-
-                        progessReporter.Report(args);
+                        progressReporter.Report(new DownloadBytesProgress(url, receivedBytes, totalBytes));
                     }
                 }
             }
@@ -103,11 +101,9 @@ namespace Global.App.Data
 
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    var content = response.Content;
-                    var data = JObject.Parse(content);
-                    var accessToken = (string)data["access_token"];
+                    var data = JObject.Parse(response.Content);
 
-                    return accessToken;
+                    return (string)data["access_token"];
                 }
                 else
                 {
@@ -593,7 +589,7 @@ namespace Global.App.Data
 
         public static async Task<List<LiveStream>> CheckLiveStreams()
         {
-            var stream = new RestClient("https://www.googleapis.com");
+            var client = new RestClient("https://www.googleapis.com");
             var streamRequest = new RestRequest("youtube/v3/search?", Method.GET);
 
             streamRequest.AddParameter("part", "snippet");
@@ -604,9 +600,8 @@ namespace Global.App.Data
 
             try
             {
-                var hasStreams = await stream.ExecuteTaskAsync(streamRequest);
-                var content = hasStreams.Content;
-                var json = JObject.Parse(content);
+                var response = await client.ExecuteTaskAsync(streamRequest);
+                var json = JObject.Parse(response.Content);
 
                 var totalResults = (int)json["pageInfo"]["totalResults"];
                 if (totalResults > 0)
@@ -641,9 +636,9 @@ namespace Global.App.Data
         {
             var articles = new List<FeedItem>();
 
-            var jObject = JArray.Parse(result);
+            var items = JArray.Parse(result);
 
-            foreach (var item in jObject)
+            foreach (var item in items)
             {
                 var post = new FeedItem
                 {

@@ -23,8 +23,7 @@ namespace Global.App.Data
         public static string GetName(Context context)
         {
             var prefs = context.GetSharedPreferences(prefsFile, FileCreationMode.Private);
-            var email = prefs.GetString(KEY_NAME, null);
-            return email;
+            return prefs.GetString(KEY_NAME, null);
         }
 
 
@@ -39,8 +38,7 @@ namespace Global.App.Data
         public static string GetEmail(Context context)
         {
             var prefs = context.GetSharedPreferences(prefsFile, FileCreationMode.Private);
-            var email = prefs.GetString(KEY_EMAIL, null);
-            return email;
+            return prefs.GetString(KEY_EMAIL, null);
         }
 
         public static void SaveAccountId(long accountId, Context context)
@@ -54,8 +52,7 @@ namespace Global.App.Data
         public static long GetAccountId(Context context)
         {
             var prefs = context.GetSharedPreferences(prefsFile, FileCreationMode.Private);
-            var email = prefs.GetLong(KEY_ACCOUNT, 0);
-            return email;
+            return prefs.GetLong(KEY_ACCOUNT, 0);
         }
 
         public static void SaveGoogleToken(string token, Context context)
@@ -69,8 +66,7 @@ namespace Global.App.Data
         public static string GetGoogleToken(Context context)
         {
             var prefs = context.GetSharedPreferences(prefsFile, FileCreationMode.Private);
-            var token = prefs.GetString(KEY_GOOGLE_TOKEN, null);
-            return token;
+            return prefs.GetString(KEY_GOOGLE_TOKEN, null);
         }
 
 
@@ -85,8 +81,7 @@ namespace Global.App.Data
         public static string GetFacebookToken(Context context)
         {
             var prefs = context.GetSharedPreferences(prefsFile, FileCreationMode.Private);
-            var token = prefs.GetString(KEY_FACEBOOK_TOKEN, null);
-            return token;
+            return prefs.GetString(KEY_FACEBOOK_TOKEN, null);
         }
 
         public static void SaveDeviceToken(string token, Context context)
@@ -100,8 +95,7 @@ namespace Global.App.Data
         public static string GetDeviceToken(Context context)
         {
             var prefs = context.GetSharedPreferences(prefsFile, FileCreationMode.Private);
-            var token = prefs.GetString(KEY_DEVICE_TOKEN, null);
-            return token;
+            return prefs.GetString(KEY_DEVICE_TOKEN, null);
         }
     }
 }

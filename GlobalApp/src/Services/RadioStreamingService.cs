@@ -155,7 +155,7 @@ namespace Global.App.Services
                     player.Pause();
                 }
 
-                AquireWifiLock();
+                AcquireWifiLock();
                 // Promoting the service to the foreground keeps background playback from being
                 // killed. The wifi lock is taken first, so the stream is not dropped when the
                 // screen turns off.
@@ -207,7 +207,7 @@ namespace Global.App.Services
             StartForeground(NotificationId, notification);
         }
 
-        private void AquireWifiLock()
+        private void AcquireWifiLock()
         {
             // The lock is created lazily and reused. It is not counted, so a repeated acquire
             // is still undone by one release.
