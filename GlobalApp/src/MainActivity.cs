@@ -192,8 +192,8 @@ namespace Global.App
 					Android.Resource.Layout.SimpleListItem1);
 				adapter.Add ("Whatsapp");
 				adapter.Add ("Telegram");
-				builder.SetAdapter (adapter, (sender2, e2) => {
-					var selected = adapter.GetItem (e2.Which);
+				builder.SetAdapter (adapter, (sender, args) => {
+					var selected = adapter.GetItem (args.Which);
 					const string whatsappNumber = "255700000000";
 					if (selected == "Whatsapp") {
 						var intent = new Intent (Intent.ActionView);
@@ -311,10 +311,10 @@ namespace Global.App
 		void ApplyFontToMenuItem (IMenuItem mi)
 		{
 			var font = ResourcesCompat.GetFont (this, Resource.Font.Roboto_Regular);
-			var mNewTitle = new SpannableString(mi.TitleFormatted);
+			var title = new SpannableString(mi.TitleFormatted);
 			// The span covers the whole title, from 0 to its length.
-			mNewTitle.SetSpan(new CustomTypefaceSpan("", font), 0, mNewTitle.Length(), SpanTypes.InclusiveExclusive);
-			mi.SetTitle(mNewTitle);
+			title.SetSpan(new CustomTypefaceSpan("", font), 0, title.Length(), SpanTypes.InclusiveExclusive);
+			mi.SetTitle(title);
 		}
 
 		public override bool OnCreateOptionsMenu (IMenu menu)

@@ -45,8 +45,8 @@ namespace Global.App
 	        }
 	    }
 
-		public MainApplication(IntPtr handle, JniHandleOwnership transer)
-		       :base(handle, transer)
+		public MainApplication(IntPtr handle, JniHandleOwnership transfer)
+		       :base(handle, transfer)
 	    {}
 
 		public override void OnCreate ()
@@ -78,8 +78,7 @@ namespace Global.App
 
 		void EnableStrictMode ()
 		{
-			var strictMode = new StrictMode.VmPolicy.Builder().DetectActivityLeaks().PenaltyLog().Build();
-			StrictMode.SetVmPolicy( strictMode );
+			StrictMode.SetVmPolicy( new StrictMode.VmPolicy.Builder().DetectActivityLeaks().PenaltyLog().Build() );
 		}
 
 		void InitImageLoader ()

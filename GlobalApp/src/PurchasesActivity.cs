@@ -9,7 +9,6 @@ using Android.Runtime;
 using Android.Widget;
 using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
-using NON = Newtonsoft.Json.NullValueHandling;
 using Square.Picasso;
 using Android.Support.V7.App;
 using Android.Content.PM;

@@ -72,8 +72,8 @@ namespace Global.App
                     // Set up pull to refresh
 
                     swipeLayout = FindViewById<SwipeRefreshLayout>(Resource.Id.swipeRefreshLayout);
-                    int distanceToTriggerSync = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 80, this.Resources.DisplayMetrics);
-                    swipeLayout.SetProgressViewOffset(false, 0, distanceToTriggerSync);
+                    int progressViewEndOffset = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 80, this.Resources.DisplayMetrics);
+                    swipeLayout.SetProgressViewOffset(false, 0, progressViewEndOffset);
                     swipeLayout.SetOnRefreshListener(this);
                     swipeLayout.SetColorSchemeResources(Resource.Color.colorRefresh);
 
@@ -108,8 +108,8 @@ namespace Global.App
                         // Set up pull to refresh
 
                         swipeLayout = FindViewById<SwipeRefreshLayout>(Resource.Id.swipeRefreshLayout);
-                        int distanceToTriggerSync = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 80, this.Resources.DisplayMetrics);
-                        swipeLayout.SetProgressViewOffset(false, 0, distanceToTriggerSync);
+                        int progressViewEndOffset = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 80, this.Resources.DisplayMetrics);
+                        swipeLayout.SetProgressViewOffset(false, 0, progressViewEndOffset);
                         swipeLayout.SetOnRefreshListener(this);
                         swipeLayout.SetColorSchemeResources(Resource.Color.colorRefresh);
 

@@ -61,10 +61,10 @@ namespace Global.App
             // Expanding the search item as soon as the menu is built puts the search field
             // straight into edit mode.
             searchItem.ExpandActionView();
-            View searchView = MenuItemCompat.GetActionView(searchItem);
+            View actionView = MenuItemCompat.GetActionView(searchItem);
             // The action view arrives as a plain Java view, so it has to be JavaCast to the
             // support SearchView before its query events can be subscribed.
-            this.searchView = searchView.JavaCast<SearchView>();
+            this.searchView = actionView.JavaCast<SearchView>();
             this.searchView.QueryTextSubmit += SearchView_QueryTextSubmit;
             return true;
 
