@@ -35,7 +35,7 @@ namespace Global.App
             time1 = FindViewById<TextView>(Resource.Id.time1);
             time2 = FindViewById<TextView>(Resource.Id.time2);
             seekBar = FindViewById<SeekBar>(Resource.Id.seekBar);
-            seekBar.StopTrackingTouch += SeekBar_Click;
+            seekBar.StopTrackingTouch += SeekBar_StopTrackingTouch;
 
             var bookId = Intent.GetIntExtra("bookId", 0);
             book = await Repository.GetBook(bookId);
@@ -111,7 +111,7 @@ namespace Global.App
             StartService(intent);
         }
 
-        private void SeekBar_Click(object sender, System.EventArgs e)
+        private void SeekBar_StopTrackingTouch(object sender, System.EventArgs e)
         {
             var intent = new Intent("com.lorrovel.action.SEEK");
             intent.SetPackage("com.lorrovel.mainapp");

@@ -48,7 +48,7 @@ namespace Global.App
         FrameLayout parent;
         ViewPager pager;
 
-        const int RequestLocationId = 0;
+        const int RequestStorageId = 0;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -62,8 +62,7 @@ namespace Global.App
 
             pager.SetPageTransformer(true, new SlidePagerTransformer());
 
-            var vto = parent.ViewTreeObserver;
-            vto.AddOnGlobalLayoutListener(this);
+            parent.ViewTreeObserver.AddOnGlobalLayoutListener(this);
 
             Analytics.TrackEvent("Reading book");
         }
@@ -142,28 +141,28 @@ namespace Global.App
                         if (nodeHeight > currentHeight)
                         {
                             var numLines = currentHeight / lineHeight;
-                            var lineEnd1 = textLayout.GetLineEnd(numLines - 1);
+                            var splitEnd = textLayout.GetLineEnd(numLines - 1);
                             var nodeLength = node.InnerText.Length;
-                            var nodeText = new string(node.InnerText.Take(lineEnd1).ToArray());
-                            var node1 = HtmlNode.CreateNode("<" + node.Name + ">" + nodeText + "</" + node.Name + ">");
+                            var nodeText = new string(node.InnerText.Take(splitEnd).ToArray());
+                            var firstPartNode = HtmlNode.CreateNode("<" + node.Name + ">" + nodeText + "</" + node.Name + ">");
 
-                            fragment.Nodes.Add(node1);
+                            fragment.Nodes.Add(firstPartNode);
                             // A rest taller than a page fills whole pages before the page it ends on.
                             var pageLines = Math.Max(canvas.Height / lineHeight, 1);
                             while (textLayout.LineCount - numLines > pageLines)
                             {
                                 var pageEnd = textLayout.GetLineEnd(numLines + pageLines - 1);
                                 fragments.Add(new BookFragment(book));
-                                ((BookFragment)fragments.Last()).Nodes.Add(HtmlNode.CreateNode("<" + node.Name + ">" + node.InnerText.Substring(lineEnd1, pageEnd - lineEnd1) + "</" + node.Name + ">"));
-                                lineEnd1 = pageEnd;
+                                ((BookFragment)fragments.Last()).Nodes.Add(HtmlNode.CreateNode("<" + node.Name + ">" + node.InnerText.Substring(splitEnd, pageEnd - splitEnd) + "</" + node.Name + ">"));
+                                splitEnd = pageEnd;
                                 numLines += pageLines;
                             }
                             fragments.Add(new BookFragment(book));
-                            var nodeText2 = new string(node.InnerText.Skip(lineEnd1).ToArray());
-                            var node2 = HtmlNode.CreateNode("<" + node.Name + ">" + nodeText2 + "</" + node.Name + ">");
+                            var restText = new string(node.InnerText.Skip(splitEnd).ToArray());
+                            var restNode = HtmlNode.CreateNode("<" + node.Name + ">" + restText + "</" + node.Name + ">");
 
                             fragment = (BookFragment)fragments.Last();
-                            fragment.Nodes.Add(node2);
+                            fragment.Nodes.Add(restNode);
 
                             currentHeight = canvas.Height - (lineHeight * (textLayout.LineCount - numLines));
                         }
@@ -201,35 +200,33 @@ namespace Global.App
 
         void GetStoragePermission()
         {
-            if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.WriteExternalStorage) == (int)Android.Content.PM.Permission.Granted)
+            if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.WriteExternalStorage) == Android.Content.PM.Permission.Granted)
                 return;
 
             if (ActivityCompat.ShouldShowRequestPermissionRationale(this, Android.Manifest.Permission.WriteExternalStorage))
             {
                 Snackbar.Make(parent, "Storage permission required to read book.", Snackbar.LengthIndefinite)
-                     .SetAction("OK", v => RequestPermissions(StoragePermissions, RequestLocationId))
+                     .SetAction("OK", v => RequestPermissions(StoragePermissions, RequestStorageId))
                      .Show();
             }
             else
             {
-                RequestPermissions(StoragePermissions, RequestLocationId);
+                RequestPermissions(StoragePermissions, RequestStorageId);
             }
         }
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            if ((requestCode == RequestLocationId) && grantResults.Length > 0 && (grantResults[0] != Android.Content.PM.Permission.Granted))
+            if ((requestCode == RequestStorageId) && grantResults.Length > 0 && (grantResults[0] != Android.Content.PM.Permission.Granted))
             {
-                var snackbar = Snackbar.Make(parent, "Storage permission is denied.", Snackbar.LengthShort);
-                snackbar.Show();
+                Snackbar.Make(parent, "Storage permission is denied.", Snackbar.LengthShort).Show();
             }
         }
 
         string FormatHtml(string html)
         {
             var head = "<head><meta name=\"viewport\" content=\"width=device-width, user-scalable=no\" /><title></title><style type=\"text/css\">@font-face { font-family: 'SourceSansPro'; src: url('fonts/SanFranciscoDisplay-Regular.ttf'); font-weight: normal; } a:link {color:#CC0001; text-decoration:none;} body {margin:20px; font-family: SourceSansPro; color:#191919; font-size:large;} iframe { max-width:100%; } </style></head>";
-            var html2 = head + "<body>" + html + "</body>";
-            return html2;
+            return head + "<body>" + html + "</body>";
         }
 
         void AlertUser(string message)
@@ -247,11 +244,10 @@ namespace Global.App
         [Export, JavascriptInterface]
         public void returnCompleted()
         {
-            RunOnUiThread(new Action(() => {
-                var documentsAdapter = new DocumentsPagerAdapter(fragments, SupportFragmentManager, this);
-                pager.Adapter = documentsAdapter;
+            RunOnUiThread(() => {
+                pager.Adapter = new DocumentsPagerAdapter(fragments, SupportFragmentManager, this);
                 progressBar.Visibility = Android.Views.ViewStates.Gone;
-            }));
+            });
         }
 
         [Export, JavascriptInterface]
@@ -292,8 +288,7 @@ namespace Global.App
                 PopulateFragments(fileBytes);
             });
 
-            var documentsAdapter = new DocumentsPagerAdapter(fragments, SupportFragmentManager, this);
-            pager.Adapter = documentsAdapter;
+            pager.Adapter = new DocumentsPagerAdapter(fragments, SupportFragmentManager, this);
             progressBar.Visibility = Android.Views.ViewStates.Gone;
         }
     }

@@ -65,20 +65,20 @@ namespace Global.App
 
             // Wraps the texture so its canvas can be locked; the locked canvas must be posted back
             // before another lock.
-            var canvas = new Surface(texture);
+            var surface = new Surface(texture);
 			var rect = new Rect(0, 0, textureView.MeasuredWidth, textureView.MeasuredHeight);
-			Canvas c = canvas.LockCanvas(rect);
+			Canvas canvas = surface.LockCanvas(rect);
 			// LockCanvas can return null, so this draw is skipped rather than throwing.
-			if (c == null)
+			if (canvas == null)
 			{
 				Log.Error(TAG, "Cannot draw onto the canvas as it's null");
 			}
 			else
 			{
-                DrawText(c);
-				canvas.UnlockCanvasAndPost(c);
+                DrawText(canvas);
+				surface.UnlockCanvasAndPost(canvas);
 			}
-			canvas.Release();
+			surface.Release();
         }
 
 		void DrawText(Canvas canvas)

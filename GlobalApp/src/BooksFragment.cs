@@ -73,9 +73,9 @@ namespace Global.App
                 var toolbarHeight = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 48, Resources.DisplayMetrics);
                 var paddingDp = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
 
-                var tv = Activity.Theme.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ActionBarSize });
-                var actionBarSize = (int)tv.GetDimension(0, 0);
-                tv.Recycle();
+                var styledAttributes = Activity.Theme.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ActionBarSize });
+                var actionBarSize = (int)styledAttributes.GetDimension(0, 0);
+                styledAttributes.Recycle();
 
                 // Top padding leaves room for the 48dp toolbar overlaid on the list; the side
                 // padding is zero dp.

@@ -41,19 +41,19 @@ namespace Global.App
         /// Listens for the "ADS_LOADED" broadcast so ads that arrive after the list is built can
         /// still be inserted.
         /// </summary>
-        private BReceiver bReceiver = null;
+        private AdsLoadedReceiver adsLoadedReceiver = null;
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
 
-            bReceiver = new BReceiver { Frag = this };
+            adsLoadedReceiver = new AdsLoadedReceiver { Frag = this };
 
             var intentFilter = new IntentFilter();
             intentFilter.AddAction("ADS_LOADED");
             // Registered on the application, which outlives the activities this retained fragment
             // passes through, and unregistered there in OnDestroy.
-            Activity.ApplicationContext.RegisterReceiver(bReceiver, intentFilter);
+            Activity.ApplicationContext.RegisterReceiver(adsLoadedReceiver, intentFilter);
 
             if (savedInstanceState != null)
             {
@@ -71,13 +71,13 @@ namespace Global.App
             View view = inflater.Inflate(Resource.Layout.home_fragment, container, false);
             lvItems = view.FindViewById<RecyclerView>(Resource.Id.lvItems);
 
-            int noColum = Resources.GetInteger(Resource.Integer.grid_columns);
-            lvItems.SetLayoutManager(new StaggeredGridLayoutManager(noColum, 1));
+            int columns = Resources.GetInteger(Resource.Integer.grid_columns);
+            lvItems.SetLayoutManager(new StaggeredGridLayoutManager(columns, 1));
 
             swipeLayout = view.FindViewById<SwipeRefreshLayout>(Resource.Id.swipeLayout);
-            int progressCircleDiameter = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 80, Resources.DisplayMetrics);
+            int progressViewEndOffset = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 80, Resources.DisplayMetrics);
             // Shows the refresh spinner at most 80dp below the top of the layout.
-            swipeLayout.SetProgressViewOffset(false, 0, progressCircleDiameter);
+            swipeLayout.SetProgressViewOffset(false, 0, progressViewEndOffset);
 
             swipeLayout.SetOnRefreshListener(this);
             swipeLayout.SetColorSchemeResources(Resource.Color.colorAccent);
@@ -151,7 +151,7 @@ namespace Global.App
             {
                 // Throws if the receiver was never registered or is already unregistered. The
                 // empty catch keeps OnDestroy from failing.
-                Activity.ApplicationContext.UnregisterReceiver(bReceiver);
+                Activity.ApplicationContext.UnregisterReceiver(adsLoadedReceiver);
             }
             catch { }
         }
@@ -400,7 +400,7 @@ namespace Global.App
         {
             try
             {
-                var ai = Activity.PackageManager.GetApplicationInfo("com.facebook.katana", Android.Content.PM.PackageInfoFlags.Providers);
+                Activity.PackageManager.GetApplicationInfo("com.facebook.katana", Android.Content.PM.PackageInfoFlags.Providers);
                 return true;
             }
             catch (Android.Content.PM.PackageManager.NameNotFoundException)
@@ -421,7 +421,7 @@ namespace Global.App
         /// Nested receiver that holds a reference to the fragment. Ads that arrive before an
         /// adapter exists are ignored here and placed later by SetAdapter.
         /// </summary>
-        private class BReceiver : BroadcastReceiver
+        private class AdsLoadedReceiver : BroadcastReceiver
         {
             public HomeFragment Frag { get; set; }
 

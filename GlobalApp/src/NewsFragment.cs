@@ -8,7 +8,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using AWidget = Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Content.Res;
@@ -16,14 +15,12 @@ using Android.Support.V4;
 using Android.Support.V4.App;
 using Android.Support.V4.Util;
 using Android.Support.V4.Widget;
-using NON = Newtonsoft.Json.NullValueHandling;
 using Android.Support.V7.Widget;
 using Square.Picasso;
 using Android.Text;
 using Android.Support.V7.App;
 using Android.Text.Method;
 using Xamarin.Facebook.Ads;
-using AlertController = Org.Polaric.Android.OnboardingNavigation.AlertController;
 using Android.Views.Animations;
 using Android.Util;
 using Global.App.Adapters;
@@ -46,7 +43,7 @@ namespace Global.App
 		View mHeaderView;
 		View mToolbarView;
 		AdsManager adsManager;
-		BReceiver bReceiver;
+		AdsLoadedReceiver adsLoadedReceiver;
 
 		/// <summary>
 		/// Set by the constructor or restored from saved state; the empty constructor leaves it
@@ -68,11 +65,11 @@ namespace Global.App
 			base.OnCreate(savedInstanceState);
 			// The receiver holds this fragment so that, when ads finish loading, they can be
 			// pushed into the adapter that is already showing.
-			bReceiver = new BReceiver { Frag = this };
+			adsLoadedReceiver = new AdsLoadedReceiver { Frag = this };
 
 			IntentFilter intentFilter = new IntentFilter();
 			intentFilter.AddAction("ADS_LOADED");
-			Activity.RegisterReceiver(bReceiver, intentFilter);
+			Activity.RegisterReceiver(adsLoadedReceiver, intentFilter);
 
 
 			if (savedInstanceState != null)
@@ -150,13 +147,13 @@ namespace Global.App
 			}
 
 			swipeLayout.Refreshing = true;
-			List<FeedItem> f = await Repository.GetFeeds(Topic, 50);
+			List<FeedItem> cachedFeeds = await Repository.GetFeeds(Topic, 50);
 			// Cached feeds are shown while the refresh runs.
-			if (f.Count > 0)
+			if (cachedFeeds.Count > 0)
 			{
 				if (savedInstanceState != null)
 					adapter = null;
-				SetAdapter(f);
+				SetAdapter(cachedFeeds);
 
 			}
 			// A network refresh runs only when no earlier load finished, so rotation does not
@@ -236,15 +233,15 @@ namespace Global.App
 						var liveStreams = await ServiceHelper.CheckLiveStreams();
 						foreach (LiveStream live in liveStreams)
 						{
-							FeedItem i = new FeedItem();
-							i.Id = live.Id;
-							i.ImageUrl = live.Thumbnail;
-							i.Title = live.Title;
+							FeedItem liveItem = new FeedItem();
+							liveItem.Id = live.Id;
+							liveItem.ImageUrl = live.Thumbnail;
+							liveItem.Title = live.Title;
 							// The "LIVE" content marks an item as a stream rather than a stored
 							// video.
-							i.Content = "LIVE";
-							i.PublishDate = live.PublishDate;
-							feeds.Insert(0, i);
+							liveItem.Content = "LIVE";
+							liveItem.PublishDate = live.PublishDate;
+							feeds.Insert(0, liveItem);
 						}
 						SetAdapter(feeds);
 					}
@@ -271,7 +268,7 @@ namespace Global.App
 		private void SetAdapter(List<FeedItem> feeds)
 		{
 			// Copies the feeds into a new list, so inserting ads never changes the caller's list.
-			List<Java.Lang.Object> items = new List<Java.Lang.Object>(feeds.Cast<Java.Lang.Object>());
+			List<Java.Lang.Object> items = new List<Java.Lang.Object>(feeds);
 
 			if (IsFacebookLoggedIn() && adsManager != null && adsManager.Ads != null)
 			{
@@ -309,7 +306,7 @@ namespace Global.App
 		{
 			try
 			{
-				var info = Activity.PackageManager.GetApplicationInfo("com.lorrovel.mainapp", Android.Content.PM.PackageInfoFlags.MetaData);
+				Activity.PackageManager.GetApplicationInfo("com.lorrovel.mainapp", Android.Content.PM.PackageInfoFlags.MetaData);
 				return true;
 			}
 			catch (Exception)
@@ -327,18 +324,16 @@ namespace Global.App
 
 		}
 
-		class BReceiver : BroadcastReceiver
+		class AdsLoadedReceiver : BroadcastReceiver
 		{
 			public NewsFragment Frag { get; set; }
 			public override void OnReceive(Context context, Intent intent)
 			{
-				// Ads that arrive after the list is showing are handed to the adapter; the
-				// position extra read here is never used.
+				// Ads that arrive after the list is showing are handed to the adapter.
 				if (intent.Action == "ADS_LOADED")
 				{
 					if (Frag.adsManager != null && Frag.adapter != null)
 					{
-						int position = (intent.GetIntExtra("position", 0));
 						Frag.adapter.InsertAds(Frag.adsManager.Ads);
 					}
 				}

@@ -8,7 +8,6 @@ using Android.Support.V4.Widget;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using NON = Newtonsoft.Json.NullValueHandling;
 using Square.Picasso;
 using Android.Content.PM;
 using Android.Content;

@@ -42,28 +42,27 @@ namespace Global.App
 			DividerItemDecoration divider = new DividerItemDecoration(recyclerView.Context, llManager.Orientation);
 			recyclerView.AddItemDecoration(divider);
 
-			string[] s;
-			// DayOfWeek counts from Sunday as 0, so 5 is Friday and 6 is Saturday; Monday to
-			// Thursday share one schedule.
-			int day = (int)DateTime.Now.DayOfWeek;
-			if (day == 0)
+			string[] schedule;
+			// Monday to Thursday share one schedule.
+			var day = DateTime.Now.DayOfWeek;
+			if (day == DayOfWeek.Sunday)
 			{
-				s = Resources.GetStringArray(Resource.Array.radioSchedulesSun);
+				schedule = Resources.GetStringArray(Resource.Array.radioSchedulesSun);
 			}
-			else if(day == 5)
+			else if(day == DayOfWeek.Friday)
             {
-				s = Resources.GetStringArray(Resource.Array.radioSchedulesFri);
+				schedule = Resources.GetStringArray(Resource.Array.radioSchedulesFri);
 			}
-			else if(day == 6)
+			else if(day == DayOfWeek.Saturday)
             {
-				s = Resources.GetStringArray(Resource.Array.radioSchedulesSat);
+				schedule = Resources.GetStringArray(Resource.Array.radioSchedulesSat);
 			}
 			else
             {
-				s = Resources.GetStringArray(Resource.Array.radioSchedules);
+				schedule = Resources.GetStringArray(Resource.Array.radioSchedules);
 			}
 			
-			var adapter = new RadioScheduleAdapter(s);
+			var adapter = new RadioScheduleAdapter(schedule);
 			recyclerView.SetAdapter(adapter);
 
 			// The icon starts from the service's current state, so returning to this screen while

@@ -110,7 +110,7 @@ namespace Global.App
             var image = document.DocumentNode.Descendants("img").FirstOrDefault(x => x.Attributes.Contains("src") && x.Attributes["src"].Value == Article.ImageUrl);
             Article.Content = document.DocumentNode.OuterHtml;
 
-            int textSize = 5;
+            int mainDivPaddingTop = 5;
 
             string extraInfo = @"<table style=""width: 100%;""><tr>";
 
@@ -132,7 +132,7 @@ namespace Global.App
             // CSS text to embed in HTML header
             var style = "<head><meta name=\"viewport\" content=\"width=device-width, user-scalable=no\" /><title></title>" + shareScript + socialStyle + "<style type=\"text/css\">" +
                 "@font-face { font-family: 'SourceSansPro'; src: url('fonts/Merriweather-Regular.ttf'); font-weight: normal; }" +
-                " #mainDiv { width:" + webContentWidth + "%; margin:auto; padding-top:" + textSize + "px; } " +
+                " #mainDiv { width:" + webContentWidth + "%; margin:auto; padding-top:" + mainDivPaddingTop + "px; } " +
                 "a:link {color:#CC0001; text-decoration:none;} " +
                 "body {margin:0; font-family: SourceSansPro; color:#373737; font-size:" + fontSize + "; } " +
                " p { margin: 0; padding: 0; }" +
@@ -210,8 +210,7 @@ namespace Global.App
             {
                 using var client = new System.Net.Http.HttpClient();
                 System.Net.Http.HttpResponseMessage response = await client.GetAsync("https://console.broadcaster.example/api/?a=get_banner_ad");
-                var content = await response.Content.ReadAsStringAsync();
-                return (content);
+                return await response.Content.ReadAsStringAsync();
             }
             catch (Exception)
             {
@@ -334,19 +333,19 @@ namespace Global.App
 
             builder.SetToolbarColor(global::Android.Graphics.Color.Rgb(142, 0, 0));
 
-            var intent = builder.Build();
+            var customTabsIntent = builder.Build();
 
             var mgr = new CustomTabsActivityManager(context);
             mgr.CustomTabsServiceConnected += (name, client) =>
             {
-                mgr.LaunchUrl(article.Url, intent);
+                mgr.LaunchUrl(article.Url, customTabsIntent);
                 mgr.UnbindService();
             };
 
             if (!mgr.BindService())
             {
-                Intent intent2 = new Intent(Intent.ActionView, Android.Net.Uri.Parse(article.Url));
-                context.StartActivity(intent2);
+                Intent browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(article.Url));
+                context.StartActivity(browserIntent);
             }
         }
 

@@ -31,7 +31,7 @@ namespace Global.App
     {
         SongsAdapter adapter;
         private SwipeRefreshLayout swipeLayout;
-        private RecyclerView lvNews;
+        private RecyclerView lvSongs;
         private View mHeaderView;
         private View mToolbarView;
         /// <summary>
@@ -50,9 +50,9 @@ namespace Global.App
             // Retaining the instance keeps adapter and loaded across configuration changes.
             RetainInstance = true;
             View view = inflater.Inflate(Resource.Layout.fragment_songs_grid, container, false);
-            lvNews = view.FindViewById<RecyclerView>(Resource.Id.listview);
+            lvSongs = view.FindViewById<RecyclerView>(Resource.Id.listview);
             LinearLayoutManager layoutManager = new LinearLayoutManager(Activity);
-            lvNews.SetLayoutManager(layoutManager);
+            lvSongs.SetLayoutManager(layoutManager);
 
 
             swipeLayout = view.FindViewById<SwipeRefreshLayout>(Resource.Id.swipeLayout);
@@ -74,7 +74,7 @@ namespace Global.App
                 int ToolbarHeight = (int)styledAttributes.GetDimension(0, 0);
                 styledAttributes.Recycle();
 
-                lvNews.SetPadding(padding, topHeight + padding, padding, padding);
+                lvSongs.SetPadding(padding, topHeight + padding, padding, padding);
             }
 
             return view;
@@ -91,7 +91,7 @@ namespace Global.App
             if (data.Count > 1)
             {
                 adapter = new SongsAdapter(data);
-                lvNews.SetAdapter(adapter);
+                lvSongs.SetAdapter(adapter);
             }
             if (!loaded)
             {
@@ -113,7 +113,7 @@ namespace Global.App
                 if (adapter == null)
                 {
                     adapter = new SongsAdapter(data);
-                    lvNews.SetAdapter(adapter);
+                    lvSongs.SetAdapter(adapter);
                 }
                 else
                 {
@@ -142,7 +142,7 @@ namespace Global.App
                 mToolbarView = Activity.FindViewById(Resource.Id.toolbar);
                 
                 RecyclerScrollListener recyclerScrollListener = new RecyclerScrollListener(mHeaderView, mToolbarView);
-                lvNews.AddOnScrollListener(recyclerScrollListener);
+                lvSongs.AddOnScrollListener(recyclerScrollListener);
 
             }
         }

@@ -106,7 +106,7 @@ namespace Global.App
                 {
 
                     case ActionInitialize:
-                        IntializePlayer();
+                        InitializePlayer();
                         CreatePlayer(book);
                         break;
 
@@ -151,7 +151,7 @@ namespace Global.App
             }
         }
 
-        void IntializePlayer()
+        void InitializePlayer()
         {
             player?.Release();
             player = new MediaPlayer();
@@ -183,7 +183,7 @@ namespace Global.App
         {
             if (player == null)
             {
-                IntializePlayer();
+                InitializePlayer();
             }
             if (player.IsPlaying)
             {
@@ -209,7 +209,7 @@ namespace Global.App
 
                 player.PrepareAsync();
 
-                AquireWifiLock();
+                AcquireWifiLock();
 
                 StartForeground(book);
             }
@@ -350,7 +350,7 @@ namespace Global.App
 
         }
 
-        void AquireWifiLock()
+        void AcquireWifiLock()
         {
             if (wifiLock == null)
             {
@@ -392,7 +392,7 @@ namespace Global.App
                 case Android.Media.AudioFocus.Gain:
                     if (player == null)
                     {
-                        IntializePlayer();
+                        InitializePlayer();
                     }
 
                     if (!player.IsPlaying)

@@ -32,7 +32,7 @@ namespace Global.App
             decorView.SystemUiVisibility = (StatusBarVisibility)uiOptions;
 
             SetContentView(Resource.Layout.VideoPlayerView);
-            videoId = Intent.GetStringExtra("VideoId") ?? null;
+            videoId = Intent.GetStringExtra("VideoId");
 
             ShowVideo(playerAPIKey);
             loaded = true;
@@ -41,8 +41,8 @@ namespace Global.App
         private void ShowVideo(string APIKey)
         {
 
-            var y = FindViewById<YouTubePlayerView>(Resource.Id.player);
-            y.Initialize(APIKey, this);
+            var playerView = FindViewById<YouTubePlayerView>(Resource.Id.player);
+            playerView.Initialize(APIKey, this);
         }
 
         public void OnInitializationFailure(IYouTubePlayerProvider p0, YouTubeInitializationResult p1)
