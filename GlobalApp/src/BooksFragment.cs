@@ -71,7 +71,7 @@ namespace Global.App
             {
 
                 var toolbarHeight = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 48, Resources.DisplayMetrics);
-                var paddingDp = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
+                var padding = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
 
                 var styledAttributes = Activity.Theme.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ActionBarSize });
                 var actionBarSize = (int)styledAttributes.GetDimension(0, 0);
@@ -79,7 +79,7 @@ namespace Global.App
 
                 // Top padding leaves room for the 48dp toolbar overlaid on the list; the side
                 // padding is zero dp.
-                lvBooks.SetPadding(paddingDp, toolbarHeight + paddingDp, paddingDp, paddingDp);
+                lvBooks.SetPadding(padding, toolbarHeight + padding, padding, padding);
             }
 
 			return v;

@@ -89,14 +89,14 @@ namespace Global.App
                 // On tablets the list is pushed down 48dp. The left, right and bottom padding stay
                 // at 0dp.
                 int paddingTop = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 48, Resources.DisplayMetrics);
-                int paddingLeftRight = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
+                int padding = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
 
                 TypedArray abStyledAttributes = Activity.Theme.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ActionBarSize });
                 int abSize = (int)abStyledAttributes.GetDimension(0, 0);
                 abStyledAttributes.Recycle();
 
                 //Set padding
-                lvItems.SetPadding(paddingLeftRight, paddingTop + paddingLeftRight, paddingLeftRight, paddingLeftRight);                
+                lvItems.SetPadding(padding, paddingTop + padding, padding, padding);                
             }
 
             return view;

@@ -120,11 +120,11 @@ namespace Global.App
 			if (isTablet)
 			{
 				int paddingTop = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 48, Resources.DisplayMetrics);
-				int paddingDipBottom = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
+				int padding = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 0, Resources.DisplayMetrics);
 				var styledAttributes = Activity.Theme.ObtainStyledAttributes(new[] { Android.Resource.Attribute.ActionBarSize });
 				int actionBarSize = (int)styledAttributes.GetDimension(0, 0);
 				styledAttributes.Recycle();
-				lvNews.SetPadding(paddingDipBottom, paddingTop + paddingDipBottom, paddingDipBottom, paddingDipBottom);
+				lvNews.SetPadding(padding, paddingTop + padding, padding, padding);
 
 
 			}

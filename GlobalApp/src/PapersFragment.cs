@@ -60,13 +60,13 @@ namespace Global.App
 			if (isTablet)
 			{
 				int paddingTop = (int) TypedValue.ApplyDimension(ComplexUnitType.Dip, 48, Resources.DisplayMetrics);
-				int paddingDipBottom = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 2, Resources.DisplayMetrics);
+				int padding = (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 2, Resources.DisplayMetrics);
 
 				TypedArray styledAttributes = Activity.Theme.ObtainStyledAttributes(new[] { Android.Resource.Attribute.ActionBarSize });
 				int actionBarSize = (int)styledAttributes.GetDimension(0, 0);
 				styledAttributes.Recycle();
 				// The 48dp top inset keeps the first row out from under the header on tablets.
-				recyclerView.SetPadding(paddingDipBottom, paddingTop + paddingDipBottom, paddingDipBottom, paddingDipBottom);
+				recyclerView.SetPadding(padding, paddingTop + padding, padding, padding);
 			}
 			return view;
 		}
